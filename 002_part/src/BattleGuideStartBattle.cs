@@ -1,0 +1,25 @@
+using UnityEngine;
+using com.obrevel.xy.i18n.manager;
+
+/// <summary>
+/// Single-step guide that finishes when the battle button is clicked.
+/// </summary>
+public class BattleGuideStartBattle : BaseGuideAction
+{
+    public BattleGuideStartBattle()
+        : base()
+    {
+    }
+
+    protected override void DoExcute()
+    {
+        // If the button is not in the scene, Find returns null and PointTo receives null.
+        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find("BattleButton");
+        PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
+                I18nMessagesManager.gettext("点击开战自动下达命令"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+    }
+
+    private void OnBattleStart() {
+        Finish();
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using com.obrevel.xy.i18n.manager;
+
+/// <summary>
+/// Pet skill tutorial: pet portrait, damage skill block, then a specific skill button.
+/// </summary>
+public class BattleGuideUseSkill : BaseGuideAction {
+    public BattleGuideUseSkill()
+        : base() {
+    }
+
+    /// <summary>
+    /// Each click callback starts the next step. The last step passes no callback, so finishing
+    /// waits on KeepGuide.
+    /// </summary>
+    protected override void DoExcute() {
+        UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find(
+                   "BattlePortraitButton-741");
+        PointToGameObject.Instance.PointTo(gameObject, OnClickPetHead, null, null,
+                I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+    }
+
+    private void OnClickPetHead() {
+        UnityEngine.GameObject gameObject1 = UnityEngine.GameObject.Find("SkillBlock2");
+        PointToGameObject.Instance.PointTo(gameObject1, OnSkillTypeClick, null, null,
+                I18nMessagesManager.gettext("选择伤害类技能"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+    }
+
+    private void OnSkillTypeClick() {
+        UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("SkillButton_2114041");
+        // No callback here, so the guide stays open until KeepGuide points at CancelButton.
+        PointToGameObject.Instance.PointTo(gameObject2, null, null, null,
+                I18nMessagesManager.gettext("选择要使用的技能"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+    }
+
+    /// <summary>
+    /// Called from outside after the skill is picked. Only the CancelButton click finishes the
+    /// guide.
+    /// </summary>
+    public void KeepGuide() {
+        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
+                "CancelButton");
+        PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
+                I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.Auto, options: 60);
+    }
+
+    private void OnBattleStart() {
+        Finish();
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using com.velverix.sdk.uilts;
+using com.velverix.sdk.data;
+
+/// <summary>
+/// Icon-tip guide: DoExcute does nothing; the tip button's handler drives it.
+/// </summary>
+public class GuideOpenTalent : BaseGuideIconTipAction
+{
+	public GuideOpenTalent()
+		: base()
+	{
+	
+	}
+	
+	protected override void DoExcute()
+	{
+	}
+	
+	private void OnGuideTalent()
+	{
+        // Clicks are ignored while auto hang-up is active, leaving the tip in place.
+        if (PlayerModel.Instance.CheckAutoHangUp())
+        {
+            return;
+        }
+		
+		// The icon is destroyed before repositioning so remaining icons close the gap.
+		Object.DestroyImmediate(_guideButtonMessage.gameObject);
+		_guideButtonMessage = null;
+		
+		GuideManager.Instance.UpdateGuideIconPosition();
+		ProxyMainModule.OpenTalent();
+	}
+	
+	
+	/// <summary>
+	/// Ends the guide even when the icon was already removed.
+	/// </summary>
+	public void DestoryIt()
+	{
+		if(_guideButtonMessage != null)
+        {
+            Object.DestroyImmediate(_guideButtonMessage.gameObject);
+            _guideButtonMessage = null;
+        }
+		Finish();
+		GuideManager.Instance.UpdateGuideIconPosition();
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using com.velverix.sdk.uilts;
+using com.velverix.sdk.data;
+
+public class GuidePacketFull : BaseGuideIconTipAction
+{
+	public GuidePacketFull()
+		: base()
+	{
+	
+	}
+	
+	protected override void DoExcute()
+	{
+	}
+	
+	private void OnGuidePacketFull()
+	{
+        // Ignored during auto hang-up so the icon stays until the player is free.
+        if (PlayerModel.Instance.CheckAutoHangUp())
+        {
+            return;
+        }
+		// Removed before the inventory opens so the icon list is updated first.
+		DestroyIt();
+		ProxyMainModule.OpenPacket();
+	}
+	
+	public override void DestroyIt()
+	{
+		if(_guideButtonMessage != null)
+        {
+            Object.DestroyImmediate(_guideButtonMessage.gameObject);
+            _guideButtonMessage = null;
+        }
+		Finish();
+		GuideManager.Instance.UpdateGuideIconPosition();
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+using com.velverix.sdk.uilts;
+using com.velverix.sdk.data;
+
+public class GuideSign : BaseGuideIconTipAction
+{
+	public GuideSign()
+		: base()
+	{
+	
+	}
+	
+	protected override void DoExcute()
+	{
+	}
+	
+	private void OnGuideSign()
+	{
+        if (PlayerModel.Instance.CheckAutoHangUp())
+        {
+            return;
+        }
+		// The sign-in page opens before the icon is destroyed and the guide finishes.
+		ProxySingleDailyMissionContent.OpenDailyContent(ProxySingleDailyMissionContent.type_sign);
+		DestroyIt();
+	}
+	
+	public override void DestroyIt()
+	{
+		if(_guideButtonMessage != null)
+        {
+            Object.DestroyImmediate(_guideButtonMessage.gameObject);
+            _guideButtonMessage = null;
+        }
+		Finish();
+		GuideManager.Instance.UpdateGuideIconPosition();
+	}
+}

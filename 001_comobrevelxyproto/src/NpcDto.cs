@@ -117,7 +117,7 @@ namespace com.obrevel.xy.proto {
             set { _npcId = value; }
         }
 
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float x
         {
@@ -125,7 +125,7 @@ namespace com.obrevel.xy.proto {
             set { _x = value; }
         }
 
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float y
         {

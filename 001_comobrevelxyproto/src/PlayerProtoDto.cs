@@ -30,21 +30,21 @@ namespace com.obrevel.xy.proto {
             get { return _sceneId; }
             set { _sceneId = value; }
         }
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float x
         {
             get { return _x; }
             set { _x = value; }
         }
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float y
         {
             get { return _y; }
             set { _y = value; }
         }
-        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"moveSpeed", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"moveSpeed", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float moveSpeed
         {
@@ -93,14 +93,14 @@ namespace com.obrevel.xy.proto {
             get { return _sceneId; }
             set { _sceneId = value; }
         }
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float x
         {
             get { return _x; }
             set { _x = value; }
         }
-        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float y
         {
@@ -108,7 +108,7 @@ namespace com.obrevel.xy.proto {
             set { _y = value; }
         }
         /// <summary>
-        /// This is an integer varint, not FloatFixed, so fractional speeds cannot be sent.
+        /// This is an integer varint, not a fixed 32-bit float, so fractional speeds cannot be sent.
         /// </summary>
         [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"moveSpeed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]

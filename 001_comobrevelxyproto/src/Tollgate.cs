@@ -73,10 +73,10 @@ namespace com.obrevel.xy.proto {
         }
         
         /// <summary>
-        /// FloatFixed always writes four bytes plus the tag, whatever the value. A value of 0 is
+        /// The fixed 32-bit format always writes four bytes plus the tag, whatever the value. A value of 0 is
         /// left out like the other defaults.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"reliveX", DataFormat=global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"reliveX", DataFormat=global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
         public float reliveX
         {
@@ -84,7 +84,7 @@ namespace com.obrevel.xy.proto {
           set { _reliveX = value; }
         }
 
-        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"reliveY", DataFormat=global::ProtoBuf.DataFormat.FloatFixed)]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"reliveY", DataFormat=global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
         public float reliveY
         {
@@ -193,7 +193,7 @@ namespace com.obrevel.xy.proto {
             set { _tollgateEvents = value; }
         }
 
-        [ProtoMember(20, IsRequired = false, Name = @"reliveRadius", DataFormat = global::ProtoBuf.DataFormat.FloatFixed)]
+        [ProtoMember(20, IsRequired = false, Name = @"reliveRadius", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float reliveRadius
         {

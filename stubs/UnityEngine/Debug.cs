@@ -1,11 +1,48 @@
 // Stand-in for Unity's UnityEngine.Debug: the engine cannot run here, so log calls go to standard output.
+using System;
+
 namespace UnityEngine
 {
     public class Debug
     {
+        public static bool isDebugBuild { get { return true; } }
+
         public static void Log(object message)
         {
-            System.Console.WriteLine(message);
+            Write(LogType.Log, message);
         }
+
+        public static void Log(object message, Object context) { Log(message); }
+        public static void LogWarning(object message) { Write(LogType.Warning, message); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+        public static void LogError(object message) { Write(LogType.Error, message); }
+        public static void LogError(object message, Object context) { LogError(message); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
+        public static void LogException(Exception exception, Object context) { LogException(exception); }
+        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
+        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
+
+        public static void DrawLine(Vector3 start, Vector3 end) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+        public static void DrawRay(Vector3 start, Vector3 dir) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
+        public static void Break() { }
+
+        static void Write(LogType type, object message)
+        {
+            string text = message == null ? "Null" : message.ToString();
+            Console.WriteLine(type == LogType.Log ? text : type + ": " + text);
+        }
+    }
+
+    public enum LogType
+    {
+        Error,
+        Assert,
+        Warning,
+        Log,
+        Exception
     }
 }

@@ -1,0 +1,19 @@
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// The top ranks of the challenge lobby.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChallengeHeroRank")]
+	public class ChallengeHeroRank : global::ProtoBuf.IExtensible
+	{
+		private readonly global::System.Collections.Generic.List<com.obrevel.xy.proto.ChallengePlayerDto> _heroRanks = new global::System.Collections.Generic.List<com.obrevel.xy.proto.ChallengePlayerDto>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"heroRanks", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<com.obrevel.xy.proto.ChallengePlayerDto> heroRanks
+		{
+			get { return _heroRanks; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,29 @@
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Static row for a player grade (id): the exp needed to reach the next grade.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ExpGrade")]
+	public class ExpGrade : global::ProtoBuf.IExtensible
+	{
+		private int _id = default(int);
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+		private long _needExp = default(long);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"needExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		public long needExp
+		{
+			get { return _needExp; }
+			set { _needExp = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,6 @@
+namespace com.obrevel.xy.modules.active.dto
+{
+    public class PlayerActiveResetNotify
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace com.obrevel.xy.modules.friend.dto
+{
+    /// <summary>
+    /// A friend has been removed.
+    /// </summary>
+    public class FriendRemoveNotify
+    {
+        public string friendId;
+    }
+}

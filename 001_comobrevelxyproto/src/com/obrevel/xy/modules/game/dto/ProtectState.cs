@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.game.dto
+{
+    public class ProtectState : GameVideoTargetState
+    {
+        public string protectId;
+    }
+}

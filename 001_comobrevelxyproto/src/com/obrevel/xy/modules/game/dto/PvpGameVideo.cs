@@ -1,0 +1,6 @@
+namespace com.obrevel.xy.modules.game.dto
+{
+    public class PvpGameVideo : GameVideo
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.game.dto
+{
+    public class SkillFireMpState : GameVideoTargetState
+    {
+        public int mp;
+    }
+}

@@ -1,0 +1,10 @@
+using com.obrevel.xy.modules.notice.dto;
+
+namespace com.obrevel.xy.modules.guild.dto
+{
+    public class QueueOutNotify
+    {
+        public int npcId;
+        public PlayerInfoNotify playerInfo;
+    }
+}

@@ -1,0 +1,10 @@
+using cn.gecko.broadcast;
+
+namespace com.obrevel.xy.modules.maze.dto
+{
+    public class MazeDelayResultDto : GeneralResponse
+    {
+        public long expireAt;
+        public int delayTimes;
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitCondition_15 : SubmitCondition
+    {
+        public int count;
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitCondition_20 : SubmitCondition
+    {
+        public int escortCount;
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitCondition_3 : SubmitCondition
+    {
+        public int grade;
+    }
+}

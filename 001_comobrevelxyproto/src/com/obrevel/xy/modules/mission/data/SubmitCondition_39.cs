@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitCondition_39 : CycleSubmitCondition
+    {
+        public int escortCount;
+    }
+}

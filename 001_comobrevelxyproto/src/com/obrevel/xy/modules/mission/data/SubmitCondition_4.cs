@@ -1,0 +1,6 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitCondition_4 : SubmitCondition
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.mission.data
+{
+    public class SubmitRewards : GeneralResponse
+    {
+        public List<ItemDto> rewardArray;
+        public int petId;
+        public List<ItemDto> maleRewardArray;
+
+        private Pet _pet;
+        // Set by the caller, or else looked up by petId on each read.
+        public Pet pet
+        {
+            get { return _pet ?? DataCache.getDtoByCls<Pet>(petId); }
+            set { _pet = value; }
+        }
+    }
+}

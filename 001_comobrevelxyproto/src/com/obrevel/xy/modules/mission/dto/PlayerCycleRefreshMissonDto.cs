@@ -1,0 +1,8 @@
+namespace com.obrevel.xy.modules.mission.dto
+{
+    public class PlayerCycleRefreshMissonDto : PlayerMissionDto
+    {
+        public int rewardLevel;
+        public int orderId;
+    }
+}

@@ -1,0 +1,10 @@
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.notice.dto
+{
+    public class SystemNoticeNotify_1 : SystemNotify
+    {
+        public EquipmentDto equipmentDto;
+        public PlayerInfoNotify playerInfo;
+    }
+}

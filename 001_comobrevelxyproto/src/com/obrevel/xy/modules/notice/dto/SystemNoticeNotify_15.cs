@@ -1,0 +1,8 @@
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.notice.dto
+{
+    public class SystemNoticeNotify_15 : SystemNotify
+    {
+    }
+}

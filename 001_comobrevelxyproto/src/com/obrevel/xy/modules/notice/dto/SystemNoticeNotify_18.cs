@@ -1,0 +1,9 @@
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.notice.dto
+{
+    public class SystemNoticeNotify_18 : SystemNotify
+    {
+        public string sceneName;
+    }
+}

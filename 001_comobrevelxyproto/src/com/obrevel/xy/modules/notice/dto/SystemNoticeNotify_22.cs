@@ -1,0 +1,11 @@
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.notice.dto
+{
+    public class SystemNoticeNotify_22 : SystemNotify
+    {
+        public int itemId;
+        public int itemCount;
+        public PlayerInfoNotify playerInfo;
+    }
+}

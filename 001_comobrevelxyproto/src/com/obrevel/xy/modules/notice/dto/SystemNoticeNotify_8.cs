@@ -1,0 +1,10 @@
+using com.obrevel.xy.modules.player.dto;
+
+namespace com.obrevel.xy.modules.notice.dto
+{
+    public class SystemNoticeNotify_8 : SystemNotify
+    {
+        public int level;
+        public PlayerInfoNotify playerInfo;
+    }
+}

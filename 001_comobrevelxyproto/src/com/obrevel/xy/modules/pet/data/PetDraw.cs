@@ -1,0 +1,8 @@
+namespace com.obrevel.xy.modules.pet.data
+{
+    public class PetDraw
+    {
+        public int id;
+        public string name;
+    }
+}

@@ -1,0 +1,6 @@
+namespace com.obrevel.xy.modules.pet.dto
+{
+    public class ShortPetDto
+    {
+    }
+}

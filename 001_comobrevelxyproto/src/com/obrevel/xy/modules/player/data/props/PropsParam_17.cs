@@ -1,0 +1,10 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+    /// <summary>
+    /// Item-use parameters of logic kind 17; the decoded type id of the typed message picks this
+    /// kind.
+    /// </summary>
+    public class PropsParam_17 : PropsParam
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+    /// <summary>
+    /// Item-use parameters of logic kind 19; the decoded type id of the typed message picks this
+    /// kind.
+    /// </summary>
+    public class PropsParam_19 : PropsParam
+    {
+        public int fallItemId;
+    }
+}

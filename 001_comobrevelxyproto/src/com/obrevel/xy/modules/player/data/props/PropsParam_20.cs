@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace com.obrevel.xy.modules.player.data.props
+{
+    /// <summary>
+    /// Item-use parameters of logic kind 20; the decoded type id of the typed message picks this
+    /// kind.
+    /// </summary>
+    public class PropsParam_20 : PropsParam
+    {
+        public Dictionary<int, int> gradeMap;
+    }
+}

@@ -1,0 +1,11 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+    /// <summary>
+    /// Item-use parameters of logic kind 23; the decoded type id of the typed message picks this
+    /// kind.
+    /// </summary>
+    public class PropsParam_23 : PropsParam
+    {
+        public int skillSeriesId;
+    }
+}

@@ -1,0 +1,13 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+    /// <summary>
+    /// Item-use parameters of logic kind 9; the decoded type id of the typed message picks this
+    /// kind.
+    /// </summary>
+    public class PropsParam_9 : PropsParam
+    {
+        public int rate;
+        public int round;
+        public int buffId;
+    }
+}

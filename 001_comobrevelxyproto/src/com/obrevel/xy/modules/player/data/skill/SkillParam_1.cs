@@ -1,0 +1,9 @@
+namespace com.obrevel.xy.modules.player.data.skill
+{
+    /// <summary>
+    /// Skill parameters of logic kind 1; the decoded type id of the typed message picks this kind.
+    /// </summary>
+    public class SkillParam_1 : SkillParam
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace com.obrevel.xy.modules.player.data.talent
+{
+    /// <summary>
+    /// Talent grade parameters of logic kind 1; TalentGrade.talentParam holds one of these kinds.
+    /// </summary>
+    public class TalentGradeParam_1 : TalentGradeParam
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace com.obrevel.xy.modules.player.data.trick
+{
+    /// <summary>
+    /// Trick parameters of logic kind 6; Trick.trickParam holds one of these kinds.
+    /// </summary>
+    public class TrickParam_6 : TrickParam
+    {
+        public int skillId;
+    }
+}

@@ -1,0 +1,9 @@
+namespace com.obrevel.xy.modules.player.dto
+{
+    /// <summary>
+    /// First deposit state.
+    /// </summary>
+    public class FirstDepositDto
+    {
+    }
+}

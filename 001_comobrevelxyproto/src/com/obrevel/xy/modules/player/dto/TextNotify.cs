@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.player.dto
+{
+    public class TextNotify : SystemNotify
+    {
+        public string content;
+    }
+}

@@ -1,0 +1,8 @@
+namespace com.obrevel.xy.modules.scene.data
+{
+    public class Weather
+    {
+        public int id;
+        public string name;
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.tower.dto
+{
+    public class TowerLevelUpdateNotify
+    {
+        public int newLevel;
+    }
+}

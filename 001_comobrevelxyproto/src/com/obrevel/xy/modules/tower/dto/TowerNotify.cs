@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.tower.dto
+{
+    public class TowerNotify
+    {
+        public int remainCount;
+    }
+}

@@ -1,0 +1,98 @@
+// Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, GUIStyle): nothing is drawn and the host never calls
+// OnGUI, so controls keep the values they are given and buttons are never pressed.
+namespace UnityEngine
+{
+    public sealed class GUIStyleState
+    {
+        public Color textColor { get; set; } = Color.black;
+        public Texture2D background { get; set; }
+    }
+
+    public sealed class GUIStyle
+    {
+        public GUIStyle() { }
+        public GUIStyle(GUIStyle other)
+        {
+            fontSize = other.fontSize;
+            normal.textColor = other.normal.textColor;
+            wordWrap = other.wordWrap;
+        }
+
+        public GUIStyleState normal { get; set; } = new GUIStyleState();
+        public int fontSize { get; set; }
+        public bool wordWrap { get; set; }
+        public TextAnchor alignment { get; set; }
+    }
+
+    public enum TextAnchor
+    {
+        UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight
+    }
+
+    public sealed class GUILayoutOption
+    {
+        internal GUILayoutOption() { }
+    }
+
+    public sealed class GUIContent
+    {
+        public GUIContent() { }
+        public GUIContent(string text) { this.text = text; }
+        public string text { get; set; }
+        public Texture image { get; set; }
+    }
+
+    public class GUI
+    {
+        public static Color color { get; set; } = Color.white;
+        public static Color backgroundColor { get; set; } = Color.white;
+        public static Color contentColor { get; set; } = Color.white;
+        public static bool enabled { get; set; } = true;
+        public static int depth { get; set; }
+
+        public static void Label(Rect position, string text) { }
+        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static bool Button(Rect position, string text) { return false; }
+        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
+        public static void Box(Rect position, string text) { }
+        public static void DrawTexture(Rect position, Texture image) { }
+        public static string TextField(Rect position, string text) { return text; }
+    }
+
+    public sealed class GUILayout
+    {
+        static readonly GUILayoutOption s_Option = new GUILayoutOption();
+
+        public static GUILayoutOption Width(float width) { return s_Option; }
+        public static GUILayoutOption Height(float height) { return s_Option; }
+        public static GUILayoutOption MinWidth(float minWidth) { return s_Option; }
+        public static GUILayoutOption ExpandWidth(bool expand) { return s_Option; }
+
+        public static void BeginArea(Rect screenRect) { }
+        public static void BeginArea(Rect screenRect, GUIStyle style) { }
+        public static void EndArea() { }
+        public static void BeginHorizontal(params GUILayoutOption[] options) { }
+        public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
+        public static void EndHorizontal() { }
+        public static void BeginVertical(params GUILayoutOption[] options) { }
+        public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
+        public static void EndVertical() { }
+        public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
+        public static void EndScrollView() { }
+        public static void Space(float pixels) { }
+        public static void FlexibleSpace() { }
+
+        public static void Label(string text, params GUILayoutOption[] options) { }
+        public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
+        public static void Label(Texture image, params GUILayoutOption[] options) { }
+        public static void Box(string text, params GUILayoutOption[] options) { }
+        public static bool Button(string text, params GUILayoutOption[] options) { return false; }
+        public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return false; }
+        public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return value; }
+        public static string TextField(string text, params GUILayoutOption[] options) { return text; }
+        public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
+        public static string TextArea(string text, params GUILayoutOption[] options) { return text; }
+        public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
+        public static float HorizontalSlider(float value, float leftValue, float rightValue, params GUILayoutOption[] options) { return value; }
+    }
+}

@@ -1,0 +1,106 @@
+// Stand-in for Unity's UnityEngine.Rect, Bounds, Ray, Plane and RaycastHit: plain geometry values.
+namespace UnityEngine
+{
+    public struct Rect
+    {
+        public float x;
+        public float y;
+        public float width;
+        public float height;
+
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
+
+        public float xMin { get { return x; } set { width += x - value; x = value; } }
+        public float yMin { get { return y; } set { height += y - value; y = value; } }
+        public float xMax { get { return x + width; } set { width = value - x; } }
+        public float yMax { get { return y + height; } set { height = value - y; } }
+        public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
+        public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
+        public Vector2 center
+        {
+            get { return new Vector2(x + width / 2f, y + height / 2f); }
+            set { x = value.x - width / 2f; y = value.y - height / 2f; }
+        }
+
+        public static Rect MinMaxRect(float left, float top, float right, float bottom) { return new Rect(left, top, right - left, bottom - top); }
+        public void Set(float left, float top, float w, float h) { x = left; y = top; width = w; height = h; }
+        public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
+        public bool Contains(Vector3 point) { return Contains((Vector2)point); }
+        public bool Overlaps(Rect other) { return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax; }
+
+        public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
+        public static bool operator !=(Rect a, Rect b) { return !(a == b); }
+        public override bool Equals(object other) { return other is Rect && this == (Rect)other; }
+        public override int GetHashCode() { return x.GetHashCode() ^ (width.GetHashCode() << 2) ^ (y.GetHashCode() >> 2) ^ (height.GetHashCode() >> 1); }
+        public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+    }
+
+    public struct Bounds
+    {
+        Vector3 m_Center;
+        Vector3 m_Extents;
+
+        public Bounds(Vector3 center, Vector3 size) { m_Center = center; m_Extents = size * 0.5f; }
+
+        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
+        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
+        public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
+        public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
+
+        public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
+        public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
+        public void Encapsulate(Bounds bounds) { Encapsulate(bounds.min); Encapsulate(bounds.max); }
+        public void Expand(float amount) { m_Extents += new Vector3(amount, amount, amount) * 0.5f; }
+        public void Expand(Vector3 amount) { m_Extents += amount * 0.5f; }
+        public bool Contains(Vector3 p)
+        {
+            Vector3 a = min, b = max;
+            return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z;
+        }
+        public bool Intersects(Bounds o)
+        {
+            return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
+        }
+
+        public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
+        public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }
+        public override bool Equals(object other) { return other is Bounds && this == (Bounds)other; }
+        public override int GetHashCode() { return m_Center.GetHashCode() ^ (m_Extents.GetHashCode() << 2); }
+        public override string ToString() { return string.Format("Center: {0}, Extents: {1}", m_Center, m_Extents); }
+    }
+
+    public struct Ray
+    {
+        Vector3 m_Origin;
+        Vector3 m_Direction;
+
+        public Ray(Vector3 origin, Vector3 direction) { m_Origin = origin; m_Direction = direction.normalized; }
+
+        public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
+        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
+        public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
+        public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_Origin, m_Direction); }
+    }
+
+    public struct Plane
+    {
+        Vector3 m_Normal;
+        float m_Distance;
+
+        public Plane(Vector3 inNormal, Vector3 inPoint) { m_Normal = inNormal.normalized; m_Distance = -Vector3.Dot(m_Normal, inPoint); }
+
+        public Vector3 normal { get { return m_Normal; } }
+        public float distance { get { return m_Distance; } }
+        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(m_Normal, point) + m_Distance; }
+        public bool Raycast(Ray ray, out float enter)
+        {
+            float vdot = Vector3.Dot(ray.direction, m_Normal);
+            float ndot = -Vector3.Dot(ray.origin, m_Normal) - m_Distance;
+            if (Mathf.Approximately(vdot, 0f)) { enter = 0f; return false; }
+            enter = ndot / vdot;
+            return enter > 0f;
+        }
+    }
+}

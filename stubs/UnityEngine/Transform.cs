@@ -1,0 +1,203 @@
+// Stand-in for Unity's UnityEngine.Transform: position, rotation and scale in a parent/child tree, with the
+// local/world conversions and child lookups of Unity (no rendering behind it).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum Space
+    {
+        World,
+        Self
+    }
+
+    public class Transform : Component, IEnumerable
+    {
+        internal Transform m_Parent;
+        internal readonly List<Transform> m_Children = new List<Transform>();
+        Vector3 m_LocalPosition = Vector3.zero;
+        Quaternion m_LocalRotation = Quaternion.identity;
+        Vector3 m_LocalScale = Vector3.one;
+
+        public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
+        public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
+        public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
+        public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
+
+        public Vector3 position
+        {
+            get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+            set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+        }
+        public Quaternion rotation
+        {
+            get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
+            set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+        }
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+        public Vector3 lossyScale
+        {
+            get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
+        }
+
+        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+        public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
+        public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
+
+        public Matrix4x4 localToWorldMatrix
+        {
+            get
+            {
+                Matrix4x4 local = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
+                return m_Parent == null ? local : m_Parent.localToWorldMatrix * local;
+            }
+        }
+
+        public Vector3 TransformPoint(Vector3 position)
+        {
+            Vector3 p = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, position);
+            return m_Parent == null ? p : m_Parent.TransformPoint(p);
+        }
+        public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
+        public Vector3 InverseTransformPoint(Vector3 position)
+        {
+            Vector3 p = m_Parent == null ? position : m_Parent.InverseTransformPoint(position);
+            p = Quaternion.Inverse(m_LocalRotation) * (p - m_LocalPosition);
+            return new Vector3(Div(p.x, m_LocalScale.x), Div(p.y, m_LocalScale.y), Div(p.z, m_LocalScale.z));
+        }
+        public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
+        static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
+
+        public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
+        public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
+        public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
+        public Vector3 TransformVector(Vector3 vector) { return TransformPoint(vector) - TransformPoint(Vector3.zero); }
+        public Vector3 InverseTransformVector(Vector3 vector) { return InverseTransformPoint(vector) - InverseTransformPoint(Vector3.zero); }
+
+        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
+        public void Translate(Vector3 translation, Space relativeTo)
+        {
+            position += relativeTo == Space.World ? translation : TransformDirection(translation);
+        }
+        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+        public void Translate(Vector3 translation, Transform relativeTo)
+        {
+            position += relativeTo == null ? translation : relativeTo.TransformDirection(translation);
+        }
+
+        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
+        public void Rotate(Vector3 eulerAngles, Space relativeTo)
+        {
+            Quaternion q = Quaternion.Euler(eulerAngles);
+            if (relativeTo == Space.Self) m_LocalRotation = m_LocalRotation * q;
+            else rotation = q * rotation;
+        }
+        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) { Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo); }
+        public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+        public void Rotate(Vector3 axis, float angle, Space relativeTo)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            if (relativeTo == Space.Self) m_LocalRotation = m_LocalRotation * q;
+            else rotation = q * rotation;
+        }
+        public void RotateAround(Vector3 point, Vector3 axis, float angle)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            position = point + q * (position - point);
+            rotation = q * rotation;
+        }
+
+        public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
+        public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
+        public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
+        public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+        {
+            Vector3 dir = worldPosition - position;
+            if (dir != Vector3.zero) rotation = Quaternion.LookRotation(dir, worldUp);
+        }
+
+        public Transform parent
+        {
+            get { return m_Parent; }
+            set { SetParent(value, true); }
+        }
+
+        public void SetParent(Transform parent) { SetParent(parent, true); }
+        public void SetParent(Transform parent, bool worldPositionStays)
+        {
+            if (parent == m_Parent) return;
+            for (Transform t = parent; t != null; t = t.m_Parent)
+                if (t == this) return;
+            Vector3 pos = position;
+            Quaternion rot = rotation;
+            Vector3 scale = lossyScale;
+            if (m_Parent != null) m_Parent.m_Children.Remove(this);
+            m_Parent = parent;
+            if (parent != null) parent.m_Children.Add(this);
+            if (worldPositionStays)
+            {
+                position = pos;
+                rotation = rot;
+                Vector3 ps = parent == null ? Vector3.one : parent.lossyScale;
+                m_LocalScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
+            }
+            EngineHost.RefreshTree(m_GameObject);
+        }
+
+        public Transform root
+        {
+            get
+            {
+                Transform t = this;
+                while (t.m_Parent != null) t = t.m_Parent;
+                return t;
+            }
+        }
+
+        public int childCount { get { return m_Children.Count; } }
+        public int GetChildCount() { return m_Children.Count; }
+        public Transform GetChild(int index) { return m_Children[index]; }
+        public void DetachChildren()
+        {
+            foreach (Transform child in m_Children.ToArray()) child.parent = null;
+        }
+
+        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
+        public void SetSiblingIndex(int index)
+        {
+            if (m_Parent == null) return;
+            m_Parent.m_Children.Remove(this);
+            m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
+        }
+        public void SetAsFirstSibling() { SetSiblingIndex(0); }
+        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
+
+        public Transform Find(string name)
+        {
+            Transform current = this;
+            foreach (string part in name.Split('/'))
+            {
+                if (part.Length == 0) continue;
+                Transform next = null;
+                foreach (Transform child in current.m_Children)
+                    if (child.m_GameObject.name == part) { next = child; break; }
+                if (next == null) return null;
+                current = next;
+            }
+            return current;
+        }
+        public Transform FindChild(string name) { return Find(name); }
+
+        public bool IsChildOf(Transform parent)
+        {
+            for (Transform t = this; t != null; t = t.m_Parent)
+                if (t == parent) return true;
+            return false;
+        }
+
+        public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
+    }
+}

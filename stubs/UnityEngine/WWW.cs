@@ -1,0 +1,115 @@
+// Stand-in for Unity's UnityEngine.WWW and WWWForm: a real HTTP request (GET, or POST with the form's fields) or a
+// file read for file:// addresses, run in the background; a coroutine that yields it resumes once it is done.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public sealed class WWWForm
+    {
+        readonly List<KeyValuePair<string, string>> m_Fields = new List<KeyValuePair<string, string>>();
+
+        public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+
+        public Dictionary<string, string> headers
+        {
+            get
+            {
+                Dictionary<string, string> h = new Dictionary<string, string>();
+                h["Content-Type"] = "application/x-www-form-urlencoded";
+                return h;
+            }
+        }
+
+        public byte[] data
+        {
+            get
+            {
+                StringBuilder sb = new StringBuilder();
+                foreach (KeyValuePair<string, string> f in m_Fields)
+                {
+                    if (sb.Length > 0) sb.Append('&');
+                    sb.Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
+                }
+                return Encoding.UTF8.GetBytes(sb.ToString());
+            }
+        }
+    }
+
+    public sealed class WWW : IDisposable
+    {
+        static readonly HttpClient s_Client = new HttpClient();
+
+        readonly Task<byte[]> m_Task;
+        readonly string m_Url;
+
+        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            m_Url = url;
+            m_Task = Fetch(url, postData, headers);
+        }
+
+        static async Task<byte[]> Fetch(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            Uri uri = new Uri(url);
+            if (uri.IsFile) return await File.ReadAllBytesAsync(uri.LocalPath);
+            HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
+            if (postData != null)
+            {
+                request.Content = new ByteArrayContent(postData);
+                string type;
+                if (headers != null && headers.TryGetValue("Content-Type", out type))
+                    request.Content.Headers.TryAddWithoutValidation("Content-Type", type);
+            }
+            if (headers != null)
+                foreach (KeyValuePair<string, string> h in headers)
+                    if (h.Key != "Content-Type") request.Headers.TryAddWithoutValidation(h.Key, h.Value);
+            HttpResponseMessage response = await s_Client.SendAsync(request);
+            response.EnsureSuccessStatusCode();
+            return await response.Content.ReadAsByteArrayAsync();
+        }
+
+        public string url { get { return m_Url; } }
+        public bool isDone { get { return m_Task.IsCompleted; } }
+        public float progress { get { return isDone ? 1f : 0f; } }
+
+        public string error
+        {
+            get
+            {
+                if (!m_Task.IsCompleted || !m_Task.IsFaulted) return null;
+                Exception e = m_Task.Exception.GetBaseException();
+                return e.Message;
+            }
+        }
+
+        public byte[] bytes
+        {
+            get { return m_Task.IsCompleted && !m_Task.IsFaulted ? m_Task.Result : new byte[0]; }
+        }
+        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+
+        public Texture2D texture
+        {
+            get
+            {
+                Texture2D t = new Texture2D(2, 2);
+                t.LoadImage(bytes);
+                return t;
+            }
+        }
+
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
+        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
+
+        public void Dispose() { }
+    }
+}

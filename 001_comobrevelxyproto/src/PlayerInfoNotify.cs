@@ -1,7 +1,7 @@
 namespace com.obrevel.xy.proto
 {
 	/// <summary>
-	/// The player a system notice is about: id and nickname.
+	/// The player a notice is about: id, nickname, guild and the guilds allied to it.
 	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerInfoNotify")]
 	public class PlayerInfoNotify : global::ProtoBuf.IExtensible
@@ -21,6 +21,20 @@ namespace com.obrevel.xy.proto
 		{
 			get { return _nickName; }
 			set { _nickName = value; }
+		}
+		private string _guildId = "";
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"guildId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string guildId
+		{
+			get { return _guildId; }
+			set { _guildId = value; }
+		}
+		private readonly global::System.Collections.Generic.List<string> _allianceGuildIds = new global::System.Collections.Generic.List<string>();
+		[global::ProtoBuf.ProtoMember(4, Name=@"allianceGuildIds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> allianceGuildIds
+		{
+			get { return _allianceGuildIds; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

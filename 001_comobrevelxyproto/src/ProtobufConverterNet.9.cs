@@ -191,6 +191,8 @@ namespace com.obrevel.xy.proto {
 			}
 			target.playerId = source.playerId;
 			target.nickName = source.nickName;
+			target.guildId = source.guildId;
+			target.allianceGuildIds = new List<string>(source.allianceGuildIds);
 		}
 		public void PlayerInfoNotifyConverter_fillInto(com.obrevel.xy.modules.notice.dto.PlayerInfoNotify source, PlayerInfoNotify target) {
 			if (source == null) {
@@ -204,6 +206,12 @@ namespace com.obrevel.xy.proto {
 			}
 			if (source.nickName != null) {
 				target.nickName = source.nickName;
+			}
+			if (source.guildId != null) {
+				target.guildId = source.guildId;
+			}
+			if (source.allianceGuildIds != null) {
+				target.allianceGuildIds.AddRange(source.allianceGuildIds);
 			}
 		}
 		public void ItemDtoConverter_fillFrom(com.obrevel.xy.modules.player.dto.ItemDto target, ItemDto source) {
@@ -646,7 +654,7 @@ namespace com.obrevel.xy.proto {
 			target.shotId = source.shotId;
 			target.followPetId = source.followPetId;
 			target.titleId = source.titleId;
-			target.titleIds = new List<int>(source.titleIds ?? new List<int>());
+			target.titleIds = new List<int>(source.titleIds);
 			target.instructor = source.instructor;
 			if (source.dress != null) {
 				com.obrevel.xy.modules.player.dto.PlayerDressDto dress = new com.obrevel.xy.modules.player.dto.PlayerDressDto();

@@ -1,0 +1,7 @@
+namespace com.obrevel.xy.modules.activitys.boss.dto
+{
+    public class BossActivityBeginNotify
+    {
+        public int remainTime;
+    }
+}

@@ -14,7 +14,7 @@ namespace UnityEngine
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         const int MaxDepth = 10;
 
-        internal static Object Instantiate(Object original, bool placed, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original, bool placed, Vector3 position, Quaternion rotation, bool keepName = false)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original as GameObject;
@@ -30,7 +30,7 @@ namespace UnityEngine
             GameObject copy = CopyTree(source, null, map);
             foreach (KeyValuePair<Object, Object> pair in map)
                 if (pair.Key is Component && !(pair.Key is Transform)) CopyFields(pair.Key, pair.Value, map);
-            copy.name = source.name + "(Clone)";
+            copy.name = keepName ? source.name : source.name + "(Clone)";
             if (placed)
             {
                 copy.transform.position = position;

@@ -50,6 +50,13 @@ namespace UnityEngine
         }
         public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 
+        // Unity 4's obsolete shortcut to the GameObject's active state.
+        public bool active
+        {
+            get { return m_GameObject.active; }
+            set { m_GameObject.active = value; }
+        }
+
         public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
         public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }

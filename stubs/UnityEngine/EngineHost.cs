@@ -77,11 +77,13 @@ namespace UnityEngine
             return path;
         }
 
-        // A repo-relative default: the nearest ancestor of the working folder or of this assembly that holds the relative path.
+        // A repo-relative default: the nearest ancestor of the working folder, of this assembly or of this stand-in's
+        // source folder (builds may put the assembly outside the repo) that holds the relative path.
         internal static string FindInRepo(string relative)
         {
-            foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory, SourceFolder() })
             {
+                if (string.IsNullOrEmpty(start) || !Directory.Exists(start)) continue;
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
                 {
                     string candidate = Path.Combine(d.FullName, relative);
@@ -89,6 +91,11 @@ namespace UnityEngine
                 }
             }
             return relative;
+        }
+
+        static string SourceFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "")
+        {
+            return Path.GetDirectoryName(file);
         }
 
         static readonly List<GameObject> s_Objects = new List<GameObject>();
@@ -128,6 +135,15 @@ namespace UnityEngine
             RunDestroys();
             RunLevelLoad();
             Input.EndFrame();
+        }
+
+        /// <summary>Builds the view of a views-file path straight into the scene (no "(Clone)" suffix), as a scene holds
+        /// its objects: for the host's first objects and its LevelLoader. Null when the views file has no such path.</summary>
+        public static GameObject Create(string path)
+        {
+            GameObject prefab = Resources.Load(path) as GameObject;
+            if (prefab == null) return null;
+            return (GameObject)Cloner.Instantiate(prefab, false, Vector3.zero, Quaternion.identity, true);
         }
 
         /// <summary>Destroys every object and clears time, pending calls and the caches of views (tests start from here).</summary>
@@ -352,8 +368,12 @@ namespace UnityEngine
                 if (!moved)
                 {
                     c.m_Stack.Pop();
-                    if (c.m_Stack.Count == 0) c.m_Done = true;
-                    continue;
+                    if (c.m_Stack.Count > 0) continue;
+                    c.m_Done = true;
+                    // A coroutine that waits for this one goes on at once, as in Unity.
+                    foreach (Coroutine waiting in s_Coroutines.ToArray())
+                        if (waiting.m_Wait == c && !waiting.m_Done) Step(waiting);
+                    return;
                 }
                 object wait = top.Current;
                 if (wait is IEnumerator)

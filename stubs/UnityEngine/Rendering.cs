@@ -88,6 +88,9 @@ namespace UnityEngine
 
     public sealed class Shader : Object
     {
+        public bool isSupported { get { return true; } }
+        public int renderQueue { get { return 2000; } }
+
         public static Shader Find(string name)
         {
             Shader s = new Shader();

@@ -1,0 +1,5 @@
+// Small replacement for the NGUI library (BMGlyph): one (blank) character of a bitmap font.
+public class BMGlyph
+{
+	public int index;
+}

@@ -1,4 +1,3 @@
-using Holoville.HOTween;
 using UnityEngine;
 using my.mvc;
 using cn.gecko.broadcast;

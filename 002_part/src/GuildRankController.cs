@@ -3,11 +3,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.guild.dto;
 using cn.gecko.net;
-using SmartFox;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
 using cn.gecko.player;
-using SmartFox.Entities.Data;
 using console;
 
 /// <summary>

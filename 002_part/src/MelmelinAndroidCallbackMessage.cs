@@ -1,6 +1,3 @@
-using cn.sharesdk.unity3d;
-using com.melmelinmobilegames.pay;
-using com.welnoza.googlepay;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LuaInterface;
 using cn.gecko.broadcast;
 /// <summary>
 /// 代理山河志模块

@@ -3,7 +3,6 @@ using cn.gecko.broadcast;
 using cn.gecko.player.data;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.services;
-using LuaInterface;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

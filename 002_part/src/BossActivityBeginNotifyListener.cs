@@ -1,0 +1,21 @@
+using System;
+using com.obrevel.xy.modules.activitys.boss.dto;
+
+/// <summary>
+/// The boss fight of the activity begins.
+/// </summary>
+public class BossActivityBeginNotifyListener : BaseDtoListener
+{
+	protected override Type getDtoClass()
+	{
+		return typeof(BossActivityBeginNotify);
+	}
+
+	public override void process(object message)
+	{
+		if (BossModel.Instance.OnBossActivityBegin != null)
+		{
+			BossModel.Instance.OnBossActivityBegin();
+		}
+	}
+}

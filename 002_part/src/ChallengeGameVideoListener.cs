@@ -1,0 +1,39 @@
+using System;
+using com.obrevel.xy.modules.challenge.dto;
+using UnityEngine;
+
+public class ChallengeGameVideoListener : BaseDtoListener
+{
+	public ChallengeGameVideoListener()
+		: base()
+	{
+	}
+
+	protected override Type getDtoClass()
+	{
+		return typeof(ChallengeGameVideo);
+	}
+
+	public override void process(object message)
+	{
+		GameDebuger.Log(message.ToString(), true);
+		ChallengeGameVideo _notify = message as ChallengeGameVideo;
+
+		// During a battle the replay is stored in tempGameVideo instead of played. Otherwise the
+		// hero is stopped before the replay is forced to play.
+		if (UIManager.Instance.UIMode == UIManager.UI_MODES.BATTLE)//当前界面为战斗
+		{
+			BattleManager.Instance.tempGameVideo = _notify;
+		}
+		else
+		{
+			GameObject _playerGo = WorldManager.Instance.GetHeroView();
+			if(_playerGo != null)
+			{
+				_playerGo.GetComponent<PlayerView>().StopAndIdle();
+			}
+			
+			BattleManager.Instance.ForcePlayBattle(_notify);
+		}
+	}
+}

@@ -1,0 +1,1 @@
+// claimed by helper G2-social, being written

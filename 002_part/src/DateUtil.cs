@@ -1,0 +1,1 @@
+// claimed by helper F1, being written

@@ -1,0 +1,9 @@
+public class PetRidingModel
+{
+    private static readonly PetRidingModel instance = new PetRidingModel();
+
+    public static PetRidingModel Instance
+    {
+        get { return instance; }
+    }
+}

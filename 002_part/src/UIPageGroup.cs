@@ -1,0 +1,4 @@
+// claimed by helper F2, being written
+public class UIPageGroup
+{
+}

@@ -31,9 +31,6 @@ namespace UnityEngine
     public enum AnimationCullingType
     {
         AlwaysAnimate,
-        BasedOnRenderers,
-        BasedOnClipBounds,
-        BasedOnUserBounds
     }
 
     public enum AnimationBlendMode
@@ -47,22 +44,14 @@ namespace UnityEngine
         readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
 
         public float length { get; set; } = 1f;
-        public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
         public AnimationEvent[] events { get { return m_Events.ToArray(); } }
-
-        public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
     }
 
     public sealed class AnimationEvent
     {
         public string functionName { get; set; } = "";
-        public string stringParameter { get; set; } = "";
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
         public float time { get; set; }
-        public AnimationState animationState { get; internal set; }
     }
 
     public sealed class AnimationState
@@ -75,11 +64,6 @@ namespace UnityEngine
         public AnimationClip clip { get; internal set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
         public float time { get; set; }
-        public float normalizedTime
-        {
-            get { return length > 0f ? time / length : 0f; }
-            set { time = value * length; }
-        }
         public float speed { get; set; } = 1f;
         public float weight { get; set; }
         public int layer { get; set; }
@@ -90,7 +74,6 @@ namespace UnityEngine
             get { return m_WrapMode == WrapMode.Default ? m_Owner.wrapMode : m_WrapMode; }
             set { m_WrapMode = value; }
         }
-        public void AddMixingTransform(Transform mix) { }
     }
 
     public sealed class Animation : Behaviour, IEnumerable
@@ -103,9 +86,7 @@ namespace UnityEngine
         public Animation() { s_All.Add(this); }
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
         public AnimationCullingType cullingType { get; set; }
         public Bounds localBounds { get; set; }
 
@@ -142,18 +123,11 @@ namespace UnityEngine
             s.clip = clip;
         }
         public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-        public void RemoveClip(string clipName)
-        {
-            AnimationState s = this[clipName];
-            if (s != null) m_States.Remove(s);
-        }
-        public void RemoveClip(AnimationClip clip) { m_States.RemoveAll(s => s.clip == clip); }
         public AnimationClip GetClip(string name)
         {
             AnimationState s = this[name];
             return s != null ? s.clip : null;
         }
-        public int GetClipCount() { return m_States.Count; }
 
         public bool Play() { return clip != null && Play(clip.name); }
         public bool Play(PlayMode mode) { return Play(); }
@@ -194,8 +168,6 @@ namespace UnityEngine
             else m_Queue.Add(animation);
             return s;
         }
-        public AnimationState CrossFadeQueued(string animation) { return PlayQueued(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return PlayQueued(animation, queue); }
 
         public bool IsPlaying(string name)
         {
@@ -213,8 +185,6 @@ namespace UnityEngine
             AnimationState s = this[name];
             if (s != null) Halt(s);
         }
-        public void Rewind() { foreach (AnimationState s in m_States) s.time = 0f; }
-        public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0f; }
         public void Sample() { }
 
         static void Halt(AnimationState s)

@@ -23,8 +23,6 @@ namespace UnityEngine
         public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
-        public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
-
         public float this[int index]
         {
             get { return index == 0 ? r : (index == 1 ? g : (index == 2 ? b : a)); }

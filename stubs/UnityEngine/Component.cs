@@ -48,7 +48,6 @@ namespace UnityEngine
             get { return m_GameObject.tag; }
             set { m_GameObject.tag = value; }
         }
-        public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 
         // Unity 4's obsolete shortcut to the GameObject's active state.
         public bool active
@@ -94,11 +93,8 @@ namespace UnityEngine
         public Renderer renderer { get { return m_GameObject.renderer; } }
         public Animation animation { get { return m_GameObject.animation; } }
         public Collider collider { get { return m_GameObject.collider; } }
-        public Rigidbody rigidbody { get { return m_GameObject.rigidbody; } }
-        public AudioSource audio { get { return m_GameObject.audio; } }
         public GUITexture guiTexture { get { return m_GameObject.guiTexture; } }
         public ParticleEmitter particleEmitter { get { return m_GameObject.particleEmitter; } }
-        public ParticleSystem particleSystem { get { return m_GameObject.particleSystem; } }
     }
 
     public class Behaviour : Component
@@ -118,7 +114,5 @@ namespace UnityEngine
                 if (m_GameObject != null && !m_Destroyed) EngineHost.Refresh(this);
             }
         }
-
-        public bool isActiveAndEnabled { get { return m_Live; } }
     }
 }

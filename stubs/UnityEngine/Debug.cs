@@ -5,8 +5,6 @@ namespace UnityEngine
 {
     public class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
-
         public static void Log(object message)
         {
             Write(LogType.Log, message);
@@ -19,16 +17,6 @@ namespace UnityEngine
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
-
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void Break() { }
 
         static void Write(LogType type, object message)
         {

@@ -55,7 +55,8 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) { Input.Press(key); }
         public static void ReleaseKey(KeyCode key) { Input.Release(key); }
 
-        /// <summary>Folder for the files of a run (persistentDataPath and the like): XY_RUN_DIR, else a folder under the system temp folder.</summary>
+        /// <summary>Folder for the files of a run (persistentDataPath and the like): XY_RUN_DIR, else a fresh folder of this
+        /// process under the system temp folder, so each run starts as a new install.</summary>
         public static string RunFolder
         {
             get
@@ -63,7 +64,7 @@ namespace UnityEngine
                 if (s_RunFolder == null)
                 {
                     string env = Environment.GetEnvironmentVariable("XY_RUN_DIR");
-                    s_RunFolder = string.IsNullOrEmpty(env) ? Path.Combine(Path.GetTempPath(), "xy-run") : env;
+                    s_RunFolder = string.IsNullOrEmpty(env) ? Path.Combine(Path.GetTempPath(), "xy-run-" + Environment.ProcessId) : env;
                 }
                 return s_RunFolder;
             }
@@ -104,7 +105,6 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> s_PendingDestroy = new List<KeyValuePair<Object, float>>();
         static string s_PendingLevel;
-        static bool s_PendingAdditive;
         static AsyncOperation s_PendingLevelOperation;
 
         class Invocation
@@ -158,6 +158,7 @@ namespace UnityEngine
             s_PendingDestroy.Clear();
             s_PendingLevel = null;
             s_PendingLevelOperation = null;
+            Application.s_QuitRequested = false;
             Time.Reset();
             Resources.ClearCache();
         }
@@ -497,10 +498,9 @@ namespace UnityEngine
 
         // --- Levels ---
 
-        internal static void RequestLevel(string name, bool additive, AsyncOperation operation)
+        internal static void RequestLevel(string name, AsyncOperation operation)
         {
             s_PendingLevel = name;
-            s_PendingAdditive = additive;
             s_PendingLevelOperation = operation;
         }
 
@@ -516,13 +516,8 @@ namespace UnityEngine
             string name = s_PendingLevel;
             s_PendingLevel = null;
             s_PendingLevelOperation = null;
-            if (!s_PendingAdditive)
-            {
-                foreach (GameObject go in s_Objects.ToArray())
-                    if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_DontDestroyOnLoad) DestroyNow(go);
-            }
-            Application.s_LoadedLevelName = name;
-            Time.s_LevelLoadTime = Time.time;
+            foreach (GameObject go in s_Objects.ToArray())
+                if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_DontDestroyOnLoad) DestroyNow(go);
             if (LevelLoader != null) LevelLoader(name);
             foreach (MonoBehaviour s in s_Scripts.ToArray())
             {

@@ -21,12 +21,6 @@ namespace UnityEngine
         public GUIStyleState normal { get; set; } = new GUIStyleState();
         public int fontSize { get; set; }
         public bool wordWrap { get; set; }
-        public TextAnchor alignment { get; set; }
-    }
-
-    public enum TextAnchor
-    {
-        UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight
     }
 
     public sealed class GUILayoutOption
@@ -34,19 +28,9 @@ namespace UnityEngine
         internal GUILayoutOption() { }
     }
 
-    public sealed class GUIContent
-    {
-        public GUIContent() { }
-        public GUIContent(string text) { this.text = text; }
-        public string text { get; set; }
-        public Texture image { get; set; }
-    }
-
     public class GUI
     {
         public static Color color { get; set; } = Color.white;
-        public static Color backgroundColor { get; set; } = Color.white;
-        public static Color contentColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static int depth { get; set; }
 
@@ -55,7 +39,6 @@ namespace UnityEngine
         public static bool Button(Rect position, string text) { return false; }
         public static bool Button(Rect position, string text, GUIStyle style) { return false; }
         public static void Box(Rect position, string text) { }
-        public static void DrawTexture(Rect position, Texture image) { }
         public static string TextField(Rect position, string text) { return text; }
     }
 
@@ -65,8 +48,6 @@ namespace UnityEngine
 
         public static GUILayoutOption Width(float width) { return s_Option; }
         public static GUILayoutOption Height(float height) { return s_Option; }
-        public static GUILayoutOption MinWidth(float minWidth) { return s_Option; }
-        public static GUILayoutOption ExpandWidth(bool expand) { return s_Option; }
 
         public static void BeginArea(Rect screenRect) { }
         public static void BeginArea(Rect screenRect, GUIStyle style) { }
@@ -77,10 +58,7 @@ namespace UnityEngine
         public static void BeginVertical(params GUILayoutOption[] options) { }
         public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
         public static void EndVertical() { }
-        public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
-        public static void EndScrollView() { }
         public static void Space(float pixels) { }
-        public static void FlexibleSpace() { }
 
         public static void Label(string text, params GUILayoutOption[] options) { }
         public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
@@ -93,6 +71,5 @@ namespace UnityEngine
         public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
         public static string TextArea(string text, params GUILayoutOption[] options) { return text; }
         public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
-        public static float HorizontalSlider(float value, float leftValue, float rightValue, params GUILayoutOption[] options) { return value; }
     }
 }

@@ -38,7 +38,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public bool isStatic { get; set; }
 
         public bool activeSelf { get { return m_ActiveSelf; } }
         public bool activeInHierarchy
@@ -62,19 +61,6 @@ namespace UnityEngine
             m_ActiveSelf = value;
             EngineHost.RefreshTree(this);
         }
-
-        public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform t in m_Transform.GetComponentsInChildren<Transform>(true))
-            {
-                if (t.m_GameObject == this) continue;
-                t.m_GameObject.m_ActiveSelf = state;
-            }
-            if (m_ActiveSelf == state) EngineHost.RefreshTree(this);
-            else SetActive(state);
-        }
-
-        public bool CompareTag(string tag) { return this.tag == tag; }
 
         public Component AddComponent(Type componentType)
         {
@@ -238,48 +224,12 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> found = new List<GameObject>();
-            foreach (GameObject go in EngineHost.SceneObjects())
-                if (go.tag == tag && go.activeInHierarchy) found.Add(go);
-            return found.ToArray();
-        }
-
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>();
-            go.AddComponent<MeshRenderer>();
-            go.AddComponent<BoxCollider>();
-            return go;
-        }
-
         public Camera camera { get { return GetComponent<Camera>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-    }
-
-    public enum PrimitiveType
-    {
-        Sphere,
-        Capsule,
-        Cylinder,
-        Cube,
-        Plane,
-        Quad
     }
 
     public enum SendMessageOptions

@@ -9,12 +9,12 @@ namespace UnityEngine
     internal static class Messages
     {
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-        static readonly Dictionary<string, MethodInfo> s_Cache = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> s_Cache = new Dictionary<(Type, string, int), MethodInfo>();
 
         // The method of that name taking exactly the given number of parameters (0 or 1), or null.
         internal static MethodInfo FindMethod(Type type, string name, int parameterCount)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + parameterCount;
+            (Type, string, int) key = (type, name, parameterCount);
             MethodInfo found;
             lock (s_Cache)
             {

@@ -9,8 +9,6 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; } = true;
-
         public void Invoke(string methodName, float time) { EngineHost.AddInvoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineHost.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { EngineHost.CancelInvokes(this, null); }
@@ -19,7 +17,6 @@ namespace UnityEngine
         public bool IsInvoking(string methodName) { return EngineHost.IsInvoking(this, methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine, null); }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
@@ -37,8 +34,6 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) { EngineHost.StopCoroutines(this, c => c == routine); }
         public void StopCoroutine(string methodName) { EngineHost.StopCoroutines(this, c => c.m_MethodName == methodName); }
         public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction
@@ -54,18 +49,6 @@ namespace UnityEngine
 
     public sealed class WaitForEndOfFrame : YieldInstruction
     {
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
     }
 
     public sealed class Coroutine : YieldInstruction

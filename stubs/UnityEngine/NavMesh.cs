@@ -7,7 +7,6 @@ namespace UnityEngine
     public enum NavMeshPathStatus
     {
         PathComplete,
-        PathPartial,
         PathInvalid
     }
 
@@ -18,19 +17,6 @@ namespace UnityEngine
         public Vector3[] corners { get { return (Vector3[])m_Corners.Clone(); } }
         public NavMeshPathStatus status { get; internal set; } = NavMeshPathStatus.PathInvalid;
         public void ClearCorners() { m_Corners = new Vector3[0]; status = NavMeshPathStatus.PathInvalid; }
-        public int GetCornersNonAlloc(Vector3[] results)
-        {
-            int n = Mathf.Min(results.Length, m_Corners.Length);
-            System.Array.Copy(m_Corners, results, n);
-            return n;
-        }
-    }
-
-    public struct NavMeshHit
-    {
-        public Vector3 position { get; set; }
-        public float distance { get; set; }
-        public bool hit { get; set; }
     }
 
     public sealed class NavMesh
@@ -41,14 +27,6 @@ namespace UnityEngine
         {
             path.m_Corners = new Vector3[] { sourcePosition, targetPosition };
             path.status = NavMeshPathStatus.PathComplete;
-            return true;
-        }
-
-        public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
-        {
-            hit = new NavMeshHit();
-            hit.position = sourcePosition;
-            hit.hit = true;
             return true;
         }
     }
@@ -69,20 +47,11 @@ namespace UnityEngine
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float baseOffset { get; set; }
         public int avoidancePriority { get; set; } = 50;
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
-        public bool autoBraking { get; set; } = true;
-        public bool autoRepath { get; set; } = true;
         public bool isOnOffMeshLink { get { return false; } }
-        public bool pathPending { get { return false; } }
-        public bool hasPath { get { return m_HasPath; } }
-        public bool isStopped { get { return m_Stopped; } set { m_Stopped = value; } }
         public Vector3 velocity { get; set; }
-        public Vector3 nextPosition { get { return transform.position; } set { transform.position = value; } }
-        public Vector3 steeringTarget { get { return m_HasPath ? m_Destination : transform.position; } }
-        public NavMeshPathStatus pathStatus { get { return m_HasPath ? NavMeshPathStatus.PathComplete : NavMeshPathStatus.PathInvalid; } }
 
         public Vector3 destination
         {
@@ -108,13 +77,6 @@ namespace UnityEngine
             return NavMesh.CalculatePath(transform.position, targetPosition, NavMesh.AllAreas, path);
         }
 
-        public bool SetPath(NavMeshPath path)
-        {
-            Vector3[] corners = path.m_Corners;
-            if (corners.Length == 0) return false;
-            return SetDestination(corners[corners.Length - 1]);
-        }
-
         public void ResetPath()
         {
             m_HasPath = false;
@@ -123,13 +85,6 @@ namespace UnityEngine
 
         public void Stop() { m_Stopped = true; velocity = Vector3.zero; }
         public void Stop(bool stopUpdates) { Stop(); }
-        public void Resume() { m_Stopped = false; }
-        public bool Warp(Vector3 newPosition)
-        {
-            transform.position = newPosition;
-            m_HasPath = false;
-            return true;
-        }
 
         internal static void TickAll(float deltaTime)
         {

@@ -8,14 +8,8 @@ namespace UnityEngine
     public enum HideFlags
     {
         None = 0,
-        HideInHierarchy = 1,
         HideInInspector = 2,
-        DontSaveInEditor = 4,
-        NotEditable = 8,
-        DontSaveInBuild = 16,
-        DontUnloadUnusedAsset = 32,
         DontSave = 52,
-        HideAndDontSave = 61
     }
 
     public class Object
@@ -36,8 +30,6 @@ namespace UnityEngine
         internal virtual void SetName(string value) { m_Name = value; }
 
         public HideFlags hideFlags { get; set; }
-
-        public int GetInstanceID() { return m_InstanceID; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
 

@@ -1,6 +1,5 @@
-// Stand-in for Unity's physics types: colliders keep their shape, Physics.Raycast finds the nearest enabled box
-// collider or terrain on the given layers along a ray; there is no simulation (rigidbodies and character
-// controllers only keep and apply what their callers set). LayerMask numbers layer names the way a project's layer list does.
+// Stand-in for Unity's physics types: colliders keep their shape and Physics.Raycast finds the nearest enabled one on
+// the given layers along a ray; there is no simulation. LayerMask numbers layer names the way a project's layer list does.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,7 +11,6 @@ namespace UnityEngine
         public float distance { get; set; }
         public Collider collider { get; set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.GetComponent<Rigidbody>() : null; } }
     }
 
     public class Collider : Component
@@ -20,7 +18,6 @@ namespace UnityEngine
         bool m_Enabled = true;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isTrigger { get; set; }
         public Bounds bounds
         {
             get
@@ -90,59 +87,11 @@ namespace UnityEngine
         }
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-
-        internal override bool Box(out Vector3 c, out Vector3 e)
-        {
-            c = center;
-            e = new Vector3(radius, radius, radius);
-            return true;
-        }
-    }
-
-    public class CapsuleCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-
-        internal override bool Box(out Vector3 c, out Vector3 e)
-        {
-            c = center;
-            e = new Vector3(radius, height * 0.5f, radius);
-            return true;
-        }
-    }
-
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh { get; set; }
-    }
-
     public sealed class CharacterController : Collider
     {
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public Vector3 center { get; set; }
-        public float slopeLimit { get; set; } = 45f;
-        public float stepOffset { get; set; } = 0.3f;
-        public bool isGrounded { get { return true; } }
-        public Vector3 velocity { get; private set; }
-
-        public CollisionFlags Move(Vector3 motion)
-        {
-            transform.position += motion;
-            velocity = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
-            return CollisionFlags.None;
-        }
-        public bool SimpleMove(Vector3 speed)
-        {
-            Move(speed * Time.deltaTime);
-            return true;
-        }
 
         internal override bool Box(out Vector3 c, out Vector3 e)
         {
@@ -150,14 +99,6 @@ namespace UnityEngine
             e = new Vector3(radius, height * 0.5f, radius);
             return true;
         }
-    }
-
-    public enum CollisionFlags
-    {
-        None = 0,
-        Sides = 1,
-        Above = 2,
-        Below = 4
     }
 
     public class Collision
@@ -165,25 +106,6 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Vector3 relativeVelocity { get; internal set; }
-    }
-
-    public sealed class Rigidbody : Component
-    {
-        public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-
-        public void MovePosition(Vector3 position) { transform.position = position; }
-        public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-        public void AddForce(Vector3 force) { velocity += force / mass * Time.deltaTime; }
-        public void Sleep() { velocity = Vector3.zero; }
-        public void WakeUp() { }
     }
 
     public struct LayerMask
@@ -210,15 +132,11 @@ namespace UnityEngine
             s_Names.Add(layerName);
             return s_Names.Count - 1;
         }
-
-        public static string LayerToName(int layer) { return layer >= 0 && layer < s_Names.Count ? s_Names[layer] : ""; }
     }
 
     public sealed class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
         public static bool Raycast(Ray ray) { RaycastHit hit; return Raycast(ray, out hit, float.PositiveInfinity, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, float distance) { RaycastHit hit; return Raycast(ray, out hit, distance, DefaultRaycastLayers); }

@@ -41,7 +41,7 @@ namespace UnityEngine
         {
             angle = angle % 360f;
             if (angle < 0f) angle += 360f;
-            return angle >= 359.9999f ? 0f : angle;
+            return angle >= 359.9999f ? 0f : angle + 0f;
         }
 
         public static Quaternion Euler(float x, float y, float z)
@@ -135,30 +135,6 @@ namespace UnityEngine
             if (Dot(a, b) < 0f) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
             return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
         }
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            float d = Dot(a, b);
-            if (d < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
-            if (d > 0.9995f) return LerpUnclamped(a, b, t);
-            float theta = Mathf.Acos(d);
-            float sa = Mathf.Sin((1f - t) * theta) / Mathf.Sin(theta), sb = Mathf.Sin(t * theta) / Mathf.Sin(theta);
-            return new Quaternion(a.x * sa + b.x * sb, a.y * sa + b.y * sb, a.z * sa + b.z * sb, a.w * sa + b.w * sb);
-        }
-        public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegreesDelta)
-        {
-            float angle = Angle(from, to);
-            return angle == 0f ? to : Slerp(from, to, Mathf.Min(1f, maxDegreesDelta / angle));
-        }
-
-        public void SetLookRotation(Vector3 view) { this = LookRotation(view); }
-        public void ToAngleAxis(out float angle, out Vector3 axis)
-        {
-            Quaternion q = Normalize(this);
-            angle = 2f * Mathf.Acos(Mathf.Clamp(q.w, -1f, 1f)) * Mathf.Rad2Deg;
-            float s = Mathf.Sqrt(1f - q.w * q.w);
-            axis = s < 0.0001f ? Vector3.right : new Vector3(q.x / s, q.y / s, q.z / s);
-        }
 
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
@@ -224,19 +200,5 @@ namespace UnityEngine
             r.m = c;
             return r;
         }
-
-        public Vector3 MultiplyPoint3x4(Vector3 v)
-        {
-            float[] a = M;
-            return new Vector3(a[0] * v.x + a[1] * v.y + a[2] * v.z + a[3], a[4] * v.x + a[5] * v.y + a[6] * v.z + a[7], a[8] * v.x + a[9] * v.y + a[10] * v.z + a[11]);
-        }
-        public Vector3 MultiplyPoint(Vector3 v) { return MultiplyPoint3x4(v); }
-        public Vector3 MultiplyVector(Vector3 v)
-        {
-            float[] a = M;
-            return new Vector3(a[0] * v.x + a[1] * v.y + a[2] * v.z, a[4] * v.x + a[5] * v.y + a[6] * v.z, a[8] * v.x + a[9] * v.y + a[10] * v.z);
-        }
-        public Vector4 GetColumn(int i) { float[] a = M; return new Vector4(a[i], a[4 + i], a[8 + i], a[12 + i]); }
-        public Vector4 GetRow(int i) { float[] a = M; return new Vector4(a[i * 4], a[i * 4 + 1], a[i * 4 + 2], a[i * 4 + 3]); }
     }
 }

@@ -23,11 +23,9 @@ namespace UnityEngine
             set { x = value.x - width / 2f; y = value.y - height / 2f; }
         }
 
-        public static Rect MinMaxRect(float left, float top, float right, float bottom) { return new Rect(left, top, right - left, bottom - top); }
         public void Set(float left, float top, float w, float h) { x = left; y = top; width = w; height = h; }
         public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
         public bool Contains(Vector3 point) { return Contains((Vector2)point); }
-        public bool Overlaps(Rect other) { return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax; }
 
         public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
         public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -52,16 +50,10 @@ namespace UnityEngine
         public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
         public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
         public void Encapsulate(Bounds bounds) { Encapsulate(bounds.min); Encapsulate(bounds.max); }
-        public void Expand(float amount) { m_Extents += new Vector3(amount, amount, amount) * 0.5f; }
-        public void Expand(Vector3 amount) { m_Extents += amount * 0.5f; }
         public bool Contains(Vector3 p)
         {
             Vector3 a = min, b = max;
             return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z;
-        }
-        public bool Intersects(Bounds o)
-        {
-            return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
         }
 
         public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
@@ -80,27 +72,6 @@ namespace UnityEngine
 
         public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
         public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
-        public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
         public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_Origin, m_Direction); }
-    }
-
-    public struct Plane
-    {
-        Vector3 m_Normal;
-        float m_Distance;
-
-        public Plane(Vector3 inNormal, Vector3 inPoint) { m_Normal = inNormal.normalized; m_Distance = -Vector3.Dot(m_Normal, inPoint); }
-
-        public Vector3 normal { get { return m_Normal; } }
-        public float distance { get { return m_Distance; } }
-        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(m_Normal, point) + m_Distance; }
-        public bool Raycast(Ray ray, out float enter)
-        {
-            float vdot = Vector3.Dot(ray.direction, m_Normal);
-            float ndot = -Vector3.Dot(ray.origin, m_Normal) - m_Distance;
-            if (Mathf.Approximately(vdot, 0f)) { enter = 0f; return false; }
-            enter = ndot / vdot;
-            return enter > 0f;
-        }
     }
 }

@@ -8,19 +8,7 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
-        Alpha8 = 1,
-        ARGB4444 = 2,
-        RGB24 = 3,
         RGBA32 = 4,
-        ARGB32 = 5,
-        RGB565 = 7
-    }
-
-    public enum FilterMode
-    {
-        Point,
-        Bilinear,
-        Trilinear
     }
 
     public enum TextureWrapMode
@@ -36,9 +24,7 @@ namespace UnityEngine
 
         public int width { get { return m_Width; } set { m_Width = value; } }
         public int height { get { return m_Height; } set { m_Height = value; } }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
     }
 
     // A blank texture: the pixels it is given are kept so that what is written can be read back.
@@ -58,15 +44,6 @@ namespace UnityEngine
 
         public TextureFormat format { get; private set; }
 
-        public Color GetPixel(int x, int y) { return m_Pixels[Mathf.Clamp(y, 0, m_Height - 1) * m_Width + Mathf.Clamp(x, 0, m_Width - 1)]; }
-        public void SetPixel(int x, int y, Color color)
-        {
-            if (x >= 0 && y >= 0 && x < m_Width && y < m_Height) m_Pixels[y * m_Width + x] = color;
-        }
-        public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
-        public void SetPixels(Color[] colors) { Array.Copy(colors, m_Pixels, Math.Min(colors.Length, m_Pixels.Length)); }
-        public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
         public bool Resize(int width, int height)
         {
             m_Width = width;
@@ -83,7 +60,6 @@ namespace UnityEngine
                 Resize((data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19], (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23]);
             return true;
         }
-        public byte[] EncodeToPNG() { return new byte[0]; }
     }
 
     public sealed class Shader : Object
@@ -116,8 +92,6 @@ namespace UnityEngine
         public int renderQueue { get; set; } = -1;
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
         T Get<T>(string name, T fallback)
         {
@@ -125,25 +99,15 @@ namespace UnityEngine
             return m_Properties.TryGetValue(name, out v) && v is T ? (T)v : fallback;
         }
 
-        public bool HasProperty(string propertyName) { return m_Properties.ContainsKey(propertyName); }
         public void SetColor(string propertyName, Color color) { m_Properties[propertyName] = color; }
         public Color GetColor(string propertyName) { return Get(propertyName, Color.white); }
         public void SetFloat(string propertyName, float value) { m_Properties[propertyName] = value; }
         public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
         public void SetInt(string propertyName, int value) { m_Properties[propertyName] = (float)value; }
-        public void SetVector(string propertyName, Vector4 vector) { m_Properties[propertyName] = vector; }
-        public Vector4 GetVector(string propertyName) { return Get(propertyName, Vector4.zero); }
         public void SetMatrix(string propertyName, Matrix4x4 matrix) { m_Properties[propertyName] = matrix; }
         public void SetTexture(string propertyName, Texture texture) { m_Properties[propertyName] = texture; }
         public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }
         public void SetTextureOffset(string propertyName, Vector2 offset) { m_Properties[propertyName + "_ST_offset"] = offset; }
-        public Vector2 GetTextureOffset(string propertyName) { return Get(propertyName + "_ST_offset", Vector2.zero); }
-        public void SetTextureScale(string propertyName, Vector2 scale) { m_Properties[propertyName + "_ST_scale"] = scale; }
-        public Vector2 GetTextureScale(string propertyName) { return Get(propertyName + "_ST_scale", Vector2.one); }
-        public void CopyPropertiesFromMaterial(Material mat)
-        {
-            foreach (KeyValuePair<string, object> p in mat.m_Properties) m_Properties[p.Key] = p.Value;
-        }
 
         internal override Object CloneAsset() { Material m = new Material(this); return m; }
     }
@@ -154,20 +118,11 @@ namespace UnityEngine
         public Vector3[] normals { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
-        public Color32[] colors32 { get; set; } = new Color32[0];
         public int[] triangles { get; set; } = new int[0];
-        public int vertexCount { get { return vertices.Length; } }
         public Bounds bounds { get; set; }
 
         public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; triangles = new int[0]; }
         public void RecalculateNormals() { normals = new Vector3[vertices.Length]; }
-        public void RecalculateBounds()
-        {
-            if (vertices.Length == 0) { bounds = new Bounds(); return; }
-            Bounds b = new Bounds(vertices[0], Vector3.zero);
-            foreach (Vector3 v in vertices) b.Encapsulate(v);
-            bounds = b;
-        }
     }
 
     public sealed class MeshFilter : Component
@@ -188,12 +143,8 @@ namespace UnityEngine
         bool m_Enabled = true;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
-        public bool castShadows { get; set; }
-        public bool receiveShadows { get; set; }
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapTilingOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
-        public int sortingOrder { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial
@@ -207,7 +158,6 @@ namespace UnityEngine
             set { sharedMaterial = value; }
         }
         public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = (Material[])value.Clone(); } }
-        public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; } }
     }
 
     public class MeshRenderer : Renderer
@@ -219,29 +169,16 @@ namespace UnityEngine
         public Transform rootBone { get; set; }
         public Mesh sharedMesh { get; set; }
         public Bounds localBounds { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
-    }
-
-    public enum CameraClearFlags
-    {
-        Skybox = 1,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
     }
 
     public sealed class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public bool orthographic { get; set; }
         public bool isOrthoGraphic { get { return orthographic; } set { orthographic = value; } }
         public float orthographicSize { get; set; } = 5f;
         public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; } = Color.black;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public float aspect { get { return pixelWidth / (float)pixelHeight; } }
         public Rect pixelRect
@@ -267,20 +204,6 @@ namespace UnityEngine
         }
         public static Camera mainCamera { get { return main; } }
         public static Camera current { get { return main; } }
-
-        public static Camera[] allCameras
-        {
-            get
-            {
-                List<Camera> found = new List<Camera>();
-                foreach (GameObject go in EngineHost.SceneObjects())
-                {
-                    Camera c = go.activeInHierarchy ? go.GetComponent<Camera>() : null;
-                    if (c != null && c.enabled) found.Add(c);
-                }
-                return found.ToArray();
-            }
-        }
 
         // Viewport point (0..1, 0..1, distance along the view) of a world point, and back.
         public Vector3 WorldToViewportPoint(Vector3 position)
@@ -326,34 +249,6 @@ namespace UnityEngine
             Vector3 far = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
             return new Ray(near, far - near);
         }
-
-        public void Render() { }
-    }
-
-    public enum LightType
-    {
-        Spot,
-        Directional,
-        Point
-    }
-
-    public sealed class Light : Behaviour
-    {
-        public LightType type { get; set; } = LightType.Point;
-        public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
-        public float range { get; set; } = 10f;
-    }
-
-    public sealed class RenderSettings
-    {
-        public static bool fog { get; set; }
-        public static Color fogColor { get; set; } = Color.gray;
-        public static float fogDensity { get; set; } = 0.01f;
-        public static float fogStartDistance { get; set; }
-        public static float fogEndDistance { get; set; } = 300f;
-        public static Color ambientLight { get; set; } = Color.gray;
-        public static Material skybox { get; set; }
     }
 
     public sealed class QualitySettings
@@ -362,10 +257,6 @@ namespace UnityEngine
 
         public static string[] names { get { return new string[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
         public static int GetQualityLevel() { return s_Level; }
-        public static void SetQualityLevel(int index) { s_Level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
-        public static int vSyncCount { get; set; }
-        public static int antiAliasing { get; set; }
     }
 
     public sealed class GUITexture : Behaviour

@@ -9,20 +9,12 @@ namespace UnityEngine
         static float s_UnscaledDeltaTime;
         static int s_FrameCount;
         static float s_TimeScale = 1f;
-        internal static float s_LevelLoadTime;
 
         public static float time { get { return s_Time; } }
         public static float deltaTime { get { return s_DeltaTime; } }
-        public static float unscaledTime { get { return s_UnscaledTime; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return s_DeltaTime; } }
         public static float realtimeSinceStartup { get { return s_UnscaledTime; } }
-        public static float timeSinceLevelLoad { get { return s_Time - s_LevelLoadTime; } }
-        public static float fixedTime { get { return s_Time; } }
-        public static float fixedDeltaTime { get { return s_DeltaTime; } set { } }
-        public static float maximumDeltaTime { get; set; } = 0.333333f;
         public static int frameCount { get { return s_FrameCount; } }
-        public static int renderedFrameCount { get { return s_FrameCount; } }
         public static float timeScale
         {
             get { return s_TimeScale; }
@@ -40,7 +32,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            s_Time = s_UnscaledTime = s_DeltaTime = s_UnscaledDeltaTime = s_LevelLoadTime = 0f;
+            s_Time = s_UnscaledTime = s_DeltaTime = s_UnscaledDeltaTime = 0f;
             s_FrameCount = 0;
             s_TimeScale = 1f;
         }

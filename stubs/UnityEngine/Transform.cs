@@ -71,9 +71,6 @@ namespace UnityEngine
 
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
         public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-        public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
-        public Vector3 TransformVector(Vector3 vector) { return TransformPoint(vector) - TransformPoint(Vector3.zero); }
-        public Vector3 InverseTransformVector(Vector3 vector) { return InverseTransformPoint(vector) - InverseTransformPoint(Vector3.zero); }
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
         public void Translate(Vector3 translation, Space relativeTo)
@@ -102,12 +99,6 @@ namespace UnityEngine
             Quaternion q = Quaternion.AngleAxis(angle, axis);
             if (relativeTo == Space.Self) m_LocalRotation = m_LocalRotation * q;
             else rotation = q * rotation;
-        }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
         }
 
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
@@ -160,20 +151,6 @@ namespace UnityEngine
         public int childCount { get { return m_Children.Count; } }
         public int GetChildCount() { return m_Children.Count; }
         public Transform GetChild(int index) { return m_Children[index]; }
-        public void DetachChildren()
-        {
-            foreach (Transform child in m_Children.ToArray()) child.parent = null;
-        }
-
-        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-        public void SetSiblingIndex(int index)
-        {
-            if (m_Parent == null) return;
-            m_Parent.m_Children.Remove(this);
-            m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
-        }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public Transform Find(string name)
         {
@@ -190,13 +167,6 @@ namespace UnityEngine
             return current;
         }
         public Transform FindChild(string name) { return Find(name); }
-
-        public bool IsChildOf(Transform parent)
-        {
-            for (Transform t = this; t != null; t = t.m_Parent)
-                if (t == parent) return true;
-            return false;
-        }
 
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
     }

@@ -107,9 +107,6 @@ namespace UnityEngine
             }
         }
 
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
-
         public void Dispose() { }
     }
 }

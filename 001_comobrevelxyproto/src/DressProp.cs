@@ -25,6 +25,16 @@ namespace com.obrevel.xy.proto {
       get { return _dressId; }
       set { _dressId = value; }
     }
+    /// <summary>
+    /// Minutes the dress lasts once applied.
+    /// </summary>
+    private int _applyTime;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"applyTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int applyTime {
+      get { return _applyTime; }
+      set { _applyTime = value; }
+    }
     #endregion
     #region IExtensible
     private global::ProtoBuf.IExtension extensionObject;

@@ -8,5 +8,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest myFairyland() {
+            GeneralRequest req = new GeneralRequest() { action = "/fairyland/myFairyland",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

@@ -32,5 +32,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { npcId, pos } };
             return req;
         }
+
+        public static GeneralRequest guildRankList() {
+            GeneralRequest req = new GeneralRequest() { action = "/guildBattle/guildRankList",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

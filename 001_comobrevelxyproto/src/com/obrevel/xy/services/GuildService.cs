@@ -62,5 +62,23 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest enter() {
+            GeneralRequest req = new GeneralRequest() { action = "/guild/enter",
+                xparams = new List<object>() { } };
+            return req;
+        }
+
+        public static GeneralRequest guildList(int pageIndex) {
+            GeneralRequest req = new GeneralRequest() { action = "/guild/guildList",
+                xparams = new List<object>() { pageIndex } };
+            return req;
+        }
+
+        public static GeneralRequest approval(bool agree, string playerId) {
+            GeneralRequest req = new GeneralRequest() { action = "/guild/approval",
+                xparams = new List<object>() { agree, playerId } };
+            return req;
+        }
     }
 }

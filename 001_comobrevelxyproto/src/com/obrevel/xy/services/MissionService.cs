@@ -49,5 +49,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest enter() {
+            GeneralRequest req = new GeneralRequest() { action = "/mission/enter",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

@@ -14,5 +14,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest enter() {
+            GeneralRequest req = new GeneralRequest() { action = "/petDraw/enter",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

@@ -56,5 +56,23 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { gameId, petId } };
             return req;
         }
+
+        public static GeneralRequest getPetCage() {
+            GeneralRequest req = new GeneralRequest() { action = "/pet/getPetCage",
+                xparams = new List<object>() { } };
+            return req;
+        }
+
+        public static GeneralRequest follow(string petId) {
+            GeneralRequest req = new GeneralRequest() { action = "/pet/follow",
+                xparams = new List<object>() { petId } };
+            return req;
+        }
+
+        public static GeneralRequest expandCapability(int size) {
+            GeneralRequest req = new GeneralRequest() { action = "/pet/expandCapability",
+                xparams = new List<object>() { size } };
+            return req;
+        }
     }
 }

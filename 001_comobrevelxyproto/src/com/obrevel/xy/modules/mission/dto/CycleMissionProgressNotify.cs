@@ -1,9 +1,15 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.modules.mission.dto
 {
     /// <summary>
-    /// Tells that the cycle mission progress has changed.
+    /// Progress of the player's cycle missions, one entry per cycle mission type at the same index
+    /// of the three lists: the current round and the missions submitted today.
     /// </summary>
     public class CycleMissionProgressNotify
     {
+        public List<int> cycleMissionTypeIds;
+        public List<int> progresses;
+        public List<int> submitCounts;
     }
 }

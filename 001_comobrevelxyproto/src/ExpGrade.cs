@@ -1,7 +1,8 @@
 namespace com.obrevel.xy.proto
 {
 	/// <summary>
-	/// Static row for a player grade (id): the exp needed to reach the next grade.
+	/// Static row for a player grade (id): the exp needed to reach the next grade and the points
+	/// the grade gives.
 	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ExpGrade")]
 	public class ExpGrade : global::ProtoBuf.IExtensible
@@ -21,6 +22,22 @@ namespace com.obrevel.xy.proto
 		{
 			get { return _needExp; }
 			set { _needExp = value; }
+		}
+		private int _maxPoint = default(int);
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"maxPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int maxPoint
+		{
+			get { return _maxPoint; }
+			set { _maxPoint = value; }
+		}
+		private int _talentPoint = default(int);
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"talentPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int talentPoint
+		{
+			get { return _talentPoint; }
+			set { _talentPoint = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

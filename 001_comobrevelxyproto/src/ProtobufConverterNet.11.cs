@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
 	/// <summary>
 	/// Converters of the notices that listeners take, the replies that request callbacks read
@@ -34,7 +36,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.data.AcceptCondition> __acceptConditionArray = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.data.AcceptCondition>();
+			List<global::com.obrevel.xy.modules.mission.data.AcceptCondition> __acceptConditionArray = new List<global::com.obrevel.xy.modules.mission.data.AcceptCondition>();
 			target.acceptConditionArray = __acceptConditionArray;
 			if (source.acceptConditionArray != null) {
 				foreach (GameObjectTypedMessage __acceptConditionArray_element in source.acceptConditionArray) {
@@ -134,7 +136,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentActivityDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentActivityDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityRewardItemDto> __rewardItemDto = new System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityRewardItemDto>();
+			List<global::com.obrevel.xy.modules.receive.dto.ActivityRewardItemDto> __rewardItemDto = new List<global::com.obrevel.xy.modules.receive.dto.ActivityRewardItemDto>();
 			target.rewardItemDto = __rewardItemDto;
 			if (source.rewardItemDto != null) {
 				foreach (ActivityRewardItemDto __rewardItemDto_element in source.rewardItemDto) {
@@ -143,7 +145,7 @@ namespace com.obrevel.xy.proto {
 					__rewardItemDto.Add(__rewardItemDto_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityPlayerRankDto> __activityPlayerRanks = new System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityPlayerRankDto>();
+			List<global::com.obrevel.xy.modules.receive.dto.ActivityPlayerRankDto> __activityPlayerRanks = new List<global::com.obrevel.xy.modules.receive.dto.ActivityPlayerRankDto>();
 			target.activityPlayerRanks = __activityPlayerRanks;
 			if (source.activityPlayerRanks != null) {
 				foreach (ActivityPlayerRankDto __activityPlayerRanks_element in source.activityPlayerRanks) {
@@ -204,7 +206,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityDto> __activities = new System.Collections.Generic.List<global::com.obrevel.xy.modules.receive.dto.ActivityDto>();
+			List<global::com.obrevel.xy.modules.receive.dto.ActivityDto> __activities = new List<global::com.obrevel.xy.modules.receive.dto.ActivityDto>();
 			target.activities = __activities;
 			if (source.activities != null) {
 				foreach (ActivityDto __activities_element in source.activities) {
@@ -245,14 +247,14 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentActivityRewardItemDto);
 			}
 			target.rank = source.rank;
-			System.Collections.Generic.List<int> __itemId = new System.Collections.Generic.List<int>();
+			List<int> __itemId = new List<int>();
 			target.itemId = __itemId;
 			if (source.itemId != null) {
 				foreach (int __itemId_element in source.itemId) {
 					__itemId.Add(__itemId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __itemCount = new System.Collections.Generic.List<int>();
+			List<int> __itemCount = new List<int>();
 			target.itemCount = __itemCount;
 			if (source.itemCount != null) {
 				foreach (int __itemCount_element in source.itemCount) {
@@ -411,7 +413,7 @@ namespace com.obrevel.xy.proto {
 			}
 			target.capability = source.capability;
 			target.maxCapability = source.maxCapability;
-			System.Collections.Generic.List<global::cn.gecko.player.msg.PackItemDto> __dtos = new System.Collections.Generic.List<global::cn.gecko.player.msg.PackItemDto>();
+			List<global::cn.gecko.player.msg.PackItemDto> __dtos = new List<global::cn.gecko.player.msg.PackItemDto>();
 			target.dtos = __dtos;
 			if (source.dtos != null) {
 				foreach (PackItemDto __dtos_element in source.dtos) {
@@ -450,7 +452,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentBatterActionState != null) {
 				GameVideoTargetStateConverter_fillFrom(target, source.parentBatterActionState);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoTargetState> __allTargetState = new System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoTargetState>();
+			List<global::com.obrevel.xy.modules.game.dto.GameVideoTargetState> __allTargetState = new List<global::com.obrevel.xy.modules.game.dto.GameVideoTargetState>();
 			target.allTargetState = __allTargetState;
 			if (source.allTargetState != null) {
 				foreach (GameObjectTypedMessage __allTargetState_element in source.allTargetState) {
@@ -501,7 +503,7 @@ namespace com.obrevel.xy.proto {
 				PlayerBossActivityInfoDtoConverter_fillFrom(__playerInfo, source.playerInfo);
 				target.playerInfo = __playerInfo;
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto> __topList = new System.Collections.Generic.List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto>();
+			List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto> __topList = new List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto>();
 			target.topList = __topList;
 			if (source.topList != null) {
 				foreach (PlayerBossActivityInfoDto __topList_element in source.topList) {
@@ -598,7 +600,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto> __topList = new System.Collections.Generic.List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto>();
+			List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto> __topList = new List<global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto>();
 			target.topList = __topList;
 			if (source.topList != null) {
 				foreach (PlayerBossActivityInfoDto __topList_element in source.topList) {
@@ -686,21 +688,21 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
-			System.Collections.Generic.List<int> __sceneId = new System.Collections.Generic.List<int>();
+			List<int> __sceneId = new List<int>();
 			target.sceneId = __sceneId;
 			if (source.sceneId != null) {
 				foreach (int __sceneId_element in source.sceneId) {
 					__sceneId.Add(__sceneId_element);
 				}
 			}
-			System.Collections.Generic.List<float> __x = new System.Collections.Generic.List<float>();
+			List<float> __x = new List<float>();
 			target.x = __x;
 			if (source.x != null) {
 				foreach (float __x_element in source.x) {
 					__x.Add(__x_element);
 				}
 			}
-			System.Collections.Generic.List<float> __y = new System.Collections.Generic.List<float>();
+			List<float> __y = new List<float>();
 			target.y = __y;
 			if (source.y != null) {
 				foreach (float __y_element in source.y) {
@@ -789,6 +791,60 @@ namespace com.obrevel.xy.proto {
 			target.size = source.size;
 		}
 
+		public void BufferClearStateConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.BufferClearState target, BufferClearState source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentBufferClearState != null) {
+				GameVideoTargetStateConverter_fillFrom(target, source.parentBufferClearState);
+			}
+		}
+
+		public void BufferClearStateConverter_fillInto(global::com.obrevel.xy.modules.game.dto.BufferClearState source, BufferClearState target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentBufferClearState == null) {
+				target.parentBufferClearState = new GameVideoTargetState();
+			}
+			GameVideoTargetStateConverter_fillInto(source, target.parentBufferClearState);
+		}
+
+		public void BufferRemoveStateConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.BufferRemoveState target, BufferRemoveState source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentBufferRemoveState != null) {
+				GameVideoTargetStateConverter_fillFrom(target, source.parentBufferRemoveState);
+			}
+			List<int> __buffId = new List<int>();
+			target.buffId = __buffId;
+			if (source.buffId != null) {
+				foreach (int __buffId_element in source.buffId) {
+					__buffId.Add(__buffId_element);
+				}
+			}
+		}
+
+		public void BufferRemoveStateConverter_fillInto(global::com.obrevel.xy.modules.game.dto.BufferRemoveState source, BufferRemoveState target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentBufferRemoveState == null) {
+				target.parentBufferRemoveState = new GameVideoTargetState();
+			}
+			GameVideoTargetStateConverter_fillInto(source, target.parentBufferRemoveState);
+			if (source.buffId != null) {
+				foreach (int __buffId_element in source.buffId) {
+					target.buffId.Add(__buffId_element);
+				}
+			}
+		}
+
 		public void CancelCrossSignupNotifyConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CancelCrossSignupNotify target, CancelCrossSignupNotify source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -852,7 +908,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentChallengeHeroRank != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentChallengeHeroRank);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto> __heroRanks = new System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto>();
+			List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto> __heroRanks = new List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto>();
 			target.heroRanks = __heroRanks;
 			if (source.heroRanks != null) {
 				foreach (ChallengePlayerDto __heroRanks_element in source.heroRanks) {
@@ -899,7 +955,7 @@ namespace com.obrevel.xy.proto {
 			target.winStreak = source.winStreak;
 			target.status = source.status;
 			target.onOff = source.onOff;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengeRecordDto> __recordDtos = new System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengeRecordDto>();
+			List<global::com.obrevel.xy.modules.challenge.dto.ChallengeRecordDto> __recordDtos = new List<global::com.obrevel.xy.modules.challenge.dto.ChallengeRecordDto>();
 			target.recordDtos = __recordDtos;
 			if (source.recordDtos != null) {
 				foreach (ChallengeRecordDto __recordDtos_element in source.recordDtos) {
@@ -946,7 +1002,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentChallengeList != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentChallengeList);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto> __playerDtos = new System.Collections.Generic.List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto>();
+			List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto> __playerDtos = new List<global::com.obrevel.xy.modules.challenge.dto.ChallengePlayerDto>();
 			target.playerDtos = __playerDtos;
 			if (source.playerDtos != null) {
 				foreach (ChallengePlayerDto __playerDtos_element in source.playerDtos) {
@@ -1107,7 +1163,7 @@ namespace com.obrevel.xy.proto {
 			target.result = source.result;
 			target.playerId = source.playerId;
 			target.nickname = source.nickname;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __bonusList = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __bonusList = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.bonusList = __bonusList;
 			if (source.bonusList != null) {
 				foreach (ItemDto __bonusList_element in source.bonusList) {
@@ -1185,6 +1241,11 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.playerId = source.playerId;
+			if (source.first != null) {
+				global::com.obrevel.xy.modules.game.dto.RoundSoldierDto __first = new global::com.obrevel.xy.modules.game.dto.RoundSoldierDto();
+				RoundSoldierDtoConverter_fillFrom(__first, source.first);
+				target.first = __first;
+			}
 			target.style = source.style;
 			target.nickname = source.nickname;
 			target.grade = source.grade;
@@ -1201,6 +1262,11 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("target == null");
 			if (source.playerId != null) {
 				target.playerId = source.playerId;
+			}
+			if (source.first != null) {
+				RoundSoldierDto __first = new RoundSoldierDto();
+				RoundSoldierDtoConverter_fillInto(source.first, __first);
+				target.first = __first;
 			}
 			if (source.style != null) {
 				target.style = source.style;
@@ -1225,14 +1291,14 @@ namespace com.obrevel.xy.proto {
 			target.description = source.description;
 			target.minGrade = source.minGrade;
 			target.maxCount = source.maxCount;
-			System.Collections.Generic.List<int> __easy = new System.Collections.Generic.List<int>();
+			List<int> __easy = new List<int>();
 			target.easy = __easy;
 			if (source.easy != null) {
 				foreach (int __easy_element in source.easy) {
 					__easy.Add(__easy_element);
 				}
 			}
-			System.Collections.Generic.List<int> __hard = new System.Collections.Generic.List<int>();
+			List<int> __hard = new List<int>();
 			target.hard = __hard;
 			if (source.hard != null) {
 				foreach (int __hard_element in source.hard) {
@@ -1243,21 +1309,21 @@ namespace com.obrevel.xy.proto {
 			target.x = source.x;
 			target.y = source.y;
 			target.radius = source.radius;
-			System.Collections.Generic.List<int> __easyTeleport = new System.Collections.Generic.List<int>();
+			List<int> __easyTeleport = new List<int>();
 			target.easyTeleport = __easyTeleport;
 			if (source.easyTeleport != null) {
 				foreach (int __easyTeleport_element in source.easyTeleport) {
 					__easyTeleport.Add(__easyTeleport_element);
 				}
 			}
-			System.Collections.Generic.List<int> __hardTeleport = new System.Collections.Generic.List<int>();
+			List<int> __hardTeleport = new List<int>();
 			target.hardTeleport = __hardTeleport;
 			if (source.hardTeleport != null) {
 				foreach (int __hardTeleport_element in source.hardTeleport) {
 					__hardTeleport.Add(__hardTeleport_element);
 				}
 			}
-			System.Collections.Generic.List<int> __passPets = new System.Collections.Generic.List<int>();
+			List<int> __passPets = new List<int>();
 			target.passPets = __passPets;
 			if (source.passPets != null) {
 				foreach (int __passPets_element in source.passPets) {
@@ -1267,14 +1333,14 @@ namespace com.obrevel.xy.proto {
 			target.toSceneId = source.toSceneId;
 			target.easyFallGroupId = source.easyFallGroupId;
 			target.hardFallGroupId = source.hardFallGroupId;
-			System.Collections.Generic.List<int> __easyItemIdShowcase = new System.Collections.Generic.List<int>();
+			List<int> __easyItemIdShowcase = new List<int>();
 			target.easyItemIdShowcase = __easyItemIdShowcase;
 			if (source.easyItemIdShowcase != null) {
 				foreach (int __easyItemIdShowcase_element in source.easyItemIdShowcase) {
 					__easyItemIdShowcase.Add(__easyItemIdShowcase_element);
 				}
 			}
-			System.Collections.Generic.List<int> __hardItemIdShowcase = new System.Collections.Generic.List<int>();
+			List<int> __hardItemIdShowcase = new List<int>();
 			target.hardItemIdShowcase = __hardItemIdShowcase;
 			if (source.hardItemIdShowcase != null) {
 				foreach (int __hardItemIdShowcase_element in source.hardItemIdShowcase) {
@@ -1282,7 +1348,7 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.minHardGrade = source.minHardGrade;
-			System.Collections.Generic.List<int> __hardPassPets = new System.Collections.Generic.List<int>();
+			List<int> __hardPassPets = new List<int>();
 			target.hardPassPets = __hardPassPets;
 			if (source.hardPassPets != null) {
 				foreach (int __hardPassPets_element in source.hardPassPets) {
@@ -1360,7 +1426,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __items = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __items = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.items = __items;
 			if (source.items != null) {
 				foreach (ItemDto __items_element in source.items) {
@@ -1414,80 +1480,6 @@ namespace com.obrevel.xy.proto {
 			target.joinCount = source.joinCount;
 			target.score = source.score;
 			target.crossStatus = source.crossStatus;
-		}
-
-		public void CrossPlayerScoreRankDtoConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto target, CrossPlayerScoreRankDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentCrossPlayerScoreRankDto != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentCrossPlayerScoreRankDto);
-			}
-			target.rank = source.rank;
-			if (source.playerDto != null) {
-				global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto __playerDto = new global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto();
-				ShortXYPlayerDtoConverter_fillFrom(__playerDto, source.playerDto);
-				target.playerDto = __playerDto;
-			}
-			target.stairId = source.stairId;
-			target.score = source.score;
-		}
-
-		public void CrossPlayerScoreRankDtoConverter_fillInto(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto source, CrossPlayerScoreRankDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentCrossPlayerScoreRankDto == null) {
-				target.parentCrossPlayerScoreRankDto = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentCrossPlayerScoreRankDto);
-			target.rank = source.rank;
-			if (source.playerDto != null) {
-				ShortXYPlayerDto __playerDto = new ShortXYPlayerDto();
-				ShortXYPlayerDtoConverter_fillInto(source.playerDto, __playerDto);
-				target.playerDto = __playerDto;
-			}
-			target.stairId = source.stairId;
-			target.score = source.score;
-		}
-
-		public void CrossPlayerScoreRankListConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankList target, CrossPlayerScoreRankList source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentCrossPlayerScoreRankList != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentCrossPlayerScoreRankList);
-			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto> __rankList = new System.Collections.Generic.List<global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto>();
-			target.rankList = __rankList;
-			if (source.rankList != null) {
-				foreach (CrossPlayerScoreRankDto __rankList_element in source.rankList) {
-					global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto __rankList_value = new global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto();
-					CrossPlayerScoreRankDtoConverter_fillFrom(__rankList_value, __rankList_element);
-					__rankList.Add(__rankList_value);
-				}
-			}
-		}
-
-		public void CrossPlayerScoreRankListConverter_fillInto(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankList source, CrossPlayerScoreRankList target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentCrossPlayerScoreRankList == null) {
-				target.parentCrossPlayerScoreRankList = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentCrossPlayerScoreRankList);
-			if (source.rankList != null) {
-				foreach (global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto __rankList_element in source.rankList) {
-					CrossPlayerScoreRankDto __rankList_value = new CrossPlayerScoreRankDto();
-					CrossPlayerScoreRankDtoConverter_fillInto(__rankList_element, __rankList_value);
-					target.rankList.Add(__rankList_value);
-				}
-			}
 		}
 	}
 }

@@ -1,6 +1,82 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters CrossPvpGameVideo to GateNpcStateDto (see ProtobufConverterNet.11.cs).
+	// Converters CrossPlayerScoreRankDto to GameVideoResult (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void CrossPlayerScoreRankDtoConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto target, CrossPlayerScoreRankDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentCrossPlayerScoreRankDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentCrossPlayerScoreRankDto);
+			}
+			target.rank = source.rank;
+			if (source.playerDto != null) {
+				global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto __playerDto = new global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto();
+				ShortXYPlayerDtoConverter_fillFrom(__playerDto, source.playerDto);
+				target.playerDto = __playerDto;
+			}
+			target.stairId = source.stairId;
+			target.score = source.score;
+		}
+
+		public void CrossPlayerScoreRankDtoConverter_fillInto(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto source, CrossPlayerScoreRankDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentCrossPlayerScoreRankDto == null) {
+				target.parentCrossPlayerScoreRankDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentCrossPlayerScoreRankDto);
+			target.rank = source.rank;
+			if (source.playerDto != null) {
+				ShortXYPlayerDto __playerDto = new ShortXYPlayerDto();
+				ShortXYPlayerDtoConverter_fillInto(source.playerDto, __playerDto);
+				target.playerDto = __playerDto;
+			}
+			target.stairId = source.stairId;
+			target.score = source.score;
+		}
+
+		public void CrossPlayerScoreRankListConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankList target, CrossPlayerScoreRankList source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentCrossPlayerScoreRankList != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentCrossPlayerScoreRankList);
+			}
+			List<global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto> __rankList = new List<global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto>();
+			target.rankList = __rankList;
+			if (source.rankList != null) {
+				foreach (CrossPlayerScoreRankDto __rankList_element in source.rankList) {
+					global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto __rankList_value = new global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto();
+					CrossPlayerScoreRankDtoConverter_fillFrom(__rankList_value, __rankList_element);
+					__rankList.Add(__rankList_value);
+				}
+			}
+		}
+
+		public void CrossPlayerScoreRankListConverter_fillInto(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankList source, CrossPlayerScoreRankList target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentCrossPlayerScoreRankList == null) {
+				target.parentCrossPlayerScoreRankList = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentCrossPlayerScoreRankList);
+			if (source.rankList != null) {
+				foreach (global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto __rankList_element in source.rankList) {
+					CrossPlayerScoreRankDto __rankList_value = new CrossPlayerScoreRankDto();
+					CrossPlayerScoreRankDtoConverter_fillInto(__rankList_element, __rankList_value);
+					target.rankList.Add(__rankList_value);
+				}
+			}
+		}
+
 		public void CrossPvpGameVideoConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPvpGameVideo target, CrossPvpGameVideo source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -60,7 +136,7 @@ namespace com.obrevel.xy.proto {
 			}
 			target.cycleMissionTypeId = source.cycleMissionTypeId;
 			target.randomMaxCount = source.randomMaxCount;
-			System.Collections.Generic.List<int> __randomTargetId = new System.Collections.Generic.List<int>();
+			List<int> __randomTargetId = new List<int>();
 			target.randomTargetId = __randomTargetId;
 			if (source.randomTargetId != null) {
 				foreach (int __randomTargetId_element in source.randomTargetId) {
@@ -98,21 +174,21 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<int> __cycleMissionTypeIds = new System.Collections.Generic.List<int>();
+			List<int> __cycleMissionTypeIds = new List<int>();
 			target.cycleMissionTypeIds = __cycleMissionTypeIds;
 			if (source.cycleMissionTypeIds != null) {
 				foreach (int __cycleMissionTypeIds_element in source.cycleMissionTypeIds) {
 					__cycleMissionTypeIds.Add(__cycleMissionTypeIds_element);
 				}
 			}
-			System.Collections.Generic.List<int> __progresses = new System.Collections.Generic.List<int>();
+			List<int> __progresses = new List<int>();
 			target.progresses = __progresses;
 			if (source.progresses != null) {
 				foreach (int __progresses_element in source.progresses) {
 					__progresses.Add(__progresses_element);
 				}
 			}
-			System.Collections.Generic.List<int> __submitCounts = new System.Collections.Generic.List<int>();
+			List<int> __submitCounts = new List<int>();
 			target.submitCounts = __submitCounts;
 			if (source.submitCounts != null) {
 				foreach (int __submitCounts_element in source.submitCounts) {
@@ -204,7 +280,7 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentCycleRefreshMissonDto);
 			}
 			target.remainRefreshTimes = source.remainRefreshTimes;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto> __missions = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto>();
+			List<global::com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto> __missions = new List<global::com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto>();
 			target.missions = __missions;
 			if (source.missions != null) {
 				foreach (PlayerCycleRefreshMissonDto __missions_element in source.missions) {
@@ -371,7 +447,7 @@ namespace com.obrevel.xy.proto {
 				GameVideoActionConverter_fillFrom(target, source.parentDrawAction);
 			}
 			target.type = source.type;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __items = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __items = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.items = __items;
 			if (source.items != null) {
 				foreach (ItemDto __items_element in source.items) {
@@ -417,35 +493,35 @@ namespace com.obrevel.xy.proto {
 			target.part = source.part;
 			target.model = source.model;
 			target.texture = source.texture;
-			System.Collections.Generic.List<int> __mainPropertyId = new System.Collections.Generic.List<int>();
+			List<int> __mainPropertyId = new List<int>();
 			target.mainPropertyId = __mainPropertyId;
 			if (source.mainPropertyId != null) {
 				foreach (int __mainPropertyId_element in source.mainPropertyId) {
 					__mainPropertyId.Add(__mainPropertyId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __mainPropertyValue = new System.Collections.Generic.List<int>();
+			List<int> __mainPropertyValue = new List<int>();
 			target.mainPropertyValue = __mainPropertyValue;
 			if (source.mainPropertyValue != null) {
 				foreach (int __mainPropertyValue_element in source.mainPropertyValue) {
 					__mainPropertyValue.Add(__mainPropertyValue_element);
 				}
 			}
-			System.Collections.Generic.List<float> __factor1 = new System.Collections.Generic.List<float>();
+			List<float> __factor1 = new List<float>();
 			target.factor1 = __factor1;
 			if (source.factor1 != null) {
 				foreach (float __factor1_element in source.factor1) {
 					__factor1.Add(__factor1_element);
 				}
 			}
-			System.Collections.Generic.List<float> __factor2 = new System.Collections.Generic.List<float>();
+			List<float> __factor2 = new List<float>();
 			target.factor2 = __factor2;
 			if (source.factor2 != null) {
 				foreach (float __factor2_element in source.factor2) {
 					__factor2.Add(__factor2_element);
 				}
 			}
-			System.Collections.Generic.List<int> __formula = new System.Collections.Generic.List<int>();
+			List<int> __formula = new List<int>();
 			target.formula = __formula;
 			if (source.formula != null) {
 				foreach (int __formula_element in source.formula) {
@@ -561,21 +637,21 @@ namespace com.obrevel.xy.proto {
 			target.partType = source.partType;
 			target.extraCount = source.extraCount;
 			target.suitId = source.suitId;
-			System.Collections.Generic.List<int> __mainPropertyId = new System.Collections.Generic.List<int>();
+			List<int> __mainPropertyId = new List<int>();
 			target.mainPropertyId = __mainPropertyId;
 			if (source.mainPropertyId != null) {
 				foreach (int __mainPropertyId_element in source.mainPropertyId) {
 					__mainPropertyId.Add(__mainPropertyId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __mainPropertyEffect = new System.Collections.Generic.List<int>();
+			List<int> __mainPropertyEffect = new List<int>();
 			target.mainPropertyEffect = __mainPropertyEffect;
 			if (source.mainPropertyEffect != null) {
 				foreach (int __mainPropertyEffect_element in source.mainPropertyEffect) {
 					__mainPropertyEffect.Add(__mainPropertyEffect_element);
 				}
 			}
-			System.Collections.Generic.List<int> __shapeType = new System.Collections.Generic.List<int>();
+			List<int> __shapeType = new List<int>();
 			target.shapeType = __shapeType;
 			if (source.shapeType != null) {
 				foreach (int __shapeType_element in source.shapeType) {
@@ -583,21 +659,21 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.fallItemId = source.fallItemId;
-			System.Collections.Generic.List<double> __factor1 = new System.Collections.Generic.List<double>();
+			List<double> __factor1 = new List<double>();
 			target.factor1 = __factor1;
 			if (source.factor1 != null) {
 				foreach (double __factor1_element in source.factor1) {
 					__factor1.Add(__factor1_element);
 				}
 			}
-			System.Collections.Generic.List<int> __factor2 = new System.Collections.Generic.List<int>();
+			List<int> __factor2 = new List<int>();
 			target.factor2 = __factor2;
 			if (source.factor2 != null) {
 				foreach (int __factor2_element in source.factor2) {
 					__factor2.Add(__factor2_element);
 				}
 			}
-			System.Collections.Generic.List<double> __factor3 = new System.Collections.Generic.List<double>();
+			List<double> __factor3 = new List<double>();
 			target.factor3 = __factor3;
 			if (source.factor3 != null) {
 				foreach (double __factor3_element in source.factor3) {
@@ -609,35 +685,35 @@ namespace com.obrevel.xy.proto {
 			target.minPartHole = source.minPartHole;
 			target.maxPartHole = source.maxPartHole;
 			target.type = source.type;
-			System.Collections.Generic.List<int> __ignoreStarId = new System.Collections.Generic.List<int>();
+			List<int> __ignoreStarId = new List<int>();
 			target.ignoreStarId = __ignoreStarId;
 			if (source.ignoreStarId != null) {
 				foreach (int __ignoreStarId_element in source.ignoreStarId) {
 					__ignoreStarId.Add(__ignoreStarId_element);
 				}
 			}
-			System.Collections.Generic.List<string> __raceCollection = new System.Collections.Generic.List<string>();
+			List<string> __raceCollection = new List<string>();
 			target.raceCollection = __raceCollection;
 			if (source.raceCollection != null) {
 				foreach (string __raceCollection_element in source.raceCollection) {
 					__raceCollection.Add(__raceCollection_element);
 				}
 			}
-			System.Collections.Generic.List<string> __petCollection = new System.Collections.Generic.List<string>();
+			List<string> __petCollection = new List<string>();
 			target.petCollection = __petCollection;
 			if (source.petCollection != null) {
 				foreach (string __petCollection_element in source.petCollection) {
 					__petCollection.Add(__petCollection_element);
 				}
 			}
-			System.Collections.Generic.List<string> __skillCollection = new System.Collections.Generic.List<string>();
+			List<string> __skillCollection = new List<string>();
 			target.skillCollection = __skillCollection;
 			if (source.skillCollection != null) {
 				foreach (string __skillCollection_element in source.skillCollection) {
 					__skillCollection.Add(__skillCollection_element);
 				}
 			}
-			System.Collections.Generic.List<int> __increaseGrade = new System.Collections.Generic.List<int>();
+			List<int> __increaseGrade = new List<int>();
 			target.increaseGrade = __increaseGrade;
 			if (source.increaseGrade != null) {
 				foreach (int __increaseGrade_element in source.increaseGrade) {
@@ -950,6 +1026,8 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
 			target.needExp = source.needExp;
+			target.maxPoint = source.maxPoint;
+			target.talentPoint = source.talentPoint;
 		}
 
 		public void ExpGradeConverter_fillInto(global::com.obrevel.xy.modules.player.data.ExpGrade source, ExpGrade target) {
@@ -959,6 +1037,8 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
 			target.needExp = source.needExp;
+			target.maxPoint = source.maxPoint;
+			target.talentPoint = source.talentPoint;
 		}
 
 		public void FriendRelationDtoConverter_fillFrom(global::com.obrevel.xy.modules.friend.dto.FriendRelationDto target, FriendRelationDto source) {
@@ -1114,7 +1194,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentGameReport != null) {
 				GameVideoResultConverter_fillFrom(target, source.parentGameReport);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.PlayerGameReport> __reports = new System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.PlayerGameReport>();
+			List<global::com.obrevel.xy.modules.game.dto.PlayerGameReport> __reports = new List<global::com.obrevel.xy.modules.game.dto.PlayerGameReport>();
 			target.reports = __reports;
 			if (source.reports != null) {
 				foreach (GameObjectTypedMessage __reports_element in source.reports) {
@@ -1299,7 +1379,7 @@ namespace com.obrevel.xy.proto {
 				target.trigger = __trigger;
 			}
 			target.skillId = source.skillId;
-			System.Collections.Generic.List<string> __originalTargetIdSet = new System.Collections.Generic.List<string>();
+			List<string> __originalTargetIdSet = new List<string>();
 			target.originalTargetIdSet = __originalTargetIdSet;
 			if (source.originalTargetIdSet != null) {
 				foreach (string __originalTargetIdSet_element in source.originalTargetIdSet) {
@@ -1335,7 +1415,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoRound> __gameVideoRounds = new System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoRound>();
+			List<global::com.obrevel.xy.modules.game.dto.GameVideoRound> __gameVideoRounds = new List<global::com.obrevel.xy.modules.game.dto.GameVideoRound>();
 			target.gameVideoRounds = __gameVideoRounds;
 			if (source.gameVideoRounds != null) {
 				foreach (GameVideoRound __gameVideoRounds_element in source.gameVideoRounds) {
@@ -1379,97 +1459,6 @@ namespace com.obrevel.xy.proto {
 				target.parentGameVideoResult = new GameVideoAction();
 			}
 			GameVideoActionConverter_fillInto(source, target.parentGameVideoResult);
-		}
-
-		public void GameVideoRoundConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.GameVideoRound target, GameVideoRound source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentGameVideoRound != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentGameVideoRound);
-			}
-			target.count = source.count;
-			target.over = source.over;
-			target.winId = source.winId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoAction> __actions = new System.Collections.Generic.List<global::com.obrevel.xy.modules.game.dto.GameVideoAction>();
-			target.actions = __actions;
-			if (source.actions != null) {
-				foreach (GameObjectTypedMessage __actions_element in source.actions) {
-					object __actions_value = ProtobufUtilsNet.parseFrom(__actions_element.message_type_id, __actions_element.message_data);
-					if (__actions_value == null) {
-						throw new System.IO.IOException("parse data error");
-					}
-					__actions.Add((global::com.obrevel.xy.modules.game.dto.GameVideoAction)__actions_value);
-				}
-			}
-		}
-
-		public void GameVideoRoundConverter_fillInto(global::com.obrevel.xy.modules.game.dto.GameVideoRound source, GameVideoRound target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentGameVideoRound == null) {
-				target.parentGameVideoRound = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentGameVideoRound);
-			target.count = source.count;
-			target.over = source.over;
-			if (source.winId != null) {
-				target.winId = source.winId;
-			}
-			if (source.actions != null) {
-				foreach (global::com.obrevel.xy.modules.game.dto.GameVideoAction __actions_element in source.actions) {
-					GameObjectTypedMessage __actions_value = ProtobufUtilsNet.packInto(__actions_element);
-					if (__actions_value == null) {
-						throw new System.IO.IOException("pack data error");
-					}
-					target.actions.Add(__actions_value);
-				}
-			}
-		}
-
-		public void GameVideoStateActionConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.GameVideoStateAction target, GameVideoStateAction source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentGameVideoStateAction != null) {
-				GameVideoActionConverter_fillFrom(target, source.parentGameVideoStateAction);
-			}
-		}
-
-		public void GameVideoStateActionConverter_fillInto(global::com.obrevel.xy.modules.game.dto.GameVideoStateAction source, GameVideoStateAction target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentGameVideoStateAction == null) {
-				target.parentGameVideoStateAction = new GameVideoAction();
-			}
-			GameVideoActionConverter_fillInto(source, target.parentGameVideoStateAction);
-		}
-
-		public void GateNpcStateDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.GateNpcStateDto target, GateNpcStateDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentGateNpcStateDto != null) {
-				NpcStateDtoConverter_fillFrom(target, source.parentGateNpcStateDto);
-			}
-		}
-
-		public void GateNpcStateDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.GateNpcStateDto source, GateNpcStateDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentGateNpcStateDto == null) {
-				target.parentGateNpcStateDto = new NpcStateDto();
-			}
-			NpcStateDtoConverter_fillInto(source, target.parentGateNpcStateDto);
 		}
 	}
 }

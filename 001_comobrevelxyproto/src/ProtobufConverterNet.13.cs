@@ -1,6 +1,99 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters Gem to Mission (see ProtobufConverterNet.11.cs).
+	// Converters GameVideoRound to MallItemUpdateNotify (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void GameVideoRoundConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.GameVideoRound target, GameVideoRound source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentGameVideoRound != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentGameVideoRound);
+			}
+			target.count = source.count;
+			target.over = source.over;
+			target.winId = source.winId;
+			List<global::com.obrevel.xy.modules.game.dto.GameVideoAction> __actions = new List<global::com.obrevel.xy.modules.game.dto.GameVideoAction>();
+			target.actions = __actions;
+			if (source.actions != null) {
+				foreach (GameObjectTypedMessage __actions_element in source.actions) {
+					object __actions_value = ProtobufUtilsNet.parseFrom(__actions_element.message_type_id, __actions_element.message_data);
+					if (__actions_value == null) {
+						throw new System.IO.IOException("parse data error");
+					}
+					__actions.Add((global::com.obrevel.xy.modules.game.dto.GameVideoAction)__actions_value);
+				}
+			}
+		}
+
+		public void GameVideoRoundConverter_fillInto(global::com.obrevel.xy.modules.game.dto.GameVideoRound source, GameVideoRound target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentGameVideoRound == null) {
+				target.parentGameVideoRound = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentGameVideoRound);
+			target.count = source.count;
+			target.over = source.over;
+			if (source.winId != null) {
+				target.winId = source.winId;
+			}
+			if (source.actions != null) {
+				foreach (global::com.obrevel.xy.modules.game.dto.GameVideoAction __actions_element in source.actions) {
+					GameObjectTypedMessage __actions_value = ProtobufUtilsNet.packInto(__actions_element);
+					if (__actions_value == null) {
+						throw new System.IO.IOException("pack data error");
+					}
+					target.actions.Add(__actions_value);
+				}
+			}
+		}
+
+		public void GameVideoStateActionConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.GameVideoStateAction target, GameVideoStateAction source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentGameVideoStateAction != null) {
+				GameVideoActionConverter_fillFrom(target, source.parentGameVideoStateAction);
+			}
+		}
+
+		public void GameVideoStateActionConverter_fillInto(global::com.obrevel.xy.modules.game.dto.GameVideoStateAction source, GameVideoStateAction target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentGameVideoStateAction == null) {
+				target.parentGameVideoStateAction = new GameVideoAction();
+			}
+			GameVideoActionConverter_fillInto(source, target.parentGameVideoStateAction);
+		}
+
+		public void GateNpcStateDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.GateNpcStateDto target, GateNpcStateDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentGateNpcStateDto != null) {
+				NpcStateDtoConverter_fillFrom(target, source.parentGateNpcStateDto);
+			}
+		}
+
+		public void GateNpcStateDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.GateNpcStateDto source, GateNpcStateDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentGateNpcStateDto == null) {
+				target.parentGateNpcStateDto = new NpcStateDto();
+			}
+			NpcStateDtoConverter_fillInto(source, target.parentGateNpcStateDto);
+		}
+
 		public void GemConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Gem target, Gem source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -377,7 +470,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentGuildDto != null) {
 				GuildBaseDtoConverter_fillFrom(target, source.parentGuildDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerDto> __players = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerDto> __players = new List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerDto>();
 			target.players = __players;
 			if (source.players != null) {
 				foreach (GuildPlayerDto __players_element in source.players) {
@@ -386,7 +479,7 @@ namespace com.obrevel.xy.proto {
 					__players.Add(__players_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildApprovalPlayerDto> __approvalPlayers = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildApprovalPlayerDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.GuildApprovalPlayerDto> __approvalPlayers = new List<global::com.obrevel.xy.modules.guild.dto.GuildApprovalPlayerDto>();
 			target.approvalPlayers = __approvalPlayers;
 			if (source.approvalPlayers != null) {
 				foreach (GuildApprovalPlayerDto __approvalPlayers_element in source.approvalPlayers) {
@@ -395,7 +488,7 @@ namespace com.obrevel.xy.proto {
 					__approvalPlayers.Add(__approvalPlayers_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto> __alliances = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto> __alliances = new List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto>();
 			target.alliances = __alliances;
 			if (source.alliances != null) {
 				foreach (SimpleGuildDto __alliances_element in source.alliances) {
@@ -404,7 +497,7 @@ namespace com.obrevel.xy.proto {
 					__alliances.Add(__alliances_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto> __approvalAlliances = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto> __approvalAlliances = new List<global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto>();
 			target.approvalAlliances = __approvalAlliances;
 			if (source.approvalAlliances != null) {
 				foreach (SimpleGuildDto __approvalAlliances_element in source.approvalAlliances) {
@@ -413,7 +506,7 @@ namespace com.obrevel.xy.proto {
 					__approvalAlliances.Add(__approvalAlliances_value);
 				}
 			}
-			System.Collections.Generic.List<long> __applyAllianceIds = new System.Collections.Generic.List<long>();
+			List<long> __applyAllianceIds = new List<long>();
 			target.applyAllianceIds = __applyAllianceIds;
 			if (source.applyAllianceIds != null) {
 				foreach (long __applyAllianceIds_element in source.applyAllianceIds) {
@@ -699,7 +792,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentGuildListDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentGuildListDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildDto> __list = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.GuildDto> __list = new List<global::com.obrevel.xy.modules.guild.dto.GuildDto>();
 			target.list = __list;
 			if (source.list != null) {
 				foreach (GuildDto __list_element in source.list) {
@@ -816,7 +909,7 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.guildId = source.guildId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerPositionDto> __list = new System.Collections.Generic.List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerPositionDto>();
+			List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerPositionDto> __list = new List<global::com.obrevel.xy.modules.guild.dto.GuildPlayerPositionDto>();
 			target.list = __list;
 			if (source.list != null) {
 				foreach (GuildPlayerPositionDto __list_element in source.list) {
@@ -987,7 +1080,7 @@ namespace com.obrevel.xy.proto {
 			target.description = source.description;
 			target.icon = source.icon;
 			target.moveSpeed = source.moveSpeed;
-			System.Collections.Generic.List<int> __petId = new System.Collections.Generic.List<int>();
+			List<int> __petId = new List<int>();
 			target.petId = __petId;
 			if (source.petId != null) {
 				foreach (int __petId_element in source.petId) {
@@ -999,14 +1092,14 @@ namespace com.obrevel.xy.proto {
 			target.x = source.x;
 			target.y = source.y;
 			target.radius = source.radius;
-			System.Collections.Generic.List<string> __petDescription = new System.Collections.Generic.List<string>();
+			List<string> __petDescription = new List<string>();
 			target.petDescription = __petDescription;
 			if (source.petDescription != null) {
 				foreach (string __petDescription_element in source.petDescription) {
 					__petDescription.Add(__petDescription_element);
 				}
 			}
-			System.Collections.Generic.List<string> __petType = new System.Collections.Generic.List<string>();
+			List<string> __petType = new List<string>();
 			target.petType = __petType;
 			if (source.petType != null) {
 				foreach (string __petType_element in source.petType) {
@@ -1062,14 +1155,14 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
 			target.description = source.description;
-			System.Collections.Generic.List<int> __itemId = new System.Collections.Generic.List<int>();
+			List<int> __itemId = new List<int>();
 			target.itemId = __itemId;
 			if (source.itemId != null) {
 				foreach (int __itemId_element in source.itemId) {
 					__itemId.Add(__itemId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __itemCount = new System.Collections.Generic.List<int>();
+			List<int> __itemCount = new List<int>();
 			target.itemCount = __itemCount;
 			if (source.itemCount != null) {
 				foreach (int __itemCount_element in source.itemCount) {
@@ -1109,7 +1202,7 @@ namespace com.obrevel.xy.proto {
 			target.title = source.title;
 			target.type = source.type;
 			target.param = source.param;
-			System.Collections.Generic.List<string> __content = new System.Collections.Generic.List<string>();
+			List<string> __content = new List<string>();
 			target.content = __content;
 			if (source.content != null) {
 				foreach (string __content_element in source.content) {
@@ -1146,7 +1239,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<int> __journals = new System.Collections.Generic.List<int>();
+			List<int> __journals = new List<int>();
 			target.journals = __journals;
 			if (source.journals != null) {
 				foreach (int __journals_element in source.journals) {
@@ -1179,7 +1272,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<int> __journalId = new System.Collections.Generic.List<int>();
+			List<int> __journalId = new List<int>();
 			target.journalId = __journalId;
 			if (source.journalId != null) {
 				foreach (int __journalId_element in source.journalId) {
@@ -1197,6 +1290,42 @@ namespace com.obrevel.xy.proto {
 				foreach (int __journalId_element in source.journalId) {
 					target.journalId.Add(__journalId_element);
 				}
+			}
+		}
+
+		public void LittleHelperConverter_fillFrom(global::com.obrevel.xy.modules.player.data.LittleHelper target, LittleHelper source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.subject = source.subject;
+			target.grade = source.grade;
+			target.type = source.type;
+			target.force = source.force;
+			target.times = source.times;
+			target.description = source.description;
+			target.tip = source.tip;
+		}
+
+		public void LittleHelperConverter_fillInto(global::com.obrevel.xy.modules.player.data.LittleHelper source, LittleHelper target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.subject != null) {
+				target.subject = source.subject;
+			}
+			target.grade = source.grade;
+			target.type = source.type;
+			target.force = source.force;
+			target.times = source.times;
+			if (source.description != null) {
+				target.description = source.description;
+			}
+			if (source.tip != null) {
+				target.tip = source.tip;
 			}
 		}
 
@@ -1231,7 +1360,7 @@ namespace com.obrevel.xy.proto {
 			target.type = source.type;
 			target.readStatus = source.readStatus;
 			target.createTime = source.createTime;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mail.dto.MailAttachmentDto> __attachment = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mail.dto.MailAttachmentDto>();
+			List<global::com.obrevel.xy.modules.mail.dto.MailAttachmentDto> __attachment = new List<global::com.obrevel.xy.modules.mail.dto.MailAttachmentDto>();
 			target.attachment = __attachment;
 			if (source.attachment != null) {
 				foreach (MailAttachmentDto __attachment_element in source.attachment) {
@@ -1348,99 +1477,6 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("target == null");
 			target.mallItemId = source.mallItemId;
 			target.residueNum = source.residueNum;
-		}
-
-		public void MazeDelayResultDtoConverter_fillFrom(global::com.obrevel.xy.modules.maze.dto.MazeDelayResultDto target, MazeDelayResultDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentMazeDelayResultDto != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentMazeDelayResultDto);
-			}
-			target.expireAt = source.expireAt;
-			target.delayTimes = source.delayTimes;
-		}
-
-		public void MazeDelayResultDtoConverter_fillInto(global::com.obrevel.xy.modules.maze.dto.MazeDelayResultDto source, MazeDelayResultDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentMazeDelayResultDto == null) {
-				target.parentMazeDelayResultDto = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentMazeDelayResultDto);
-			target.expireAt = source.expireAt;
-			target.delayTimes = source.delayTimes;
-		}
-
-		public void MissionConverter_fillFrom(global::com.obrevel.xy.modules.mission.data.Mission target, Mission source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.name = source.name;
-			target.acceptNpcId = source.acceptNpcId;
-			target.submitNpcId = source.submitNpcId;
-			target.description = source.description;
-			target.type = source.type;
-			target.repeatType = source.repeatType;
-			target.sceneId = source.sceneId;
-			target.nextMissionId = source.nextMissionId;
-			target.autoSubmitGold = source.autoSubmitGold;
-			if (source.acceptConditions != null) {
-				global::com.obrevel.xy.modules.mission.data.AcceptConditions __acceptConditions = new global::com.obrevel.xy.modules.mission.data.AcceptConditions();
-				AcceptConditionsConverter_fillFrom(__acceptConditions, source.acceptConditions);
-				target.acceptConditions = __acceptConditions;
-			}
-			if (source.submitConditions != null) {
-				global::com.obrevel.xy.modules.mission.data.SubmitConditions __submitConditions = new global::com.obrevel.xy.modules.mission.data.SubmitConditions();
-				SubmitConditionsConverter_fillFrom(__submitConditions, source.submitConditions);
-				target.submitConditions = __submitConditions;
-			}
-			if (source.submitRewards != null) {
-				global::com.obrevel.xy.modules.mission.data.SubmitRewards __submitRewards = new global::com.obrevel.xy.modules.mission.data.SubmitRewards();
-				SubmitRewardsConverter_fillFrom(__submitRewards, source.submitRewards);
-				target.submitRewards = __submitRewards;
-			}
-		}
-
-		public void MissionConverter_fillInto(global::com.obrevel.xy.modules.mission.data.Mission source, Mission target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			if (source.name != null) {
-				target.name = source.name;
-			}
-			target.acceptNpcId = source.acceptNpcId;
-			target.submitNpcId = source.submitNpcId;
-			if (source.description != null) {
-				target.description = source.description;
-			}
-			target.type = source.type;
-			target.repeatType = source.repeatType;
-			target.sceneId = source.sceneId;
-			target.nextMissionId = source.nextMissionId;
-			target.autoSubmitGold = source.autoSubmitGold;
-			if (source.acceptConditions != null) {
-				AcceptConditions __acceptConditions = new AcceptConditions();
-				AcceptConditionsConverter_fillInto(source.acceptConditions, __acceptConditions);
-				target.acceptConditions = __acceptConditions;
-			}
-			if (source.submitConditions != null) {
-				SubmitConditions __submitConditions = new SubmitConditions();
-				SubmitConditionsConverter_fillInto(source.submitConditions, __submitConditions);
-				target.submitConditions = __submitConditions;
-			}
-			if (source.submitRewards != null) {
-				SubmitRewards __submitRewards = new SubmitRewards();
-				SubmitRewardsConverter_fillInto(source.submitRewards, __submitRewards);
-				target.submitRewards = __submitRewards;
-			}
 		}
 	}
 }

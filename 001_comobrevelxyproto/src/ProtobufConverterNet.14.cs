@@ -1,6 +1,101 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters Monster to PlayerActiveResetNotify (see ProtobufConverterNet.11.cs).
+	// Converters MazeDelayResultDto to PetDrawDto (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void MazeDelayResultDtoConverter_fillFrom(global::com.obrevel.xy.modules.maze.dto.MazeDelayResultDto target, MazeDelayResultDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentMazeDelayResultDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentMazeDelayResultDto);
+			}
+			target.expireAt = source.expireAt;
+			target.delayTimes = source.delayTimes;
+		}
+
+		public void MazeDelayResultDtoConverter_fillInto(global::com.obrevel.xy.modules.maze.dto.MazeDelayResultDto source, MazeDelayResultDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentMazeDelayResultDto == null) {
+				target.parentMazeDelayResultDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentMazeDelayResultDto);
+			target.expireAt = source.expireAt;
+			target.delayTimes = source.delayTimes;
+		}
+
+		public void MissionConverter_fillFrom(global::com.obrevel.xy.modules.mission.data.Mission target, Mission source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.name = source.name;
+			target.acceptNpcId = source.acceptNpcId;
+			target.submitNpcId = source.submitNpcId;
+			target.description = source.description;
+			target.type = source.type;
+			target.repeatType = source.repeatType;
+			target.sceneId = source.sceneId;
+			target.nextMissionId = source.nextMissionId;
+			target.autoSubmitGold = source.autoSubmitGold;
+			if (source.acceptConditions != null) {
+				global::com.obrevel.xy.modules.mission.data.AcceptConditions __acceptConditions = new global::com.obrevel.xy.modules.mission.data.AcceptConditions();
+				AcceptConditionsConverter_fillFrom(__acceptConditions, source.acceptConditions);
+				target.acceptConditions = __acceptConditions;
+			}
+			if (source.submitConditions != null) {
+				global::com.obrevel.xy.modules.mission.data.SubmitConditions __submitConditions = new global::com.obrevel.xy.modules.mission.data.SubmitConditions();
+				SubmitConditionsConverter_fillFrom(__submitConditions, source.submitConditions);
+				target.submitConditions = __submitConditions;
+			}
+			if (source.submitRewards != null) {
+				global::com.obrevel.xy.modules.mission.data.SubmitRewards __submitRewards = new global::com.obrevel.xy.modules.mission.data.SubmitRewards();
+				SubmitRewardsConverter_fillFrom(__submitRewards, source.submitRewards);
+				target.submitRewards = __submitRewards;
+			}
+		}
+
+		public void MissionConverter_fillInto(global::com.obrevel.xy.modules.mission.data.Mission source, Mission target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.name != null) {
+				target.name = source.name;
+			}
+			target.acceptNpcId = source.acceptNpcId;
+			target.submitNpcId = source.submitNpcId;
+			if (source.description != null) {
+				target.description = source.description;
+			}
+			target.type = source.type;
+			target.repeatType = source.repeatType;
+			target.sceneId = source.sceneId;
+			target.nextMissionId = source.nextMissionId;
+			target.autoSubmitGold = source.autoSubmitGold;
+			if (source.acceptConditions != null) {
+				AcceptConditions __acceptConditions = new AcceptConditions();
+				AcceptConditionsConverter_fillInto(source.acceptConditions, __acceptConditions);
+				target.acceptConditions = __acceptConditions;
+			}
+			if (source.submitConditions != null) {
+				SubmitConditions __submitConditions = new SubmitConditions();
+				SubmitConditionsConverter_fillInto(source.submitConditions, __submitConditions);
+				target.submitConditions = __submitConditions;
+			}
+			if (source.submitRewards != null) {
+				SubmitRewards __submitRewards = new SubmitRewards();
+				SubmitRewardsConverter_fillInto(source.submitRewards, __submitRewards);
+				target.submitRewards = __submitRewards;
+			}
+		}
+
 		public void MonsterConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Monster target, Monster source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -14,7 +109,7 @@ namespace com.obrevel.xy.proto {
 			target.petId = source.petId;
 			target.nature = source.nature;
 			target.moodId = source.moodId;
-			System.Collections.Generic.List<int> __trickId = new System.Collections.Generic.List<int>();
+			List<int> __trickId = new List<int>();
 			target.trickId = __trickId;
 			if (source.trickId != null) {
 				foreach (int __trickId_element in source.trickId) {
@@ -22,7 +117,7 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.skillPoint = source.skillPoint;
-			System.Collections.Generic.List<int> __skillSeriesId = new System.Collections.Generic.List<int>();
+			List<int> __skillSeriesId = new List<int>();
 			target.skillSeriesId = __skillSeriesId;
 			if (source.skillSeriesId != null) {
 				foreach (int __skillSeriesId_element in source.skillSeriesId) {
@@ -269,6 +364,169 @@ namespace com.obrevel.xy.proto {
 			target.fallItemId = source.fallItemId;
 		}
 
+		public void NpcDoubleTeleportConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcDoubleTeleport target, NpcDoubleTeleport source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentNpcDoubleTeleport != null) {
+				NpcConverter_fillFrom(target, source.parentNpcDoubleTeleport);
+			}
+			target.toSceneId = source.toSceneId;
+			target.toX = source.toX;
+			target.toY = source.toY;
+			target.toRadius = source.toRadius;
+			target.missionId = source.missionId;
+			target.grade = source.grade;
+		}
+
+		public void NpcDoubleTeleportConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcDoubleTeleport source, NpcDoubleTeleport target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentNpcDoubleTeleport == null) {
+				target.parentNpcDoubleTeleport = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcDoubleTeleport);
+			target.toSceneId = source.toSceneId;
+			target.toX = source.toX;
+			target.toY = source.toY;
+			target.toRadius = source.toRadius;
+			target.missionId = source.missionId;
+			target.grade = source.grade;
+		}
+
+		public void NpcFunctionConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcFunction target, NpcFunction source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.description = source.description;
+			target.param = source.param;
+			target.name = source.name;
+			target.type = source.type;
+		}
+
+		public void NpcFunctionConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcFunction source, NpcFunction target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.description != null) {
+				target.description = source.description;
+			}
+			target.param = source.param;
+			if (source.name != null) {
+				target.name = source.name;
+			}
+			target.type = source.type;
+		}
+
+		public void NpcGeneralConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcGeneral target, NpcGeneral source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentNpcGeneral != null) {
+				NpcConverter_fillFrom(target, source.parentNpcGeneral);
+			}
+			List<int> __npcFunctionId = new List<int>();
+			target.npcFunctionId = __npcFunctionId;
+			if (source.npcFunctionId != null) {
+				foreach (int __npcFunctionId_element in source.npcFunctionId) {
+					__npcFunctionId.Add(__npcFunctionId_element);
+				}
+			}
+		}
+
+		public void NpcGeneralConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcGeneral source, NpcGeneral target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentNpcGeneral == null) {
+				target.parentNpcGeneral = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcGeneral);
+			if (source.npcFunctionId != null) {
+				foreach (int __npcFunctionId_element in source.npcFunctionId) {
+					target.npcFunctionId.Add(__npcFunctionId_element);
+				}
+			}
+		}
+
+		public void NpcMazeConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcMaze target, NpcMaze source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			List<float> __toX = new List<float>();
+			target.toX = __toX;
+			if (source.toX != null) {
+				foreach (float __toX_element in source.toX) {
+					__toX.Add(__toX_element);
+				}
+			}
+			List<float> __toY = new List<float>();
+			target.toY = __toY;
+			if (source.toY != null) {
+				foreach (float __toY_element in source.toY) {
+					__toY.Add(__toY_element);
+				}
+			}
+			List<float> __toRadius = new List<float>();
+			target.toRadius = __toRadius;
+			if (source.toRadius != null) {
+				foreach (float __toRadius_element in source.toRadius) {
+					__toRadius.Add(__toRadius_element);
+				}
+			}
+			if (source.parentNpcMaze != null) {
+				NpcConverter_fillFrom(target, source.parentNpcMaze);
+			}
+			List<int> __toShotId = new List<int>();
+			target.toShotId = __toShotId;
+			if (source.toShotId != null) {
+				foreach (int __toShotId_element in source.toShotId) {
+					__toShotId.Add(__toShotId_element);
+				}
+			}
+		}
+
+		public void NpcMazeConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcMaze source, NpcMaze target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.toX != null) {
+				foreach (float __toX_element in source.toX) {
+					target.toX.Add(__toX_element);
+				}
+			}
+			if (source.toY != null) {
+				foreach (float __toY_element in source.toY) {
+					target.toY.Add(__toY_element);
+				}
+			}
+			if (source.toRadius != null) {
+				foreach (float __toRadius_element in source.toRadius) {
+					target.toRadius.Add(__toRadius_element);
+				}
+			}
+			if (target.parentNpcMaze == null) {
+				target.parentNpcMaze = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcMaze);
+			if (source.toShotId != null) {
+				foreach (int __toShotId_element in source.toShotId) {
+					target.toShotId.Add(__toShotId_element);
+				}
+			}
+		}
+
 		public void NpcMonsterConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcMonster target, NpcMonster source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -287,14 +545,14 @@ namespace com.obrevel.xy.proto {
 			target.displayType = source.displayType;
 			target.firstKillItemConfigId = source.firstKillItemConfigId;
 			target.fallGroupId = source.fallGroupId;
-			System.Collections.Generic.List<int> __buffId = new System.Collections.Generic.List<int>();
+			List<int> __buffId = new List<int>();
 			target.buffId = __buffId;
 			if (source.buffId != null) {
 				foreach (int __buffId_element in source.buffId) {
 					__buffId.Add(__buffId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __buffValue = new System.Collections.Generic.List<int>();
+			List<int> __buffValue = new List<int>();
 			target.buffValue = __buffValue;
 			if (source.buffValue != null) {
 				foreach (int __buffValue_element in source.buffValue) {
@@ -336,6 +594,141 @@ namespace com.obrevel.xy.proto {
 			target.scale = source.scale;
 		}
 
+		public void NpcOrnamentConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcOrnament target, NpcOrnament source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentNpcOrnament != null) {
+				NpcConverter_fillFrom(target, source.parentNpcOrnament);
+			}
+		}
+
+		public void NpcOrnamentConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcOrnament source, NpcOrnament target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentNpcOrnament == null) {
+				target.parentNpcOrnament = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcOrnament);
+		}
+
+		public void NpcRandomConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcRandom target, NpcRandom source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentNpcRandom != null) {
+				NpcConverter_fillFrom(target, source.parentNpcRandom);
+			}
+		}
+
+		public void NpcRandomConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcRandom source, NpcRandom target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentNpcRandom == null) {
+				target.parentNpcRandom = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcRandom);
+		}
+
+		public void NpcSingleTeleportConverter_fillFrom(global::com.obrevel.xy.modules.scene.data.NpcSingleTeleport target, NpcSingleTeleport source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentNpcSingleTeleport != null) {
+				NpcConverter_fillFrom(target, source.parentNpcSingleTeleport);
+			}
+			List<int> __toSceneId = new List<int>();
+			target.toSceneId = __toSceneId;
+			if (source.toSceneId != null) {
+				foreach (int __toSceneId_element in source.toSceneId) {
+					__toSceneId.Add(__toSceneId_element);
+				}
+			}
+			List<float> __toX = new List<float>();
+			target.toX = __toX;
+			if (source.toX != null) {
+				foreach (float __toX_element in source.toX) {
+					__toX.Add(__toX_element);
+				}
+			}
+			List<float> __toY = new List<float>();
+			target.toY = __toY;
+			if (source.toY != null) {
+				foreach (float __toY_element in source.toY) {
+					__toY.Add(__toY_element);
+				}
+			}
+			List<float> __toRadius = new List<float>();
+			target.toRadius = __toRadius;
+			if (source.toRadius != null) {
+				foreach (float __toRadius_element in source.toRadius) {
+					__toRadius.Add(__toRadius_element);
+				}
+			}
+			List<int> __missionId = new List<int>();
+			target.missionId = __missionId;
+			if (source.missionId != null) {
+				foreach (int __missionId_element in source.missionId) {
+					__missionId.Add(__missionId_element);
+				}
+			}
+			List<int> __grade = new List<int>();
+			target.grade = __grade;
+			if (source.grade != null) {
+				foreach (int __grade_element in source.grade) {
+					__grade.Add(__grade_element);
+				}
+			}
+		}
+
+		public void NpcSingleTeleportConverter_fillInto(global::com.obrevel.xy.modules.scene.data.NpcSingleTeleport source, NpcSingleTeleport target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentNpcSingleTeleport == null) {
+				target.parentNpcSingleTeleport = new Npc();
+			}
+			NpcConverter_fillInto(source, target.parentNpcSingleTeleport);
+			if (source.toSceneId != null) {
+				foreach (int __toSceneId_element in source.toSceneId) {
+					target.toSceneId.Add(__toSceneId_element);
+				}
+			}
+			if (source.toX != null) {
+				foreach (float __toX_element in source.toX) {
+					target.toX.Add(__toX_element);
+				}
+			}
+			if (source.toY != null) {
+				foreach (float __toY_element in source.toY) {
+					target.toY.Add(__toY_element);
+				}
+			}
+			if (source.toRadius != null) {
+				foreach (float __toRadius_element in source.toRadius) {
+					target.toRadius.Add(__toRadius_element);
+				}
+			}
+			if (source.missionId != null) {
+				foreach (int __missionId_element in source.missionId) {
+					target.missionId.Add(__missionId_element);
+				}
+			}
+			if (source.grade != null) {
+				foreach (int __grade_element in source.grade) {
+					target.grade.Add(__grade_element);
+				}
+			}
+		}
+
 		public void NpcTalkDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.NpcTalkDto target, NpcTalkDto source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -344,7 +737,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentNpcTalkDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentNpcTalkDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptables = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptables = new List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			target.acceptables = __acceptables;
 			if (source.acceptables != null) {
 				foreach (GameObjectTypedMessage __acceptables_element in source.acceptables) {
@@ -355,7 +748,7 @@ namespace com.obrevel.xy.proto {
 					__acceptables.Add((global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto)__acceptables_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptedmissions = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptedmissions = new List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			target.acceptedmissions = __acceptedmissions;
 			if (source.acceptedmissions != null) {
 				foreach (GameObjectTypedMessage __acceptedmissions_element in source.acceptedmissions) {
@@ -405,7 +798,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentNpcVariable != null) {
 				NpcConverter_fillFrom(target, source.parentNpcVariable);
 			}
-			System.Collections.Generic.List<int> __weatherId = new System.Collections.Generic.List<int>();
+			List<int> __weatherId = new List<int>();
 			target.weatherId = __weatherId;
 			if (source.weatherId != null) {
 				foreach (int __weatherId_element in source.weatherId) {
@@ -491,7 +884,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::cn.gecko.player.msg.PackItemDto> __updateItems = new System.Collections.Generic.List<global::cn.gecko.player.msg.PackItemDto>();
+			List<global::cn.gecko.player.msg.PackItemDto> __updateItems = new List<global::cn.gecko.player.msg.PackItemDto>();
 			target.updateItems = __updateItems;
 			if (source.updateItems != null) {
 				foreach (PackItemDto __updateItems_element in source.updateItems) {
@@ -500,7 +893,7 @@ namespace com.obrevel.xy.proto {
 					__updateItems.Add(__updateItems_value);
 				}
 			}
-			System.Collections.Generic.List<int> __deleteItems = new System.Collections.Generic.List<int>();
+			List<int> __deleteItems = new List<int>();
 			target.deleteItems = __deleteItems;
 			if (source.deleteItems != null) {
 				foreach (int __deleteItems_element in source.deleteItems) {
@@ -570,14 +963,14 @@ namespace com.obrevel.xy.proto {
 			target.population = source.population;
 			target.level = source.level;
 			target.moodId = source.moodId;
-			System.Collections.Generic.List<int> __skillSeriesId = new System.Collections.Generic.List<int>();
+			List<int> __skillSeriesId = new List<int>();
 			target.skillSeriesId = __skillSeriesId;
 			if (source.skillSeriesId != null) {
 				foreach (int __skillSeriesId_element in source.skillSeriesId) {
 					__skillSeriesId.Add(__skillSeriesId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __trickId = new System.Collections.Generic.List<int>();
+			List<int> __trickId = new List<int>();
 			target.trickId = __trickId;
 			if (source.trickId != null) {
 				foreach (int __trickId_element in source.trickId) {
@@ -597,7 +990,7 @@ namespace com.obrevel.xy.proto {
 			target.gameAiId = source.gameAiId;
 			target.batter = source.batter;
 			target.shapeType = source.shapeType;
-			System.Collections.Generic.List<int> __equipmentIds = new System.Collections.Generic.List<int>();
+			List<int> __equipmentIds = new List<int>();
 			target.equipmentIds = __equipmentIds;
 			if (source.equipmentIds != null) {
 				foreach (int __equipmentIds_element in source.equipmentIds) {
@@ -606,7 +999,7 @@ namespace com.obrevel.xy.proto {
 			}
 			target.composeDeSilver = source.composeDeSilver;
 			target.guideOrder = source.guideOrder;
-			System.Collections.Generic.List<string> __effects = new System.Collections.Generic.List<string>();
+			List<string> __effects = new List<string>();
 			target.effects = __effects;
 			if (source.effects != null) {
 				foreach (string __effects_element in source.effects) {
@@ -645,7 +1038,7 @@ namespace com.obrevel.xy.proto {
 			target.initSpiritualPower = source.initSpiritualPower;
 			target.initCultivationId = source.initCultivationId;
 			target.maxCultivationId = source.maxCultivationId;
-			System.Collections.Generic.List<int> __trickGrade = new System.Collections.Generic.List<int>();
+			List<int> __trickGrade = new List<int>();
 			target.trickGrade = __trickGrade;
 			if (source.trickGrade != null) {
 				foreach (int __trickGrade_element in source.trickGrade) {
@@ -766,7 +1159,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetDto> __pets = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetDto> __pets = new List<global::com.obrevel.xy.modules.pet.dto.PetDto>();
 			target.pets = __pets;
 			if (source.pets != null) {
 				foreach (PetDto __pets_element in source.pets) {
@@ -776,7 +1169,7 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.traceTypeId = source.traceTypeId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.LineupPetDto> __lineupPets = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.LineupPetDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.LineupPetDto> __lineupPets = new List<global::com.obrevel.xy.modules.pet.dto.LineupPetDto>();
 			target.lineupPets = __lineupPets;
 			if (source.lineupPets != null) {
 				foreach (SimpleLineupPetDto __lineupPets_element in source.lineupPets) {
@@ -820,7 +1213,7 @@ namespace com.obrevel.xy.proto {
 			target.initCapability = source.initCapability;
 			target.capability = source.capability;
 			target.maxCapability = source.maxCapability;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetDto> __pets = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetDto> __pets = new List<global::com.obrevel.xy.modules.pet.dto.PetDto>();
 			target.pets = __pets;
 			if (source.pets != null) {
 				foreach (PetDto __pets_element in source.pets) {
@@ -871,7 +1264,7 @@ namespace com.obrevel.xy.proto {
 			target.restorePerTimes = source.restorePerTimes;
 			target.refreshCycle = source.refreshCycle;
 			target.memo = source.memo;
-			System.Collections.Generic.List<int> __rates = new System.Collections.Generic.List<int>();
+			List<int> __rates = new List<int>();
 			target.rates = __rates;
 			if (source.rates != null) {
 				foreach (int __rates_element in source.rates) {
@@ -880,7 +1273,7 @@ namespace com.obrevel.xy.proto {
 			}
 			target.logicId = source.logicId;
 			target.propId = source.propId;
-			System.Collections.Generic.List<int> __petIds = new System.Collections.Generic.List<int>();
+			List<int> __petIds = new List<int>();
 			target.petIds = __petIds;
 			if (source.petIds != null) {
 				foreach (int __petIds_element in source.petIds) {
@@ -888,14 +1281,14 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.goodsDropRates = source.goodsDropRates;
-			System.Collections.Generic.List<int> __goodsRates = new System.Collections.Generic.List<int>();
+			List<int> __goodsRates = new List<int>();
 			target.goodsRates = __goodsRates;
 			if (source.goodsRates != null) {
 				foreach (int __goodsRates_element in source.goodsRates) {
 					__goodsRates.Add(__goodsRates_element);
 				}
 			}
-			System.Collections.Generic.List<int> __goodsIds = new System.Collections.Generic.List<int>();
+			List<int> __goodsIds = new List<int>();
 			target.goodsIds = __goodsIds;
 			if (source.goodsIds != null) {
 				foreach (int __goodsIds_element in source.goodsIds) {
@@ -958,7 +1351,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentPetCallResultDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentPetCallResultDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetItem> __petItems = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetItem>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetItem> __petItems = new List<global::com.obrevel.xy.modules.pet.dto.PetItem>();
 			target.petItems = __petItems;
 			if (source.petItems != null) {
 				foreach (PetItem __petItems_element in source.petItems) {
@@ -969,7 +1362,7 @@ namespace com.obrevel.xy.proto {
 			}
 			target.freeTimesCd = source.freeTimesCd;
 			target.remainFreeTimes = source.remainFreeTimes;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __goodsItem = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __goodsItem = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.goodsItem = __goodsItem;
 			if (source.goodsItem != null) {
 				foreach (ItemDto __goodsItem_element in source.goodsItem) {
@@ -1012,7 +1405,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<string> __arrPetIds = new System.Collections.Generic.List<string>();
+			List<string> __arrPetIds = new List<string>();
 			target.arrPetIds = __arrPetIds;
 			if (source.arrPetIds != null) {
 				foreach (string __arrPetIds_element in source.arrPetIds) {
@@ -1042,7 +1435,7 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentPetDrawDto);
 			}
 			target.remainTime = source.remainTime;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __grandPrizes = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __grandPrizes = new List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
 			target.grandPrizes = __grandPrizes;
 			if (source.grandPrizes != null) {
 				foreach (PetPrizeDto __grandPrizes_element in source.grandPrizes) {
@@ -1051,7 +1444,7 @@ namespace com.obrevel.xy.proto {
 					__grandPrizes.Add(__grandPrizes_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __firstPrizes = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __firstPrizes = new List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
 			target.firstPrizes = __firstPrizes;
 			if (source.firstPrizes != null) {
 				foreach (PetPrizeDto __firstPrizes_element in source.firstPrizes) {
@@ -1060,7 +1453,7 @@ namespace com.obrevel.xy.proto {
 					__firstPrizes.Add(__firstPrizes_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __secondPrizes = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto> __secondPrizes = new List<global::com.obrevel.xy.modules.pet.dto.PetPrizeDto>();
 			target.secondPrizes = __secondPrizes;
 			if (source.secondPrizes != null) {
 				foreach (PetPrizeDto __secondPrizes_element in source.secondPrizes) {
@@ -1102,379 +1495,6 @@ namespace com.obrevel.xy.proto {
 					target.secondPrizes.Add(__secondPrizes_value);
 				}
 			}
-		}
-
-		public void PetDrawPrizeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetDrawPrize target, PetDrawPrize source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId = source.petId;
-			target.countLimit = source.countLimit;
-			target.rate = source.rate;
-			target.type = source.type;
-			target.enable = source.enable;
-		}
-
-		public void PetDrawPrizeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetDrawPrize source, PetDrawPrize target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId = source.petId;
-			target.countLimit = source.countLimit;
-			target.rate = source.rate;
-			target.type = source.type;
-			target.enable = source.enable;
-		}
-
-		public void PetDrawUpdateNotifyConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetDrawUpdateNotify target, PetDrawUpdateNotify source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.petDrawDto != null) {
-				global::com.obrevel.xy.modules.pet.dto.PetDrawDto __petDrawDto = new global::com.obrevel.xy.modules.pet.dto.PetDrawDto();
-				PetDrawDtoConverter_fillFrom(__petDrawDto, source.petDrawDto);
-				target.petDrawDto = __petDrawDto;
-			}
-		}
-
-		public void PetDrawUpdateNotifyConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetDrawUpdateNotify source, PetDrawUpdateNotify target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.petDrawDto != null) {
-				PetDrawDto __petDrawDto = new PetDrawDto();
-				PetDrawDtoConverter_fillInto(source.petDrawDto, __petDrawDto);
-				target.petDrawDto = __petDrawDto;
-			}
-		}
-
-		public void PetGeneralRaceComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetGeneralRaceCompose target, PetGeneralRaceCompose source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			System.Collections.Generic.List<int> __raceId = new System.Collections.Generic.List<int>();
-			target.raceId = __raceId;
-			if (source.raceId != null) {
-				foreach (int __raceId_element in source.raceId) {
-					__raceId.Add(__raceId_element);
-				}
-			}
-		}
-
-		public void PetGeneralRaceComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetGeneralRaceCompose source, PetGeneralRaceCompose target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			if (source.raceId != null) {
-				foreach (int __raceId_element in source.raceId) {
-					target.raceId.Add(__raceId_element);
-				}
-			}
-		}
-
-		public void PetGradeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetGrade target, PetGrade source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			System.Collections.Generic.List<long> __needExp = new System.Collections.Generic.List<long>();
-			target.needExp = __needExp;
-			if (source.needExp != null) {
-				foreach (long __needExp_element in source.needExp) {
-					__needExp.Add(__needExp_element);
-				}
-			}
-			System.Collections.Generic.List<int> __skillPoint = new System.Collections.Generic.List<int>();
-			target.skillPoint = __skillPoint;
-			if (source.skillPoint != null) {
-				foreach (int __skillPoint_element in source.skillPoint) {
-					__skillPoint.Add(__skillPoint_element);
-				}
-			}
-			target.petGrowBaseExp = source.petGrowBaseExp;
-			System.Collections.Generic.List<int> __openEquipmentPart = new System.Collections.Generic.List<int>();
-			target.openEquipmentPart = __openEquipmentPart;
-			if (source.openEquipmentPart != null) {
-				foreach (int __openEquipmentPart_element in source.openEquipmentPart) {
-					__openEquipmentPart.Add(__openEquipmentPart_element);
-				}
-			}
-		}
-
-		public void PetGradeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetGrade source, PetGrade target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			if (source.needExp != null) {
-				foreach (long __needExp_element in source.needExp) {
-					target.needExp.Add(__needExp_element);
-				}
-			}
-			if (source.skillPoint != null) {
-				foreach (int __skillPoint_element in source.skillPoint) {
-					target.skillPoint.Add(__skillPoint_element);
-				}
-			}
-			target.petGrowBaseExp = source.petGrowBaseExp;
-			if (source.openEquipmentPart != null) {
-				foreach (int __openEquipmentPart_element in source.openEquipmentPart) {
-					target.openEquipmentPart.Add(__openEquipmentPart_element);
-				}
-			}
-		}
-
-		public void PetIllustrationNotifyConverter_fillFrom(global::com.obrevel.xy.modules.player.dto.PetIllustrationNotify target, PetIllustrationNotify source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.status = source.status;
-		}
-
-		public void PetIllustrationNotifyConverter_fillInto(global::com.obrevel.xy.modules.player.dto.PetIllustrationNotify source, PetIllustrationNotify target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.status = source.status;
-		}
-
-		public void PetItemConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetItem target, PetItem source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petId = source.petId;
-			target.petCount = source.petCount;
-		}
-
-		public void PetItemConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetItem source, PetItem target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petId = source.petId;
-			target.petCount = source.petCount;
-		}
-
-		public void PetLevelConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetLevel target, PetLevel source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.propsCount = source.propsCount;
-		}
-
-		public void PetLevelConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetLevel source, PetLevel target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.propsCount = source.propsCount;
-		}
-
-		public void PetPopulationConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetPopulation target, PetPopulation source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.skillLimit = source.skillLimit;
-			target.cmpBigRatio = source.cmpBigRatio;
-			target.cmpMiddleRatio = source.cmpMiddleRatio;
-			target.cmpSmallRatio = source.cmpSmallRatio;
-			System.Collections.Generic.List<int> __parts = new System.Collections.Generic.List<int>();
-			target.parts = __parts;
-			if (source.parts != null) {
-				foreach (int __parts_element in source.parts) {
-					__parts.Add(__parts_element);
-				}
-			}
-		}
-
-		public void PetPopulationConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetPopulation source, PetPopulation target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.skillLimit = source.skillLimit;
-			target.cmpBigRatio = source.cmpBigRatio;
-			target.cmpMiddleRatio = source.cmpMiddleRatio;
-			target.cmpSmallRatio = source.cmpSmallRatio;
-			if (source.parts != null) {
-				foreach (int __parts_element in source.parts) {
-					target.parts.Add(__parts_element);
-				}
-			}
-		}
-
-		public void PetPrizeDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetPrizeDto target, PetPrizeDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petDrawPrizeId = source.petDrawPrizeId;
-			target.remainCount = source.remainCount;
-			target.type = source.type;
-			target.id = source.id;
-		}
-
-		public void PetPrizeDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetPrizeDto source, PetPrizeDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petDrawPrizeId = source.petDrawPrizeId;
-			target.remainCount = source.remainCount;
-			target.type = source.type;
-			target.id = source.id;
-		}
-
-		public void PetSpecialPetComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetSpecialPetCompose target, PetSpecialPetCompose source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId1 = source.petId1;
-			target.petId2 = source.petId2;
-			target.resultPetId = source.resultPetId;
-			target.composeMaterialId = source.composeMaterialId;
-			target.composeMaterialNum = source.composeMaterialNum;
-		}
-
-		public void PetSpecialPetComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetSpecialPetCompose source, PetSpecialPetCompose target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId1 = source.petId1;
-			target.petId2 = source.petId2;
-			target.resultPetId = source.resultPetId;
-			target.composeMaterialId = source.composeMaterialId;
-			target.composeMaterialNum = source.composeMaterialNum;
-		}
-
-		public void PetSpecialRaceComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetSpecialRaceCompose target, PetSpecialRaceCompose source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId = source.petId;
-			target.raceId = source.raceId;
-			target.resultPetId = source.resultPetId;
-			target.composeMaterialId = source.composeMaterialId;
-			target.composeMaterialNum = source.composeMaterialNum;
-		}
-
-		public void PetSpecialRaceComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetSpecialRaceCompose source, PetSpecialRaceCompose target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.petId = source.petId;
-			target.raceId = source.raceId;
-			target.resultPetId = source.resultPetId;
-			target.composeMaterialId = source.composeMaterialId;
-			target.composeMaterialNum = source.composeMaterialNum;
-		}
-
-		public void PetUpgradeNotifyConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetUpgradeNotify target, PetUpgradeNotify source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.oldGrade = source.oldGrade;
-			if (source.playerPet != null) {
-				global::com.obrevel.xy.modules.pet.dto.SimplePetDto __playerPet = new global::com.obrevel.xy.modules.pet.dto.SimplePetDto();
-				SimplePetDtoConverter_fillFrom(__playerPet, source.playerPet);
-				target.playerPet = __playerPet;
-			}
-		}
-
-		public void PetUpgradeNotifyConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetUpgradeNotify source, PetUpgradeNotify target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.oldGrade = source.oldGrade;
-			if (source.playerPet != null) {
-				SimplePetDto __playerPet = new SimplePetDto();
-				SimplePetDtoConverter_fillInto(source.playerPet, __playerPet);
-				target.playerPet = __playerPet;
-			}
-		}
-
-		public void PlayerActiveDtoConverter_fillFrom(global::com.obrevel.xy.modules.active.dto.PlayerActiveDto target, PlayerActiveDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentPlayerActiveDto != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentPlayerActiveDto);
-			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.active.dto.ActiveEventNotify> __activeEvents = new System.Collections.Generic.List<global::com.obrevel.xy.modules.active.dto.ActiveEventNotify>();
-			target.activeEvents = __activeEvents;
-			if (source.activeEvents != null) {
-				foreach (ActiveEventNotify __activeEvents_element in source.activeEvents) {
-					global::com.obrevel.xy.modules.active.dto.ActiveEventNotify __activeEvents_value = new global::com.obrevel.xy.modules.active.dto.ActiveEventNotify();
-					ActiveEventNotifyConverter_fillFrom(__activeEvents_value, __activeEvents_element);
-					__activeEvents.Add(__activeEvents_value);
-				}
-			}
-		}
-
-		public void PlayerActiveDtoConverter_fillInto(global::com.obrevel.xy.modules.active.dto.PlayerActiveDto source, PlayerActiveDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentPlayerActiveDto == null) {
-				target.parentPlayerActiveDto = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentPlayerActiveDto);
-			if (source.activeEvents != null) {
-				foreach (global::com.obrevel.xy.modules.active.dto.ActiveEventNotify __activeEvents_element in source.activeEvents) {
-					ActiveEventNotify __activeEvents_value = new ActiveEventNotify();
-					ActiveEventNotifyConverter_fillInto(__activeEvents_element, __activeEvents_value);
-					target.activeEvents.Add(__activeEvents_value);
-				}
-			}
-		}
-
-		public void PlayerActiveResetNotifyConverter_fillFrom(global::com.obrevel.xy.modules.active.dto.PlayerActiveResetNotify target, PlayerActiveResetNotify source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-		}
-
-		public void PlayerActiveResetNotifyConverter_fillInto(global::com.obrevel.xy.modules.active.dto.PlayerActiveResetNotify source, PlayerActiveResetNotify target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
 		}
 	}
 }

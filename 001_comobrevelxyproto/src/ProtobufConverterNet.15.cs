@@ -1,6 +1,381 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters PlayerBossActivityInfoDto to SimplePetDto (see ProtobufConverterNet.11.cs).
+	// Converters PetDrawPrize to RoundSoldierDto (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void PetDrawPrizeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetDrawPrize target, PetDrawPrize source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId = source.petId;
+			target.countLimit = source.countLimit;
+			target.rate = source.rate;
+			target.type = source.type;
+			target.enable = source.enable;
+		}
+
+		public void PetDrawPrizeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetDrawPrize source, PetDrawPrize target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId = source.petId;
+			target.countLimit = source.countLimit;
+			target.rate = source.rate;
+			target.type = source.type;
+			target.enable = source.enable;
+		}
+
+		public void PetDrawUpdateNotifyConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetDrawUpdateNotify target, PetDrawUpdateNotify source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.petDrawDto != null) {
+				global::com.obrevel.xy.modules.pet.dto.PetDrawDto __petDrawDto = new global::com.obrevel.xy.modules.pet.dto.PetDrawDto();
+				PetDrawDtoConverter_fillFrom(__petDrawDto, source.petDrawDto);
+				target.petDrawDto = __petDrawDto;
+			}
+		}
+
+		public void PetDrawUpdateNotifyConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetDrawUpdateNotify source, PetDrawUpdateNotify target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.petDrawDto != null) {
+				PetDrawDto __petDrawDto = new PetDrawDto();
+				PetDrawDtoConverter_fillInto(source.petDrawDto, __petDrawDto);
+				target.petDrawDto = __petDrawDto;
+			}
+		}
+
+		public void PetGeneralRaceComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetGeneralRaceCompose target, PetGeneralRaceCompose source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			List<int> __raceId = new List<int>();
+			target.raceId = __raceId;
+			if (source.raceId != null) {
+				foreach (int __raceId_element in source.raceId) {
+					__raceId.Add(__raceId_element);
+				}
+			}
+		}
+
+		public void PetGeneralRaceComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetGeneralRaceCompose source, PetGeneralRaceCompose target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.raceId != null) {
+				foreach (int __raceId_element in source.raceId) {
+					target.raceId.Add(__raceId_element);
+				}
+			}
+		}
+
+		public void PetGradeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetGrade target, PetGrade source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			List<long> __needExp = new List<long>();
+			target.needExp = __needExp;
+			if (source.needExp != null) {
+				foreach (long __needExp_element in source.needExp) {
+					__needExp.Add(__needExp_element);
+				}
+			}
+			List<int> __skillPoint = new List<int>();
+			target.skillPoint = __skillPoint;
+			if (source.skillPoint != null) {
+				foreach (int __skillPoint_element in source.skillPoint) {
+					__skillPoint.Add(__skillPoint_element);
+				}
+			}
+			target.petGrowBaseExp = source.petGrowBaseExp;
+			List<int> __openEquipmentPart = new List<int>();
+			target.openEquipmentPart = __openEquipmentPart;
+			if (source.openEquipmentPart != null) {
+				foreach (int __openEquipmentPart_element in source.openEquipmentPart) {
+					__openEquipmentPart.Add(__openEquipmentPart_element);
+				}
+			}
+		}
+
+		public void PetGradeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetGrade source, PetGrade target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.needExp != null) {
+				foreach (long __needExp_element in source.needExp) {
+					target.needExp.Add(__needExp_element);
+				}
+			}
+			if (source.skillPoint != null) {
+				foreach (int __skillPoint_element in source.skillPoint) {
+					target.skillPoint.Add(__skillPoint_element);
+				}
+			}
+			target.petGrowBaseExp = source.petGrowBaseExp;
+			if (source.openEquipmentPart != null) {
+				foreach (int __openEquipmentPart_element in source.openEquipmentPart) {
+					target.openEquipmentPart.Add(__openEquipmentPart_element);
+				}
+			}
+		}
+
+		public void PetIllustrationNotifyConverter_fillFrom(global::com.obrevel.xy.modules.player.dto.PetIllustrationNotify target, PetIllustrationNotify source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.status = source.status;
+		}
+
+		public void PetIllustrationNotifyConverter_fillInto(global::com.obrevel.xy.modules.player.dto.PetIllustrationNotify source, PetIllustrationNotify target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.status = source.status;
+		}
+
+		public void PetItemConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetItem target, PetItem source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petId = source.petId;
+			target.petCount = source.petCount;
+		}
+
+		public void PetItemConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetItem source, PetItem target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petId = source.petId;
+			target.petCount = source.petCount;
+		}
+
+		public void PetLevelConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetLevel target, PetLevel source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.propsCount = source.propsCount;
+		}
+
+		public void PetLevelConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetLevel source, PetLevel target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.propsCount = source.propsCount;
+		}
+
+		public void PetPopulationConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetPopulation target, PetPopulation source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.skillLimit = source.skillLimit;
+			target.cmpBigRatio = source.cmpBigRatio;
+			target.cmpMiddleRatio = source.cmpMiddleRatio;
+			target.cmpSmallRatio = source.cmpSmallRatio;
+			List<int> __parts = new List<int>();
+			target.parts = __parts;
+			if (source.parts != null) {
+				foreach (int __parts_element in source.parts) {
+					__parts.Add(__parts_element);
+				}
+			}
+		}
+
+		public void PetPopulationConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetPopulation source, PetPopulation target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.skillLimit = source.skillLimit;
+			target.cmpBigRatio = source.cmpBigRatio;
+			target.cmpMiddleRatio = source.cmpMiddleRatio;
+			target.cmpSmallRatio = source.cmpSmallRatio;
+			if (source.parts != null) {
+				foreach (int __parts_element in source.parts) {
+					target.parts.Add(__parts_element);
+				}
+			}
+		}
+
+		public void PetPrizeDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetPrizeDto target, PetPrizeDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petDrawPrizeId = source.petDrawPrizeId;
+			target.remainCount = source.remainCount;
+			target.type = source.type;
+			target.id = source.id;
+		}
+
+		public void PetPrizeDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetPrizeDto source, PetPrizeDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petDrawPrizeId = source.petDrawPrizeId;
+			target.remainCount = source.remainCount;
+			target.type = source.type;
+			target.id = source.id;
+		}
+
+		public void PetSpecialPetComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetSpecialPetCompose target, PetSpecialPetCompose source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId1 = source.petId1;
+			target.petId2 = source.petId2;
+			target.resultPetId = source.resultPetId;
+			target.composeMaterialId = source.composeMaterialId;
+			target.composeMaterialNum = source.composeMaterialNum;
+		}
+
+		public void PetSpecialPetComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetSpecialPetCompose source, PetSpecialPetCompose target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId1 = source.petId1;
+			target.petId2 = source.petId2;
+			target.resultPetId = source.resultPetId;
+			target.composeMaterialId = source.composeMaterialId;
+			target.composeMaterialNum = source.composeMaterialNum;
+		}
+
+		public void PetSpecialRaceComposeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetSpecialRaceCompose target, PetSpecialRaceCompose source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId = source.petId;
+			target.raceId = source.raceId;
+			target.resultPetId = source.resultPetId;
+			target.composeMaterialId = source.composeMaterialId;
+			target.composeMaterialNum = source.composeMaterialNum;
+		}
+
+		public void PetSpecialRaceComposeConverter_fillInto(global::com.obrevel.xy.modules.pet.data.PetSpecialRaceCompose source, PetSpecialRaceCompose target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.petId = source.petId;
+			target.raceId = source.raceId;
+			target.resultPetId = source.resultPetId;
+			target.composeMaterialId = source.composeMaterialId;
+			target.composeMaterialNum = source.composeMaterialNum;
+		}
+
+		public void PetUpgradeNotifyConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.PetUpgradeNotify target, PetUpgradeNotify source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.oldGrade = source.oldGrade;
+			if (source.playerPet != null) {
+				global::com.obrevel.xy.modules.pet.dto.SimplePetDto __playerPet = new global::com.obrevel.xy.modules.pet.dto.SimplePetDto();
+				SimplePetDtoConverter_fillFrom(__playerPet, source.playerPet);
+				target.playerPet = __playerPet;
+			}
+		}
+
+		public void PetUpgradeNotifyConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.PetUpgradeNotify source, PetUpgradeNotify target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.oldGrade = source.oldGrade;
+			if (source.playerPet != null) {
+				SimplePetDto __playerPet = new SimplePetDto();
+				SimplePetDtoConverter_fillInto(source.playerPet, __playerPet);
+				target.playerPet = __playerPet;
+			}
+		}
+
+		public void PlayerActiveDtoConverter_fillFrom(global::com.obrevel.xy.modules.active.dto.PlayerActiveDto target, PlayerActiveDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentPlayerActiveDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentPlayerActiveDto);
+			}
+			List<global::com.obrevel.xy.modules.active.dto.ActiveEventNotify> __activeEvents = new List<global::com.obrevel.xy.modules.active.dto.ActiveEventNotify>();
+			target.activeEvents = __activeEvents;
+			if (source.activeEvents != null) {
+				foreach (ActiveEventNotify __activeEvents_element in source.activeEvents) {
+					global::com.obrevel.xy.modules.active.dto.ActiveEventNotify __activeEvents_value = new global::com.obrevel.xy.modules.active.dto.ActiveEventNotify();
+					ActiveEventNotifyConverter_fillFrom(__activeEvents_value, __activeEvents_element);
+					__activeEvents.Add(__activeEvents_value);
+				}
+			}
+		}
+
+		public void PlayerActiveDtoConverter_fillInto(global::com.obrevel.xy.modules.active.dto.PlayerActiveDto source, PlayerActiveDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentPlayerActiveDto == null) {
+				target.parentPlayerActiveDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentPlayerActiveDto);
+			if (source.activeEvents != null) {
+				foreach (global::com.obrevel.xy.modules.active.dto.ActiveEventNotify __activeEvents_element in source.activeEvents) {
+					ActiveEventNotify __activeEvents_value = new ActiveEventNotify();
+					ActiveEventNotifyConverter_fillInto(__activeEvents_element, __activeEvents_value);
+					target.activeEvents.Add(__activeEvents_value);
+				}
+			}
+		}
+
+		public void PlayerActiveResetNotifyConverter_fillFrom(global::com.obrevel.xy.modules.active.dto.PlayerActiveResetNotify target, PlayerActiveResetNotify source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+		}
+
+		public void PlayerActiveResetNotifyConverter_fillInto(global::com.obrevel.xy.modules.active.dto.PlayerActiveResetNotify source, PlayerActiveResetNotify target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+		}
+
 		public void PlayerBossActivityInfoDtoConverter_fillFrom(global::com.obrevel.xy.modules.activitys.boss.dto.PlayerBossActivityInfoDto target, PlayerBossActivityInfoDto source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -15,7 +390,7 @@ namespace com.obrevel.xy.proto {
 			target.totalDamage = source.totalDamage;
 			target.rank = source.rank;
 			target.reliveCd = source.reliveCd;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.buff.dto.BuffDto> __buffs = new System.Collections.Generic.List<global::com.obrevel.xy.modules.buff.dto.BuffDto>();
+			List<global::com.obrevel.xy.modules.buff.dto.BuffDto> __buffs = new List<global::com.obrevel.xy.modules.buff.dto.BuffDto>();
 			target.buffs = __buffs;
 			if (source.buffs != null) {
 				foreach (BuffDto __buffs_element in source.buffs) {
@@ -61,7 +436,7 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentPlayerCheckInDto);
 			}
 			target.accumulateCount = source.accumulateCount;
-			System.Collections.Generic.List<int> __receiveAccumulateDays = new System.Collections.Generic.List<int>();
+			List<int> __receiveAccumulateDays = new List<int>();
 			target.receiveAccumulateDays = __receiveAccumulateDays;
 			if (source.receiveAccumulateDays != null) {
 				foreach (int __receiveAccumulateDays_element in source.receiveAccumulateDays) {
@@ -151,7 +526,7 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentPlayerCopyListDto);
 			}
 			target.keepCopyId = source.keepCopyId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.copy.dto.PlayerCopyDto> __copys = new System.Collections.Generic.List<global::com.obrevel.xy.modules.copy.dto.PlayerCopyDto>();
+			List<global::com.obrevel.xy.modules.copy.dto.PlayerCopyDto> __copys = new List<global::com.obrevel.xy.modules.copy.dto.PlayerCopyDto>();
 			target.copys = __copys;
 			if (source.copys != null) {
 				foreach (PlayerSimpleCopyDto __copys_element in source.copys) {
@@ -240,7 +615,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentPlayerFriendDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentPlayerFriendDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.friend.dto.FriendRelationDto> __friendRelations = new System.Collections.Generic.List<global::com.obrevel.xy.modules.friend.dto.FriendRelationDto>();
+			List<global::com.obrevel.xy.modules.friend.dto.FriendRelationDto> __friendRelations = new List<global::com.obrevel.xy.modules.friend.dto.FriendRelationDto>();
 			target.friendRelations = __friendRelations;
 			if (source.friendRelations != null) {
 				foreach (FriendRelationDto __friendRelations_element in source.friendRelations) {
@@ -351,7 +726,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentPlayerMissionList != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentPlayerMissionList);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptables = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptables = new List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			target.acceptables = __acceptables;
 			if (source.acceptables != null) {
 				foreach (GameObjectTypedMessage __acceptables_element in source.acceptables) {
@@ -362,7 +737,7 @@ namespace com.obrevel.xy.proto {
 					__acceptables.Add((global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto)__acceptables_value);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptedmissions = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto> __acceptedmissions = new List<global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			target.acceptedmissions = __acceptedmissions;
 			if (source.acceptedmissions != null) {
 				foreach (GameObjectTypedMessage __acceptedmissions_element in source.acceptedmissions) {
@@ -383,7 +758,7 @@ namespace com.obrevel.xy.proto {
 				CycleRefreshMissonDtoConverter_fillFrom(__cycleRefreshMissions, source.cycleRefreshMissions);
 				target.cycleRefreshMissions = __cycleRefreshMissions;
 			}
-			System.Collections.Generic.List<int> __submitmissions = new System.Collections.Generic.List<int>();
+			List<int> __submitmissions = new List<int>();
 			target.submitmissions = __submitmissions;
 			if (source.submitmissions != null) {
 				foreach (int __submitmissions_element in source.submitmissions) {
@@ -587,7 +962,7 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentPlayerTalentDto);
 			}
 			target.count = source.count;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.PlayerTalentBodyDto> __talents = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.PlayerTalentBodyDto>();
+			List<global::com.obrevel.xy.modules.player.dto.PlayerTalentBodyDto> __talents = new List<global::com.obrevel.xy.modules.player.dto.PlayerTalentBodyDto>();
 			target.talents = __talents;
 			if (source.talents != null) {
 				foreach (PlayerTalentBodyDto __talents_element in source.talents) {
@@ -635,6 +1010,51 @@ namespace com.obrevel.xy.proto {
 				target.packItemUniqueId = source.packItemUniqueId;
 			}
 			target.treasureId = source.treasureId;
+		}
+
+		public void PlotMissionDtoConverter_fillFrom(global::com.obrevel.xy.modules.mission.dto.PlotMissionDto target, PlotMissionDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.acceptMission != null) {
+				object __acceptMission = ProtobufUtilsNet.parseFrom(source.acceptMission.message_type_id, source.acceptMission.message_data);
+				if (__acceptMission == null) {
+					throw new System.IO.IOException("parse data error");
+				}
+				target.acceptMission = (global::com.obrevel.xy.modules.mission.dto.PlayerMissionDto)__acceptMission;
+			}
+			if (source.submitMissionReward != null) {
+				global::com.obrevel.xy.modules.mission.data.SubmitRewards __submitMissionReward = new global::com.obrevel.xy.modules.mission.data.SubmitRewards();
+				SubmitRewardsConverter_fillFrom(__submitMissionReward, source.submitMissionReward);
+				target.submitMissionReward = __submitMissionReward;
+			}
+			if (source.parentPlotMissionDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentPlotMissionDto);
+			}
+		}
+
+		public void PlotMissionDtoConverter_fillInto(global::com.obrevel.xy.modules.mission.dto.PlotMissionDto source, PlotMissionDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.acceptMission != null) {
+				GameObjectTypedMessage __acceptMission = ProtobufUtilsNet.packInto(source.acceptMission);
+				if (__acceptMission == null) {
+					throw new System.IO.IOException("pack data error");
+				}
+				target.acceptMission = __acceptMission;
+			}
+			if (source.submitMissionReward != null) {
+				SubmitRewards __submitMissionReward = new SubmitRewards();
+				SubmitRewardsConverter_fillInto(source.submitMissionReward, __submitMissionReward);
+				target.submitMissionReward = __submitMissionReward;
+			}
+			if (target.parentPlotMissionDto == null) {
+				target.parentPlotMissionDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentPlotMissionDto);
 		}
 
 		public void PropsConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Props target, Props source) {
@@ -911,7 +1331,7 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
-			System.Collections.Generic.List<int> __itemConfigId = new System.Collections.Generic.List<int>();
+			List<int> __itemConfigId = new List<int>();
 			target.itemConfigId = __itemConfigId;
 			if (source.itemConfigId != null) {
 				foreach (int __itemConfigId_element in source.itemConfigId) {
@@ -941,7 +1361,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentResourceNpcStateDto != null) {
 				NpcStateDtoConverter_fillFrom(target, source.parentResourceNpcStateDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.scene.dto.ResourceSeatDto> __seats = new System.Collections.Generic.List<global::com.obrevel.xy.modules.scene.dto.ResourceSeatDto>();
+			List<global::com.obrevel.xy.modules.scene.dto.ResourceSeatDto> __seats = new List<global::com.obrevel.xy.modules.scene.dto.ResourceSeatDto>();
 			target.seats = __seats;
 			if (source.seats != null) {
 				foreach (ResourceSeatDto __seats_element in source.seats) {
@@ -994,7 +1414,7 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.npcId = source.npcId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify> __playerInfos = new System.Collections.Generic.List<global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify>();
+			List<global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify> __playerInfos = new List<global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify>();
 			target.playerInfos = __playerInfos;
 			if (source.playerInfos != null) {
 				foreach (PlayerInfoNotify __playerInfos_element in source.playerInfos) {
@@ -1020,331 +1440,50 @@ namespace com.obrevel.xy.proto {
 			}
 		}
 
-		public void SceneBossDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.SceneBossDto target, SceneBossDto source) {
+		public void RoundBuffStateConverter_fillFrom(global::com.obrevel.xy.modules.buff.dto.RoundBuffState target, RoundBuffState source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			target.sceneBossId = source.sceneBossId;
-			target.status = source.status;
-			target.bossRefreshTime = source.bossRefreshTime;
-			target.refreshTimeRemain = source.refreshTimeRemain;
+			target.buffId = source.buffId;
 		}
 
-		public void SceneBossDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.SceneBossDto source, SceneBossDto target) {
+		public void RoundBuffStateConverter_fillInto(global::com.obrevel.xy.modules.buff.dto.RoundBuffState source, RoundBuffState target) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			target.sceneBossId = source.sceneBossId;
-			target.status = source.status;
-			target.bossRefreshTime = source.bossRefreshTime;
-			target.refreshTimeRemain = source.refreshTimeRemain;
+			target.buffId = source.buffId;
 		}
 
-		public void ScoreConverter_fillFrom(global::com.obrevel.xy.modules.cross.data.Score target, Score source) {
+		public void RoundSoldierDtoConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.RoundSoldierDto target, RoundSoldierDto source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			System.Collections.Generic.List<int> __itemConfigId = new System.Collections.Generic.List<int>();
-			target.itemConfigId = __itemConfigId;
-			if (source.itemConfigId != null) {
-				foreach (int __itemConfigId_element in source.itemConfigId) {
-					__itemConfigId.Add(__itemConfigId_element);
+			List<global::com.obrevel.xy.modules.game.dto.SoldierDto> __soldiers = new List<global::com.obrevel.xy.modules.game.dto.SoldierDto>();
+			target.soldiers = __soldiers;
+			if (source.soldiers != null) {
+				foreach (SoldierDto __soldiers_element in source.soldiers) {
+					global::com.obrevel.xy.modules.game.dto.SoldierDto __soldiers_value = new global::com.obrevel.xy.modules.game.dto.SoldierDto();
+					SoldierDtoConverter_fillFrom(__soldiers_value, __soldiers_element);
+					__soldiers.Add(__soldiers_value);
 				}
 			}
 		}
 
-		public void ScoreConverter_fillInto(global::com.obrevel.xy.modules.cross.data.Score source, Score target) {
+		public void RoundSoldierDtoConverter_fillInto(global::com.obrevel.xy.modules.game.dto.RoundSoldierDto source, RoundSoldierDto target) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			if (source.itemConfigId != null) {
-				foreach (int __itemConfigId_element in source.itemConfigId) {
-					target.itemConfigId.Add(__itemConfigId_element);
+			if (source.soldiers != null) {
+				foreach (global::com.obrevel.xy.modules.game.dto.SoldierDto __soldiers_element in source.soldiers) {
+					SoldierDto __soldiers_value = new SoldierDto();
+					SoldierDtoConverter_fillInto(__soldiers_element, __soldiers_value);
+					target.soldiers.Add(__soldiers_value);
 				}
 			}
-		}
-
-		public void ServerTimeDtoConverter_fillFrom(global::com.obrevel.xy.modules.player.dto.ServerTimeDto target, ServerTimeDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentServerTimeDto != null) {
-				GeneralResponseConverter_fillFrom(target, source.parentServerTimeDto);
-			}
-			target.time = source.time;
-		}
-
-		public void ServerTimeDtoConverter_fillInto(global::com.obrevel.xy.modules.player.dto.ServerTimeDto source, ServerTimeDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentServerTimeDto == null) {
-				target.parentServerTimeDto = new GeneralResponse();
-			}
-			GeneralResponseConverter_fillInto(source, target.parentServerTimeDto);
-			target.time = source.time;
-		}
-
-		public void ShopConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Shop target, Shop source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.name = source.name;
-			target.description = source.description;
-			target.expandCurrencyId = source.expandCurrencyId;
-			target.itemCountLimit = source.itemCountLimit;
-			target.refreshPeriod = source.refreshPeriod;
-			target.refreshGold = source.refreshGold;
-			System.Collections.Generic.List<int> __relationShopId = new System.Collections.Generic.List<int>();
-			target.relationShopId = __relationShopId;
-			if (source.relationShopId != null) {
-				foreach (int __relationShopId_element in source.relationShopId) {
-					__relationShopId.Add(__relationShopId_element);
-				}
-			}
-		}
-
-		public void ShopConverter_fillInto(global::com.obrevel.xy.modules.player.data.Shop source, Shop target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			if (source.name != null) {
-				target.name = source.name;
-			}
-			if (source.description != null) {
-				target.description = source.description;
-			}
-			target.expandCurrencyId = source.expandCurrencyId;
-			target.itemCountLimit = source.itemCountLimit;
-			target.refreshPeriod = source.refreshPeriod;
-			target.refreshGold = source.refreshGold;
-			if (source.relationShopId != null) {
-				foreach (int __relationShopId_element in source.relationShopId) {
-					target.relationShopId.Add(__relationShopId_element);
-				}
-			}
-		}
-
-		public void ShopItemConverter_fillFrom(global::com.obrevel.xy.modules.player.data.ShopItem target, ShopItem source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.shopId = source.shopId;
-			target.itemId = source.itemId;
-			target.silver = source.silver;
-			target.gold = source.gold;
-			target.copper = source.copper;
-			target.guildContribution = source.guildContribution;
-			target.sell = source.sell;
-			target.letter = source.letter;
-			target.stairId = source.stairId;
-		}
-
-		public void ShopItemConverter_fillInto(global::com.obrevel.xy.modules.player.data.ShopItem source, ShopItem target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.shopId = source.shopId;
-			target.itemId = source.itemId;
-			target.silver = source.silver;
-			target.gold = source.gold;
-			target.copper = source.copper;
-			target.guildContribution = source.guildContribution;
-			target.sell = source.sell;
-			target.letter = source.letter;
-			target.stairId = source.stairId;
-		}
-
-		public void ShortLineupDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortLineupDto target, ShortLineupDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto> __first = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto>();
-			target.first = __first;
-			if (source.first != null) {
-				foreach (ShortLineupPetDto __first_element in source.first) {
-					global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __first_value = new global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto();
-					ShortLineupPetDtoConverter_fillFrom(__first_value, __first_element);
-					__first.Add(__first_value);
-				}
-			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto> __bench = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto>();
-			target.bench = __bench;
-			if (source.bench != null) {
-				foreach (ShortLineupPetDto __bench_element in source.bench) {
-					global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __bench_value = new global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto();
-					ShortLineupPetDtoConverter_fillFrom(__bench_value, __bench_element);
-					__bench.Add(__bench_value);
-				}
-			}
-		}
-
-		public void ShortLineupDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortLineupDto source, ShortLineupDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.first != null) {
-				foreach (global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __first_element in source.first) {
-					ShortLineupPetDto __first_value = new ShortLineupPetDto();
-					ShortLineupPetDtoConverter_fillInto(__first_element, __first_value);
-					target.first.Add(__first_value);
-				}
-			}
-			if (source.bench != null) {
-				foreach (global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __bench_element in source.bench) {
-					ShortLineupPetDto __bench_value = new ShortLineupPetDto();
-					ShortLineupPetDtoConverter_fillInto(__bench_element, __bench_value);
-					target.bench.Add(__bench_value);
-				}
-			}
-		}
-
-		public void ShortLineupPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto target, ShortLineupPetDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petId = source.petId;
-			target.position = source.position;
-			target.cultivationId = source.cultivationId;
-		}
-
-		public void ShortLineupPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto source, ShortLineupPetDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.petId = source.petId;
-			target.position = source.position;
-			target.cultivationId = source.cultivationId;
-		}
-
-		public void ShortPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortPetDto target, ShortPetDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.grade = source.grade;
-			target.exp = source.exp;
-		}
-
-		public void ShortPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortPetDto source, ShortPetDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.id != null) {
-				target.id = source.id;
-			}
-			target.grade = source.grade;
-			target.exp = source.exp;
-		}
-
-		public void SimpleGuildDtoConverter_fillFrom(global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto target, SimpleGuildDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.guildId = source.guildId;
-			target.guildName = source.guildName;
-			target.grade = source.grade;
-		}
-
-		public void SimpleGuildDtoConverter_fillInto(global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto source, SimpleGuildDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.guildId != null) {
-				target.guildId = source.guildId;
-			}
-			if (source.guildName != null) {
-				target.guildName = source.guildName;
-			}
-			target.grade = source.grade;
-		}
-
-		public void SimpleLineupPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.LineupPetDto target, SimpleLineupPetDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.position = source.position;
-			target.aiId = source.aiId;
-		}
-
-		public void SimpleLineupPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.LineupPetDto source, SimpleLineupPetDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.position = source.position;
-			target.aiId = source.aiId;
-		}
-
-		public void SimplePetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.SimplePetDto target, SimplePetDto source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			target.id = source.id;
-			target.grade = source.grade;
-			target.exp = source.exp;
-			target.power = source.power;
-			target.agility = source.agility;
-			target.intelligence = source.intelligence;
-			target.endurance = source.endurance;
-			target.spirit = source.spirit;
-			if (source.bpDto != null) {
-				global::com.obrevel.xy.modules.player.dto.BattlePropertiesDto __bpDto = new global::com.obrevel.xy.modules.player.dto.BattlePropertiesDto();
-				BattlePropertiesDtoConverter_fillFrom(__bpDto, source.bpDto);
-				target.bpDto = __bpDto;
-			}
-			target.cultivationId = source.cultivationId;
-			target.spiritualPower = source.spiritualPower;
-		}
-
-		public void SimplePetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.SimplePetDto source, SimplePetDto target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.id != null) {
-				target.id = source.id;
-			}
-			target.grade = source.grade;
-			target.exp = source.exp;
-			target.power = source.power;
-			target.agility = source.agility;
-			target.intelligence = source.intelligence;
-			target.endurance = source.endurance;
-			target.spirit = source.spirit;
-			if (source.bpDto != null) {
-				BattlePropertiesDto __bpDto = new BattlePropertiesDto();
-				BattlePropertiesDtoConverter_fillInto(source.bpDto, __bpDto);
-				target.bpDto = __bpDto;
-			}
-			target.cultivationId = source.cultivationId;
-			target.spiritualPower = source.spiritualPower;
 		}
 	}
 }

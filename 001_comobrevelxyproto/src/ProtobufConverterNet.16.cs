@@ -1,6 +1,335 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters Skill to SystemNoticeNotify_4 (see ProtobufConverterNet.11.cs).
+	// Converters SceneBossDto to SystemNoticeNotify_18 (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void SceneBossDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.SceneBossDto target, SceneBossDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.sceneBossId = source.sceneBossId;
+			target.status = source.status;
+			target.bossRefreshTime = source.bossRefreshTime;
+			target.refreshTimeRemain = source.refreshTimeRemain;
+		}
+
+		public void SceneBossDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.SceneBossDto source, SceneBossDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.sceneBossId = source.sceneBossId;
+			target.status = source.status;
+			target.bossRefreshTime = source.bossRefreshTime;
+			target.refreshTimeRemain = source.refreshTimeRemain;
+		}
+
+		public void ScoreConverter_fillFrom(global::com.obrevel.xy.modules.cross.data.Score target, Score source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			List<int> __itemConfigId = new List<int>();
+			target.itemConfigId = __itemConfigId;
+			if (source.itemConfigId != null) {
+				foreach (int __itemConfigId_element in source.itemConfigId) {
+					__itemConfigId.Add(__itemConfigId_element);
+				}
+			}
+		}
+
+		public void ScoreConverter_fillInto(global::com.obrevel.xy.modules.cross.data.Score source, Score target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.itemConfigId != null) {
+				foreach (int __itemConfigId_element in source.itemConfigId) {
+					target.itemConfigId.Add(__itemConfigId_element);
+				}
+			}
+		}
+
+		public void ServerTimeDtoConverter_fillFrom(global::com.obrevel.xy.modules.player.dto.ServerTimeDto target, ServerTimeDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentServerTimeDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentServerTimeDto);
+			}
+			target.time = source.time;
+		}
+
+		public void ServerTimeDtoConverter_fillInto(global::com.obrevel.xy.modules.player.dto.ServerTimeDto source, ServerTimeDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentServerTimeDto == null) {
+				target.parentServerTimeDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentServerTimeDto);
+			target.time = source.time;
+		}
+
+		public void ShopConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Shop target, Shop source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.name = source.name;
+			target.description = source.description;
+			target.expandCurrencyId = source.expandCurrencyId;
+			target.itemCountLimit = source.itemCountLimit;
+			target.refreshPeriod = source.refreshPeriod;
+			target.refreshGold = source.refreshGold;
+			List<int> __relationShopId = new List<int>();
+			target.relationShopId = __relationShopId;
+			if (source.relationShopId != null) {
+				foreach (int __relationShopId_element in source.relationShopId) {
+					__relationShopId.Add(__relationShopId_element);
+				}
+			}
+		}
+
+		public void ShopConverter_fillInto(global::com.obrevel.xy.modules.player.data.Shop source, Shop target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			if (source.name != null) {
+				target.name = source.name;
+			}
+			if (source.description != null) {
+				target.description = source.description;
+			}
+			target.expandCurrencyId = source.expandCurrencyId;
+			target.itemCountLimit = source.itemCountLimit;
+			target.refreshPeriod = source.refreshPeriod;
+			target.refreshGold = source.refreshGold;
+			if (source.relationShopId != null) {
+				foreach (int __relationShopId_element in source.relationShopId) {
+					target.relationShopId.Add(__relationShopId_element);
+				}
+			}
+		}
+
+		public void ShopItemConverter_fillFrom(global::com.obrevel.xy.modules.player.data.ShopItem target, ShopItem source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.shopId = source.shopId;
+			target.itemId = source.itemId;
+			target.silver = source.silver;
+			target.gold = source.gold;
+			target.copper = source.copper;
+			target.guildContribution = source.guildContribution;
+			target.sell = source.sell;
+			target.letter = source.letter;
+			target.stairId = source.stairId;
+		}
+
+		public void ShopItemConverter_fillInto(global::com.obrevel.xy.modules.player.data.ShopItem source, ShopItem target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.shopId = source.shopId;
+			target.itemId = source.itemId;
+			target.silver = source.silver;
+			target.gold = source.gold;
+			target.copper = source.copper;
+			target.guildContribution = source.guildContribution;
+			target.sell = source.sell;
+			target.letter = source.letter;
+			target.stairId = source.stairId;
+		}
+
+		public void ShortLineupDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortLineupDto target, ShortLineupDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto> __first = new List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto>();
+			target.first = __first;
+			if (source.first != null) {
+				foreach (ShortLineupPetDto __first_element in source.first) {
+					global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __first_value = new global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto();
+					ShortLineupPetDtoConverter_fillFrom(__first_value, __first_element);
+					__first.Add(__first_value);
+				}
+			}
+			List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto> __bench = new List<global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto>();
+			target.bench = __bench;
+			if (source.bench != null) {
+				foreach (ShortLineupPetDto __bench_element in source.bench) {
+					global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __bench_value = new global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto();
+					ShortLineupPetDtoConverter_fillFrom(__bench_value, __bench_element);
+					__bench.Add(__bench_value);
+				}
+			}
+		}
+
+		public void ShortLineupDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortLineupDto source, ShortLineupDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.first != null) {
+				foreach (global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __first_element in source.first) {
+					ShortLineupPetDto __first_value = new ShortLineupPetDto();
+					ShortLineupPetDtoConverter_fillInto(__first_element, __first_value);
+					target.first.Add(__first_value);
+				}
+			}
+			if (source.bench != null) {
+				foreach (global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto __bench_element in source.bench) {
+					ShortLineupPetDto __bench_value = new ShortLineupPetDto();
+					ShortLineupPetDtoConverter_fillInto(__bench_element, __bench_value);
+					target.bench.Add(__bench_value);
+				}
+			}
+		}
+
+		public void ShortLineupPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto target, ShortLineupPetDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petId = source.petId;
+			target.position = source.position;
+			target.cultivationId = source.cultivationId;
+		}
+
+		public void ShortLineupPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortLineupPetDto source, ShortLineupPetDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.petId = source.petId;
+			target.position = source.position;
+			target.cultivationId = source.cultivationId;
+		}
+
+		public void ShortPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.ShortPetDto target, ShortPetDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.grade = source.grade;
+			target.exp = source.exp;
+		}
+
+		public void ShortPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.ShortPetDto source, ShortPetDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.id != null) {
+				target.id = source.id;
+			}
+			target.grade = source.grade;
+			target.exp = source.exp;
+		}
+
+		public void SimpleGuildDtoConverter_fillFrom(global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto target, SimpleGuildDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.guildId = source.guildId;
+			target.guildName = source.guildName;
+			target.grade = source.grade;
+		}
+
+		public void SimpleGuildDtoConverter_fillInto(global::com.obrevel.xy.modules.guild.dto.SimpleGuildDto source, SimpleGuildDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.guildId != null) {
+				target.guildId = source.guildId;
+			}
+			if (source.guildName != null) {
+				target.guildName = source.guildName;
+			}
+			target.grade = source.grade;
+		}
+
+		public void SimpleLineupPetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.LineupPetDto target, SimpleLineupPetDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.position = source.position;
+			target.aiId = source.aiId;
+		}
+
+		public void SimpleLineupPetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.LineupPetDto source, SimpleLineupPetDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.position = source.position;
+			target.aiId = source.aiId;
+		}
+
+		public void SimplePetDtoConverter_fillFrom(global::com.obrevel.xy.modules.pet.dto.SimplePetDto target, SimplePetDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.grade = source.grade;
+			target.exp = source.exp;
+			target.power = source.power;
+			target.agility = source.agility;
+			target.intelligence = source.intelligence;
+			target.endurance = source.endurance;
+			target.spirit = source.spirit;
+			if (source.bpDto != null) {
+				global::com.obrevel.xy.modules.player.dto.BattlePropertiesDto __bpDto = new global::com.obrevel.xy.modules.player.dto.BattlePropertiesDto();
+				BattlePropertiesDtoConverter_fillFrom(__bpDto, source.bpDto);
+				target.bpDto = __bpDto;
+			}
+			target.cultivationId = source.cultivationId;
+			target.spiritualPower = source.spiritualPower;
+		}
+
+		public void SimplePetDtoConverter_fillInto(global::com.obrevel.xy.modules.pet.dto.SimplePetDto source, SimplePetDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.id != null) {
+				target.id = source.id;
+			}
+			target.grade = source.grade;
+			target.exp = source.exp;
+			target.power = source.power;
+			target.agility = source.agility;
+			target.intelligence = source.intelligence;
+			target.endurance = source.endurance;
+			target.spirit = source.spirit;
+			if (source.bpDto != null) {
+				BattlePropertiesDto __bpDto = new BattlePropertiesDto();
+				BattlePropertiesDtoConverter_fillInto(source.bpDto, __bpDto);
+				target.bpDto = __bpDto;
+			}
+			target.cultivationId = source.cultivationId;
+			target.spiritualPower = source.spiritualPower;
+		}
+
 		public void SkillConverter_fillFrom(global::com.obrevel.xy.modules.player.data.Skill target, Skill source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -29,21 +358,21 @@ namespace com.obrevel.xy.proto {
 			target.triggerHp = source.triggerHp;
 			target.triggerMp = source.triggerMp;
 			target.triggerBuffRate = source.triggerBuffRate;
-			System.Collections.Generic.List<int> __triggerBuffId = new System.Collections.Generic.List<int>();
+			List<int> __triggerBuffId = new List<int>();
 			target.triggerBuffId = __triggerBuffId;
 			if (source.triggerBuffId != null) {
 				foreach (int __triggerBuffId_element in source.triggerBuffId) {
 					__triggerBuffId.Add(__triggerBuffId_element);
 				}
 			}
-			System.Collections.Generic.List<string> __triggerBuffEffect = new System.Collections.Generic.List<string>();
+			List<string> __triggerBuffEffect = new List<string>();
 			target.triggerBuffEffect = __triggerBuffEffect;
 			if (source.triggerBuffEffect != null) {
 				foreach (string __triggerBuffEffect_element in source.triggerBuffEffect) {
 					__triggerBuffEffect.Add(__triggerBuffEffect_element);
 				}
 			}
-			System.Collections.Generic.List<int> __triggerBuffRound = new System.Collections.Generic.List<int>();
+			List<int> __triggerBuffRound = new List<int>();
 			target.triggerBuffRound = __triggerBuffRound;
 			if (source.triggerBuffRound != null) {
 				foreach (int __triggerBuffRound_element in source.triggerBuffRound) {
@@ -53,21 +382,21 @@ namespace com.obrevel.xy.proto {
 			target.targetHp = source.targetHp;
 			target.targetMp = source.targetMp;
 			target.targetBuffRate = source.targetBuffRate;
-			System.Collections.Generic.List<int> __targetBuffId = new System.Collections.Generic.List<int>();
+			List<int> __targetBuffId = new List<int>();
 			target.targetBuffId = __targetBuffId;
 			if (source.targetBuffId != null) {
 				foreach (int __targetBuffId_element in source.targetBuffId) {
 					__targetBuffId.Add(__targetBuffId_element);
 				}
 			}
-			System.Collections.Generic.List<string> __targetBuffEffect = new System.Collections.Generic.List<string>();
+			List<string> __targetBuffEffect = new List<string>();
 			target.targetBuffEffect = __targetBuffEffect;
 			if (source.targetBuffEffect != null) {
 				foreach (string __targetBuffEffect_element in source.targetBuffEffect) {
 					__targetBuffEffect.Add(__targetBuffEffect_element);
 				}
 			}
-			System.Collections.Generic.List<int> __targetBuffRound = new System.Collections.Generic.List<int>();
+			List<int> __targetBuffRound = new List<int>();
 			target.targetBuffRound = __targetBuffRound;
 			if (source.targetBuffRound != null) {
 				foreach (int __targetBuffRound_element in source.targetBuffRound) {
@@ -79,7 +408,7 @@ namespace com.obrevel.xy.proto {
 			target.targetHpRate = source.targetHpRate;
 			target.targetMpRate = source.targetMpRate;
 			target.effectType = source.effectType;
-			System.Collections.Generic.List<int> __skillAiType = new System.Collections.Generic.List<int>();
+			List<int> __skillAiType = new List<int>();
 			target.skillAiType = __skillAiType;
 			if (source.skillAiType != null) {
 				foreach (int __skillAiType_element in source.skillAiType) {
@@ -246,14 +575,14 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.id = source.id;
-			System.Collections.Generic.List<int> __skillId = new System.Collections.Generic.List<int>();
+			List<int> __skillId = new List<int>();
 			target.skillId = __skillId;
 			if (source.skillId != null) {
 				foreach (int __skillId_element in source.skillId) {
 					__skillId.Add(__skillId_element);
 				}
 			}
-			System.Collections.Generic.List<int> __skillPoint = new System.Collections.Generic.List<int>();
+			List<int> __skillPoint = new List<int>();
 			target.skillPoint = __skillPoint;
 			if (source.skillPoint != null) {
 				foreach (int __skillPoint_element in source.skillPoint) {
@@ -282,6 +611,100 @@ namespace com.obrevel.xy.proto {
 			if (source.name != null) {
 				target.name = source.name;
 			}
+		}
+
+		public void SoldierDtoConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.SoldierDto target, SoldierDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			target.id = source.id;
+			target.mp = source.mp;
+			target.hp = source.hp;
+			target.phyAttack = source.phyAttack;
+			target.phyDefense = source.phyDefense;
+			target.magicAttack = source.magicAttack;
+			target.magicDefense = source.magicDefense;
+			target.actionSpeed = source.actionSpeed;
+			target.name = source.name;
+			target.dead = source.dead;
+			target.maxHp = source.maxHp;
+			target.petId = source.petId;
+			target.skillPoint = source.skillPoint;
+			target.maxMp = source.maxMp;
+			List<int> __skillSeriesIds = new List<int>();
+			target.skillSeriesIds = __skillSeriesIds;
+			if (source.skillSeriesIds != null) {
+				foreach (int __skillSeriesIds_element in source.skillSeriesIds) {
+					__skillSeriesIds.Add(__skillSeriesIds_element);
+				}
+			}
+			List<int> __trickIds = new List<int>();
+			target.trickIds = __trickIds;
+			if (source.trickIds != null) {
+				foreach (int __trickIds_element in source.trickIds) {
+					__trickIds.Add(__trickIds_element);
+				}
+			}
+			target.gameAiId = source.gameAiId;
+			List<global::com.obrevel.xy.modules.buff.dto.RoundBuffState> __buffStates = new List<global::com.obrevel.xy.modules.buff.dto.RoundBuffState>();
+			target.buffStates = __buffStates;
+			if (source.buffStates != null) {
+				foreach (RoundBuffState __buffStates_element in source.buffStates) {
+					global::com.obrevel.xy.modules.buff.dto.RoundBuffState __buffStates_value = new global::com.obrevel.xy.modules.buff.dto.RoundBuffState();
+					RoundBuffStateConverter_fillFrom(__buffStates_value, __buffStates_element);
+					__buffStates.Add(__buffStates_value);
+				}
+			}
+			target.grade = source.grade;
+			target.monsterId = source.monsterId;
+			target.cultivationId = source.cultivationId;
+		}
+
+		public void SoldierDtoConverter_fillInto(global::com.obrevel.xy.modules.game.dto.SoldierDto source, SoldierDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.id != null) {
+				target.id = source.id;
+			}
+			target.mp = source.mp;
+			target.hp = source.hp;
+			target.phyAttack = source.phyAttack;
+			target.phyDefense = source.phyDefense;
+			target.magicAttack = source.magicAttack;
+			target.magicDefense = source.magicDefense;
+			target.actionSpeed = source.actionSpeed;
+			if (source.name != null) {
+				target.name = source.name;
+			}
+			target.dead = source.dead;
+			target.maxHp = source.maxHp;
+			target.petId = source.petId;
+			target.skillPoint = source.skillPoint;
+			target.maxMp = source.maxMp;
+			if (source.skillSeriesIds != null) {
+				foreach (int __skillSeriesIds_element in source.skillSeriesIds) {
+					target.skillSeriesIds.Add(__skillSeriesIds_element);
+				}
+			}
+			if (source.trickIds != null) {
+				foreach (int __trickIds_element in source.trickIds) {
+					target.trickIds.Add(__trickIds_element);
+				}
+			}
+			target.gameAiId = source.gameAiId;
+			if (source.buffStates != null) {
+				foreach (global::com.obrevel.xy.modules.buff.dto.RoundBuffState __buffStates_element in source.buffStates) {
+					RoundBuffState __buffStates_value = new RoundBuffState();
+					RoundBuffStateConverter_fillInto(__buffStates_element, __buffStates_value);
+					target.buffStates.Add(__buffStates_value);
+				}
+			}
+			target.grade = source.grade;
+			target.monsterId = source.monsterId;
+			target.cultivationId = source.cultivationId;
 		}
 
 		public void StairConverter_fillFrom(global::com.obrevel.xy.modules.cross.data.Stair target, Stair source) {
@@ -317,14 +740,14 @@ namespace com.obrevel.xy.proto {
 				GeneralResponseConverter_fillFrom(target, source.parentStudySkillBackDto);
 			}
 			target.petId = source.petId;
-			System.Collections.Generic.List<int> __delSkill = new System.Collections.Generic.List<int>();
+			List<int> __delSkill = new List<int>();
 			target.delSkill = __delSkill;
 			if (source.delSkill != null) {
 				foreach (int __delSkill_element in source.delSkill) {
 					__delSkill.Add(__delSkill_element);
 				}
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.SkillSeriesDto> __studySkills = new System.Collections.Generic.List<global::com.obrevel.xy.modules.pet.dto.SkillSeriesDto>();
+			List<global::com.obrevel.xy.modules.pet.dto.SkillSeriesDto> __studySkills = new List<global::com.obrevel.xy.modules.pet.dto.SkillSeriesDto>();
 			target.studySkills = __studySkills;
 			if (source.studySkills != null) {
 				foreach (SkillSeriesDto __studySkills_element in source.studySkills) {
@@ -754,7 +1177,7 @@ namespace com.obrevel.xy.proto {
 				throw new System.ArgumentNullException("source == null");
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.data.SubmitCondition> __submitConditionArray = new System.Collections.Generic.List<global::com.obrevel.xy.modules.mission.data.SubmitCondition>();
+			List<global::com.obrevel.xy.modules.mission.data.SubmitCondition> __submitConditionArray = new List<global::com.obrevel.xy.modules.mission.data.SubmitCondition>();
 			target.submitConditionArray = __submitConditionArray;
 			if (source.submitConditionArray != null) {
 				foreach (GameObjectTypedMessage __submitConditionArray_element in source.submitConditionArray) {
@@ -791,7 +1214,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentSubmitRewards != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentSubmitRewards);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __rewardArray = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __rewardArray = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.rewardArray = __rewardArray;
 			if (source.rewardArray != null) {
 				foreach (ItemDto __rewardArray_element in source.rewardArray) {
@@ -801,7 +1224,7 @@ namespace com.obrevel.xy.proto {
 				}
 			}
 			target.petId = source.petId;
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __maleRewardArray = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __maleRewardArray = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.maleRewardArray = __maleRewardArray;
 			if (source.maleRewardArray != null) {
 				foreach (ItemDto __maleRewardArray_element in source.maleRewardArray) {
@@ -1060,436 +1483,6 @@ namespace com.obrevel.xy.proto {
 			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_18);
 			if (source.sceneName != null) {
 				target.sceneName = source.sceneName;
-			}
-		}
-
-		public void SystemNoticeNotify_19Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_19 target, SystemNoticeNotify_19 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_19 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_19);
-			}
-			target.npcMonsterId = source.npcMonsterId;
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_19Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_19 source, SystemNoticeNotify_19 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_19 == null) {
-				target.parentSystemNoticeNotify_19 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_19);
-			target.npcMonsterId = source.npcMonsterId;
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_2Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_2 target, SystemNoticeNotify_2 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_2 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_2);
-			}
-			if (source.equipmentDto != null) {
-				global::com.obrevel.xy.modules.player.dto.EquipmentDto __equipmentDto = new global::com.obrevel.xy.modules.player.dto.EquipmentDto();
-				EquipmentDtoConverter_fillFrom(__equipmentDto, source.equipmentDto);
-				target.equipmentDto = __equipmentDto;
-			}
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_2Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_2 source, SystemNoticeNotify_2 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_2 == null) {
-				target.parentSystemNoticeNotify_2 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_2);
-			if (source.equipmentDto != null) {
-				EquipmentDto __equipmentDto = new EquipmentDto();
-				EquipmentDtoConverter_fillInto(source.equipmentDto, __equipmentDto);
-				target.equipmentDto = __equipmentDto;
-			}
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_20Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_20 target, SystemNoticeNotify_20 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_20 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_20);
-			}
-			target.npcMonsterId = source.npcMonsterId;
-			target.bossGrade = source.bossGrade;
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_20Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_20 source, SystemNoticeNotify_20 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_20 == null) {
-				target.parentSystemNoticeNotify_20 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_20);
-			target.npcMonsterId = source.npcMonsterId;
-			target.bossGrade = source.bossGrade;
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_21Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_21 target, SystemNoticeNotify_21 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_21 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_21);
-			}
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_21Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_21 source, SystemNoticeNotify_21 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_21 == null) {
-				target.parentSystemNoticeNotify_21 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_21);
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_22Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_22 target, SystemNoticeNotify_22 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_22 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_22);
-			}
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_22Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_22 source, SystemNoticeNotify_22 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_22 == null) {
-				target.parentSystemNoticeNotify_22 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_22);
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_23Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 target, SystemNoticeNotify_23 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_23 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_23);
-			}
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_23Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 source, SystemNoticeNotify_23 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_23 == null) {
-				target.parentSystemNoticeNotify_23 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_23);
-			target.itemId = source.itemId;
-			target.itemCount = source.itemCount;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_24Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 target, SystemNoticeNotify_24 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_24 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_24);
-			}
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_24Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 source, SystemNoticeNotify_24 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_24 == null) {
-				target.parentSystemNoticeNotify_24 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_24);
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_25Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_25 target, SystemNoticeNotify_25 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_25 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_25);
-			}
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-			target.petId = source.petId;
-			target.cultivationId = source.cultivationId;
-		}
-
-		public void SystemNoticeNotify_25Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_25 source, SystemNoticeNotify_25 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_25 == null) {
-				target.parentSystemNoticeNotify_25 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_25);
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-			target.petId = source.petId;
-			target.cultivationId = source.cultivationId;
-		}
-
-		public void SystemNoticeNotify_26Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_26 target, SystemNoticeNotify_26 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_26 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_26);
-			}
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-			target.petId = source.petId;
-		}
-
-		public void SystemNoticeNotify_26Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_26 source, SystemNoticeNotify_26 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_26 == null) {
-				target.parentSystemNoticeNotify_26 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_26);
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-			target.petId = source.petId;
-		}
-
-		public void SystemNoticeNotify_27Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_27 target, SystemNoticeNotify_27 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_27 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_27);
-			}
-			target.mallId = source.mallId;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_27Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_27 source, SystemNoticeNotify_27 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_27 == null) {
-				target.parentSystemNoticeNotify_27 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_27);
-			target.mallId = source.mallId;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_3Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_3 target, SystemNoticeNotify_3 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_3 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_3);
-			}
-			if (source.equipmentDto != null) {
-				global::com.obrevel.xy.modules.player.dto.EquipmentDto __equipmentDto = new global::com.obrevel.xy.modules.player.dto.EquipmentDto();
-				EquipmentDtoConverter_fillFrom(__equipmentDto, source.equipmentDto);
-				target.equipmentDto = __equipmentDto;
-			}
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_3Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_3 source, SystemNoticeNotify_3 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_3 == null) {
-				target.parentSystemNoticeNotify_3 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_3);
-			if (source.equipmentDto != null) {
-				EquipmentDto __equipmentDto = new EquipmentDto();
-				EquipmentDtoConverter_fillInto(source.equipmentDto, __equipmentDto);
-				target.equipmentDto = __equipmentDto;
-			}
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_4Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_4 target, SystemNoticeNotify_4 source) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (source.parentSystemNoticeNotify_4 != null) {
-				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_4);
-			}
-			target.petId = source.petId;
-			target.sceneId = source.sceneId;
-			if (source.playerInfo != null) {
-				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
-				target.playerInfo = __playerInfo;
-			}
-		}
-
-		public void SystemNoticeNotify_4Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_4 source, SystemNoticeNotify_4 target) {
-			if (source == null)
-				throw new System.ArgumentNullException("source == null");
-			if (target == null)
-				throw new System.ArgumentNullException("target == null");
-			if (target.parentSystemNoticeNotify_4 == null) {
-				target.parentSystemNoticeNotify_4 = new SystemNotify();
-			}
-			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_4);
-			target.petId = source.petId;
-			target.sceneId = source.sceneId;
-			if (source.playerInfo != null) {
-				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
-				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
-				target.playerInfo = __playerInfo;
 			}
 		}
 	}

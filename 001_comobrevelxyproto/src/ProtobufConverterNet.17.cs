@@ -1,6 +1,438 @@
+using System.Collections.Generic;
+
 namespace com.obrevel.xy.proto {
-	// Converters SystemNoticeNotify_5 to Treasure (see ProtobufConverterNet.11.cs).
+	// Converters SystemNoticeNotify_19 to Treasure (see ProtobufConverterNet.11.cs).
 	public partial class ProtobufConverterNet {
+		public void SystemNoticeNotify_19Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_19 target, SystemNoticeNotify_19 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_19 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_19);
+			}
+			target.npcMonsterId = source.npcMonsterId;
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_19Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_19 source, SystemNoticeNotify_19 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_19 == null) {
+				target.parentSystemNoticeNotify_19 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_19);
+			target.npcMonsterId = source.npcMonsterId;
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_2Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_2 target, SystemNoticeNotify_2 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_2 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_2);
+			}
+			if (source.equipmentDto != null) {
+				global::com.obrevel.xy.modules.player.dto.EquipmentDto __equipmentDto = new global::com.obrevel.xy.modules.player.dto.EquipmentDto();
+				EquipmentDtoConverter_fillFrom(__equipmentDto, source.equipmentDto);
+				target.equipmentDto = __equipmentDto;
+			}
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_2Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_2 source, SystemNoticeNotify_2 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_2 == null) {
+				target.parentSystemNoticeNotify_2 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_2);
+			if (source.equipmentDto != null) {
+				EquipmentDto __equipmentDto = new EquipmentDto();
+				EquipmentDtoConverter_fillInto(source.equipmentDto, __equipmentDto);
+				target.equipmentDto = __equipmentDto;
+			}
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_20Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_20 target, SystemNoticeNotify_20 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_20 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_20);
+			}
+			target.npcMonsterId = source.npcMonsterId;
+			target.bossGrade = source.bossGrade;
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_20Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_20 source, SystemNoticeNotify_20 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_20 == null) {
+				target.parentSystemNoticeNotify_20 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_20);
+			target.npcMonsterId = source.npcMonsterId;
+			target.bossGrade = source.bossGrade;
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_21Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_21 target, SystemNoticeNotify_21 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_21 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_21);
+			}
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_21Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_21 source, SystemNoticeNotify_21 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_21 == null) {
+				target.parentSystemNoticeNotify_21 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_21);
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_22Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_22 target, SystemNoticeNotify_22 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_22 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_22);
+			}
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_22Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_22 source, SystemNoticeNotify_22 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_22 == null) {
+				target.parentSystemNoticeNotify_22 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_22);
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_23Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 target, SystemNoticeNotify_23 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_23 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_23);
+			}
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_23Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 source, SystemNoticeNotify_23 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_23 == null) {
+				target.parentSystemNoticeNotify_23 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_23);
+			target.itemId = source.itemId;
+			target.itemCount = source.itemCount;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_24Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 target, SystemNoticeNotify_24 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_24 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_24);
+			}
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_24Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 source, SystemNoticeNotify_24 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_24 == null) {
+				target.parentSystemNoticeNotify_24 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_24);
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_25Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_25 target, SystemNoticeNotify_25 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_25 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_25);
+			}
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+			target.petId = source.petId;
+			target.cultivationId = source.cultivationId;
+		}
+
+		public void SystemNoticeNotify_25Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_25 source, SystemNoticeNotify_25 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_25 == null) {
+				target.parentSystemNoticeNotify_25 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_25);
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+			target.petId = source.petId;
+			target.cultivationId = source.cultivationId;
+		}
+
+		public void SystemNoticeNotify_26Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_26 target, SystemNoticeNotify_26 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_26 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_26);
+			}
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+			target.petId = source.petId;
+		}
+
+		public void SystemNoticeNotify_26Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_26 source, SystemNoticeNotify_26 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_26 == null) {
+				target.parentSystemNoticeNotify_26 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_26);
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+			target.petId = source.petId;
+		}
+
+		public void SystemNoticeNotify_27Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_27 target, SystemNoticeNotify_27 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_27 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_27);
+			}
+			target.mallId = source.mallId;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_27Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_27 source, SystemNoticeNotify_27 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_27 == null) {
+				target.parentSystemNoticeNotify_27 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_27);
+			target.mallId = source.mallId;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_3Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_3 target, SystemNoticeNotify_3 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_3 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_3);
+			}
+			if (source.equipmentDto != null) {
+				global::com.obrevel.xy.modules.player.dto.EquipmentDto __equipmentDto = new global::com.obrevel.xy.modules.player.dto.EquipmentDto();
+				EquipmentDtoConverter_fillFrom(__equipmentDto, source.equipmentDto);
+				target.equipmentDto = __equipmentDto;
+			}
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_3Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_3 source, SystemNoticeNotify_3 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_3 == null) {
+				target.parentSystemNoticeNotify_3 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_3);
+			if (source.equipmentDto != null) {
+				EquipmentDto __equipmentDto = new EquipmentDto();
+				EquipmentDtoConverter_fillInto(source.equipmentDto, __equipmentDto);
+				target.equipmentDto = __equipmentDto;
+			}
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_4Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_4 target, SystemNoticeNotify_4 source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentSystemNoticeNotify_4 != null) {
+				SystemNotifyConverter_fillFrom(target, source.parentSystemNoticeNotify_4);
+			}
+			target.petId = source.petId;
+			target.sceneId = source.sceneId;
+			if (source.playerInfo != null) {
+				global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify __playerInfo = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillFrom(__playerInfo, source.playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
+		public void SystemNoticeNotify_4Converter_fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_4 source, SystemNoticeNotify_4 target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentSystemNoticeNotify_4 == null) {
+				target.parentSystemNoticeNotify_4 = new SystemNotify();
+			}
+			SystemNotifyConverter_fillInto(source, target.parentSystemNoticeNotify_4);
+			target.petId = source.petId;
+			target.sceneId = source.sceneId;
+			if (source.playerInfo != null) {
+				PlayerInfoNotify __playerInfo = new PlayerInfoNotify();
+				PlayerInfoNotifyConverter_fillInto(source.playerInfo, __playerInfo);
+				target.playerInfo = __playerInfo;
+			}
+		}
+
 		public void SystemNoticeNotify_5Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_5 target, SystemNoticeNotify_5 source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -256,7 +688,7 @@ namespace com.obrevel.xy.proto {
 			target.maxGrade = source.maxGrade;
 			target.catchable = source.catchable;
 			target.firstPopu = source.firstPopu;
-			System.Collections.Generic.List<int> __benchPopu = new System.Collections.Generic.List<int>();
+			List<int> __benchPopu = new List<int>();
 			target.benchPopu = __benchPopu;
 			if (source.benchPopu != null) {
 				foreach (int __benchPopu_element in source.benchPopu) {
@@ -275,7 +707,7 @@ namespace com.obrevel.xy.proto {
 			target.reliveRadius = source.reliveRadius;
 			target.battleMusic = source.battleMusic;
 			target.reliveShotId = source.reliveShotId;
-			System.Collections.Generic.List<int> __firstMonsterId = new System.Collections.Generic.List<int>();
+			List<int> __firstMonsterId = new List<int>();
 			target.firstMonsterId = __firstMonsterId;
 			if (source.firstMonsterId != null) {
 				foreach (int __firstMonsterId_element in source.firstMonsterId) {
@@ -337,7 +769,7 @@ namespace com.obrevel.xy.proto {
 			if (source.parentTowerAutoGameDto != null) {
 				GeneralResponseConverter_fillFrom(target, source.parentTowerAutoGameDto);
 			}
-			System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto> __rewardItems = new System.Collections.Generic.List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __rewardItems = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
 			target.rewardItems = __rewardItems;
 			if (source.rewardItems != null) {
 				foreach (ItemDto __rewardItems_element in source.rewardItems) {
@@ -393,7 +825,7 @@ namespace com.obrevel.xy.proto {
 			target.remainCount = source.remainCount;
 			target.difficultyType = source.difficultyType;
 			target.towerId = source.towerId;
-			System.Collections.Generic.List<int> __historyTop = new System.Collections.Generic.List<int>();
+			List<int> __historyTop = new List<int>();
 			target.historyTop = __historyTop;
 			if (source.historyTop != null) {
 				foreach (int __historyTop_element in source.historyTop) {
@@ -490,14 +922,14 @@ namespace com.obrevel.xy.proto {
 			target.x = source.x;
 			target.y = source.y;
 			target.radius = source.radius;
-			System.Collections.Generic.List<int> __eventRate = new System.Collections.Generic.List<int>();
+			List<int> __eventRate = new List<int>();
 			target.eventRate = __eventRate;
 			if (source.eventRate != null) {
 				foreach (int __eventRate_element in source.eventRate) {
 					__eventRate.Add(__eventRate_element);
 				}
 			}
-			System.Collections.Generic.List<int> __eventId = new System.Collections.Generic.List<int>();
+			List<int> __eventId = new List<int>();
 			target.eventId = __eventId;
 			if (source.eventId != null) {
 				foreach (int __eventId_element in source.eventId) {

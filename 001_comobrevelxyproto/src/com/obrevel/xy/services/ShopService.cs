@@ -32,5 +32,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { silver } };
             return req;
         }
+
+        public static GeneralRequest mall(int shopId) {
+            GeneralRequest req = new GeneralRequest() { action = "/shop/mall",
+                xparams = new List<object>() { shopId } };
+            return req;
+        }
     }
 }

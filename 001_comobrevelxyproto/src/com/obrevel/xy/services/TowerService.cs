@@ -14,5 +14,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest rankList() {
+            GeneralRequest req = new GeneralRequest() { action = "/tower/rankList",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

@@ -1,7 +1,8 @@
 namespace com.obrevel.xy.modules.game.dto
 {
     /// <summary>
-    /// One side of a battle replay: the player it belongs to and how that player looks.
+    /// One side of a battle replay: the player it belongs to, how that player looks, and its first
+    /// row of fighters.
     /// </summary>
     public class ContingentDto
     {
@@ -13,5 +14,6 @@ namespace com.obrevel.xy.modules.game.dto
         public int score;
         public int stairId;
         public int iconId;
+        public RoundSoldierDto first;
     }
 }

@@ -6,8 +6,16 @@ namespace com.obrevel.xy.proto
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChallengeCountNotify")]
 	public class ChallengeCountNotify : global::ProtoBuf.IExtensible
 	{
+		private GeneralResponse _parentChallengeCountNotify = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"parentChallengeCountNotify", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public GeneralResponse parentChallengeCountNotify
+		{
+			get { return _parentChallengeCountNotify; }
+			set { _parentChallengeCountNotify = value; }
+		}
 		private int _buyCount = default(int);
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"buyCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"buyCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int buyCount
 		{
@@ -15,7 +23,7 @@ namespace com.obrevel.xy.proto
 			set { _buyCount = value; }
 		}
 		private int _maxCount = default(int);
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"maxCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"maxCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int maxCount
 		{
@@ -23,7 +31,7 @@ namespace com.obrevel.xy.proto
 			set { _maxCount = value; }
 		}
 		private int _remainCount = default(int);
-		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"remainCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"remainCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int remainCount
 		{

@@ -867,6 +867,9 @@ namespace com.obrevel.xy.proto {
 			target.buyCount = source.buyCount;
 			target.maxCount = source.maxCount;
 			target.remainCount = source.remainCount;
+			if (source.parentChallengeCountNotify != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentChallengeCountNotify);
+			}
 		}
 
 		public void ChallengeCountNotifyConverter_fillInto(global::com.obrevel.xy.modules.challenge.dto.ChallengeCountNotify source, ChallengeCountNotify target) {
@@ -877,6 +880,10 @@ namespace com.obrevel.xy.proto {
 			target.buyCount = source.buyCount;
 			target.maxCount = source.maxCount;
 			target.remainCount = source.remainCount;
+			if (target.parentChallengeCountNotify == null) {
+				target.parentChallengeCountNotify = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentChallengeCountNotify);
 		}
 
 		public void ChallengeGameVideoConverter_fillFrom(global::com.obrevel.xy.modules.challenge.dto.ChallengeGameVideo target, ChallengeGameVideo source) {

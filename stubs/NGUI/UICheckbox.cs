@@ -1,7 +1,8 @@
 // Small replacement for the NGUI library (UICheckbox): a click toggles it. In a radio group (the
 // checkboxes under radioButtonRoot) checking one unchecks the others, and a checked one stays
 // checked unless optionCanBeNone. A change shows or hides checkSprite and is told to onStateChange
-// and, by functionName, to the checkbox's own object.
+// and, by functionName, to eventReceiver (the checkbox's own object when none is set, as a saved view
+// wires it).
 using UnityEngine;
 
 public class UICheckbox : MonoBehaviour
@@ -13,6 +14,7 @@ public class UICheckbox : MonoBehaviour
 	public Transform radioButtonRoot;
 	public bool optionCanBeNone = false;
 	public bool instantTween = false;
+	public GameObject eventReceiver;
 	public string functionName = "OnActivate";
 	public OnStateChange onStateChange;
 
@@ -58,7 +60,7 @@ public class UICheckbox : MonoBehaviour
 		mChecked = state;
 		if (checkSprite != null) checkSprite.alpha = state ? 1f : 0f;
 		if (onStateChange != null) onStateChange(state);
-		if (!string.IsNullOrEmpty(functionName)) gameObject.SendMessage(functionName, state, SendMessageOptions.DontRequireReceiver);
+		if (!string.IsNullOrEmpty(functionName)) (eventReceiver != null ? eventReceiver : gameObject).SendMessage(functionName, state, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void Uncheck()

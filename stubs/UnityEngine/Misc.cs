@@ -9,6 +9,7 @@ namespace UnityEngine
         public AndroidJavaClass(string className) { }
 
         public void CallStatic(string methodName, params object[] args) { }
+        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
         public void Dispose() { }
     }
 

@@ -251,6 +251,22 @@ namespace UnityEngine
         }
     }
 
+    public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+
+    public sealed class RenderSettings
+    {
+        public static bool fog;
+        public static Color fogColor;
+        public static FogMode fogMode = FogMode.ExponentialSquared;
+        public static float fogDensity;
+        public static float fogStartDistance;
+        public static float fogEndDistance = 300f;
+        public static Color ambientLight;
+        public static float haloStrength;
+        public static float flareStrength;
+        public static Material skybox;
+    }
+
     public sealed class QualitySettings
     {
         static int s_Level = 3;

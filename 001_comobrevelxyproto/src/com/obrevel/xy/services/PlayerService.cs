@@ -53,5 +53,11 @@ namespace com.obrevel.xy.services {
                 xparams = new List<object>() { } };
             return req;
         }
+
+        public static GeneralRequest buyPoint() {
+            GeneralRequest req = new GeneralRequest() { action = "/player/buyPoint",
+                xparams = new List<object>() { } };
+            return req;
+        }
     }
 }

@@ -1,1 +1,7 @@
-// claimed by helper F1, being written
+/// <summary>
+/// An event by name (type), in the style of ActionScript 3 events; subclasses carry the data.
+/// </summary>
+public class AS3Event
+{
+	public string type;
+}

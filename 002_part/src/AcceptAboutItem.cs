@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.scene.utils;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.mission.data;
-using com.obrevel.xy.modules.reward.data;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;

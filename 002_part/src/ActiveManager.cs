@@ -11,8 +11,6 @@ using com.obrevel.xy.modules.active.data;
 
 using com.obrevel.xy.services;
 
-using com.obrevel.xy.modules.messagenotify.extend;
-using com.obrevel.xy.Game.SanGuo.Mid.NotifyListener;
 
 /// <summary>
 /// Singleton that caches the player's daily task state, keeps the tip mark in sync and relays

@@ -140,6 +140,7 @@ public class AppManager : MonoBehaviour
 			}
 			SystemSetting.Setup();
 			LayerManager.Instance.Setup();
+			MapUnitPoolManager.Instance.Setup();
 			TimerManager.Setup();
 			// Looks up the scene object named PauseController, so that object must exist by this
 			// frame.

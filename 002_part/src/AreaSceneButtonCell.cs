@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.modules.player.data.settings;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.services;

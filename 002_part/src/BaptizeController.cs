@@ -9,8 +9,6 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
-using PDESmaller.model.tenum;
-using PDESmaller.utils;
 
 /// <summary>
 /// Reroll panel for one piece of equipment: lists its extra attributes as lockable rows, prices the

@@ -7,13 +7,8 @@ using com.obrevel.xy.modules.receive.dto;
 /// </summary>
 public class BaseActivitesTabContentView : MonoBehaviour
 {
-    protected ActivityLogicTypeVO _logicType;
-    protected List<ActivityDto> _activities;
-
     public virtual void InitView(ActivityLogicTypeVO logicType, List<ActivityDto> activities)
     {
-        _logicType = logicType;
-        _activities = activities;
     }
 
     /// <summary>

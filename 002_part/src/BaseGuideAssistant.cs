@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
-using com.velverix.sdk.data;
 
 /// <summary>
 /// Helper panel showing a colour-coded tip; it stays hidden until the main UI is active.

@@ -5,11 +5,8 @@ using UnityEngine;
 /// </summary>
 public class BaseTabContentView : MonoBehaviour
 {
-    protected string _tabType;
-
     public virtual void InitView(string tabType)
     {
-        _tabType = tabType;
     }
 
     public virtual void UpDateView()

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.config.data;
-using com.obrevel.xy.branches.art.model;
-using VideoMonsterData = com.obrevel.xy.modules.game.dto.MonsterData;
-using TSGameStoryLib.model;
 /// <summary>
 /// Drives one side of a single battle action: steps through the skill's attack or injure nodes in
 /// order, fires each node's effects on their play times, and reports completion to the owning inst

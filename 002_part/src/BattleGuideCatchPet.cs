@@ -1,5 +1,4 @@
 using UnityEngine;
-using Proto3;
 
 public class BattleGuideCatchPet : BaseGuideAction 
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Three-step battle tutorial: portrait, then heal skill, then target. KeepGuide then points at the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Shows a closing tip and finishes at once, without waiting for any click.

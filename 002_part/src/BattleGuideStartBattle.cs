@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Single-step guide that finishes when the battle button is clicked.

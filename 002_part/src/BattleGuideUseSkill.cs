@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Pet skill tutorial: pet portrait, damage skill block, then a specific skill button.

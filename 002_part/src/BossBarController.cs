@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using com.selravik.cn.tsgame.core.unit;
-using com.obrevel.xy.modules.activitys.boss.entry;
 using com.obrevel.xy.modules.activitys.boss.dto;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.snake.engine.timer;
-using com.snake.engine.i18n;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.dto;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.modules.activitys.boss.dto;
-using com.obrevel.xy.modules.activitys.boss.entry;
 
 
 

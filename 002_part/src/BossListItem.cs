@@ -1,7 +1,6 @@
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.monster.data;
 using com.obrevel.xy.modules.player;
 using com.obrevel.xy.modules.pet.data;
 using System;

@@ -1,11 +1,7 @@
 using UnityEngine;
-using my.mvc;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
-using com.obrevel.xy.Defines;
 using com.obrevel.xy.modules.activitys.boss.dto;
-using com.obrevel.xy.util;
-using com.obrevel.xy.app;
 
 public class BossModel : IDtoListenerExcute
 {

@@ -1,9 +1,6 @@
 using UnityEngine;
-using tsgame.core.unit;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.activitys.boss.entry;
 using com.obrevel.xy.modules.activitys.boss.dto;
-using Assets.Scripts.Common.Managers;
 using com.obrevel.xy.services;
 
 

@@ -54,7 +54,7 @@ public class BountyMissionsInfoView : MonoBehaviour
     /// <param name="dto"></param>
     void OnPlayerUpgrade(XYPlayerDto dto)
     {
-        string methond = MissionService.openCycleRefresh();
+        GeneralRequest methond = MissionService.openCycleRefresh();
         ServiceRequestAction.requestServer(methond, "openCycleRefresh", delegate(GeneralResponse e)
         {
             // A reply of the wrong type is ignored here, while the refresh callbacks pass it
@@ -244,7 +244,7 @@ public class BountyMissionsInfoView : MonoBehaviour
         // Once the countdown ends, the label is cleared and the whole mission set is fetched
         // again. SetData then starts a new countdown from the server's remaining time.
         refreshTimeLbl.text = string.Empty;
-        string methond = MissionService.openCycleRefresh();
+        GeneralRequest methond = MissionService.openCycleRefresh();
         ServiceRequestAction.requestServer(methond, "openCycleRefresh", delegate(GeneralResponse e)
         {
             CycleRefreshMissonDto cycleRefreshMissonDto = e as CycleRefreshMissonDto;
@@ -482,7 +482,7 @@ public class BountyMissionsInfoView : MonoBehaviour
             // the confirm dialog. The flag lasts only as long as GameTempDateManager keeps it.
             if (GameTempDateManager.Instance._IsUseGoldForRefreshMission)
             {
-                string missionMethod = MissionService.cycleRefresh();
+                GeneralRequest missionMethod = MissionService.cycleRefresh();
                 ServiceRequestAction.requestServer(missionMethod, "cycleRefresh", CycleRefreshSuccess, CycleRefresFail);
             }
             else
@@ -490,7 +490,7 @@ public class BountyMissionsInfoView : MonoBehaviour
                  WindowManager.openConfirmCheckBoxWindowUserDefault(I18nMessagesManager.gettext("刷新任务需要消耗") + AppUtils.GetStaticConfigValue(1388, 0) + I18nMessagesManager.gettext("元宝"),
               I18nMessagesManager.gettext("确定"), delegate()
               {
-                  string missionMethod = MissionService.cycleRefresh();
+                  GeneralRequest missionMethod = MissionService.cycleRefresh();
                   ServiceRequestAction.requestServer(missionMethod, "cycleRefresh", CycleRefreshSuccess, CycleRefresFail);
               }, I18nMessagesManager.gettext("取消"), null, I18nMessagesManager.gettext("不再提示"), delegate(bool b)
               {
@@ -541,7 +541,7 @@ public class BountyMissionsInfoView : MonoBehaviour
     /// </summary>
     void GiveUpMissionBtn()
     {
-        string missionMethod = MissionService.drop(_bountyMissionItem._playerCycleRefreshMissonDto.missionId);
+        GeneralRequest missionMethod = MissionService.drop(_bountyMissionItem._playerCycleRefreshMissonDto.missionId);
 
         ServiceRequestAction.requestServer(missionMethod, "GiveUpMission", GiveUpMissionSuccess, GiveUpMissionFail);
 
@@ -660,7 +660,7 @@ public class BountyMissionsInfoView : MonoBehaviour
             TipManager.AddRedTip(I18nMessagesManager.gettext("背包已满"));
             return;
         }
-        string awardMethod = MissionService.rewardCycleRefresh();
+        GeneralRequest awardMethod = MissionService.rewardCycleRefresh();
         ServiceRequestAction.requestServer(awardMethod, string.Empty, delegate(GeneralResponse e)
         {
             // After a successful claim, rewarded is set locally so JudgeRewarded keeps the button

@@ -1,12 +1,7 @@
 using UnityEngine;
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.assets;
 using com.obrevel.xy.modules.challenge.dto;
-using com.obrevel.xy.modules.challenge.proto;
 
-using com.obrevel.xy.modules.challenge.proxy;
-using gecko.broadcast.modules.modules.challenge;
-using com.obrevel.xy.modules.challenge.data;
 
 /// <summary>
 /// One row in the challenge ranking list; clear() blanks it and setData fills it.

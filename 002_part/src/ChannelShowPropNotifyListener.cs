@@ -1,7 +1,6 @@
 using System;
 using com.obrevel.xy.modules.player.dto;
 using UnityEngine;
-using Assets.Script.Common;
 /// <summary>
 /// 频道展示道具
 /// </summary>

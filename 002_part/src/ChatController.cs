@@ -1,10 +1,7 @@
-using com.obrevel.xy.modules.player.constants;
 using UnityEngine;
 using System.Collections.Generic;
 
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.services;
-using com.obrevel.xy.modules.constants;
 using com.obrevel.xy.services;
 
 class ChatController : MonoBehaviour
@@ -1157,7 +1154,7 @@ class ChatController : MonoBehaviour
 
         var nameData2 = new ChatPlayerData();
         nameData2.messageFromMe = messageFromMe;
-        nameData2.playerId = notify_.passiveId;
+        nameData2.playerId = notify_.passiveId + "";
         nameData2.playerName = notify_.passiveNickName;
        
         var generalData3 = new ChatGeneralData();
@@ -2484,7 +2481,7 @@ class ChatController : MonoBehaviour
         nameData.playerName = notify_.playerInfoNotify.nickName;
         if (modelProp != null)
         {
-            nameData.playerId = modelProp.id;
+            nameData.playerId = modelProp.id + "";
         }
         var generalData1 = new ChatGeneralData();
         generalData1.messageFromMe = messageFromMe;

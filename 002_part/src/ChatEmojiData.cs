@@ -1,1 +1,9 @@
-// claimed by helper G2-social, being written
+/// <summary>
+/// An emoji, shown by its sprite name.
+/// </summary>
+public class ChatEmojiData : ChatData
+{
+    public string SpriteName;
+
+    public override int ChatType { get { return EMOJI; } }
+}

@@ -1,1 +1,13 @@
-// claimed by helper G2-social, being written
+using UnityEngine;
+
+/// <summary>
+/// Plain text; color is used only when useColor is set.
+/// </summary>
+public class ChatGeneralData : ChatData
+{
+    public string Content;
+    public Color color;
+    public bool useColor;
+
+    public override int ChatType { get { return GENERAL; } }
+}

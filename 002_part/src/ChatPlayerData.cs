@@ -1,1 +1,10 @@
-// claimed by helper G2-social, being written
+/// <summary>
+/// A clickable player name.
+/// </summary>
+public class ChatPlayerData : ChatData
+{
+    public string playerId;
+    public string playerName;
+
+    public override int ChatType { get { return PLAYER; } }
+}

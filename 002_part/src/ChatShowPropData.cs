@@ -1,1 +1,9 @@
-// claimed by helper G2-social, being written
+/// <summary>
+/// An item shown in a channel or named by a system notice.
+/// </summary>
+public class ChatShowPropData : ChatData
+{
+    public int propId;
+
+    public override int ChatType { get { return SHOW_PROP; } }
+}

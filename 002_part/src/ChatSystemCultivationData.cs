@@ -1,1 +1,9 @@
-// claimed by helper G2-social, being written
+/// <summary>
+/// A cultivation level named by a system notice.
+/// </summary>
+public class ChatSystemCultivationData : ChatData
+{
+    public int cultivationId;
+
+    public override int ChatType { get { return SYSTEM_CULTIVATION; } }
+}

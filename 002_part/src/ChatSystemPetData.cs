@@ -1,1 +1,9 @@
-// claimed by helper G2-social, being written
+/// <summary>
+/// A pet named by a system notice.
+/// </summary>
+public class ChatSystemPetData : ChatData
+{
+    public int petId;
+
+    public override int ChatType { get { return SYSTEM_PET; } }
+}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// 确认窗口：标题、内容、确定/取消按钮，可选的关闭按钮和勾选框。由 WindowManager 打开。
-/// 取消文字为空时只有确定按钮；按下任一按钮先关闭窗口再回调。
+/// 取消文字为空时只有确定按钮；按下任一按钮（按钮的 UIButtonMessage 发到本窗口）先关闭窗口再回调。
 /// </summary>
 public class ConfirmWindowView : MonoBehaviour
 {
@@ -12,7 +12,6 @@ public class ConfirmWindowView : MonoBehaviour
     public UILabel infoLabel;
     public UILabel okLabel;
     public UILabel cancelLabel;
-    public GameObject okButton;
     public GameObject cancelButton;
     //右上角的关闭按钮
     public GameObject closeButton;
@@ -27,29 +26,7 @@ public class ConfirmWindowView : MonoBehaviour
 
     void Awake()
     {
-        SetButton(okButton, "OnOkBtn");
-        SetButton(cancelButton, "OnCancelBtn");
-        SetButton(closeButton, "OnCloseBtn");
-        if (checkBox != null)
-        {
-            checkBox.onStateChange += OnCheckBoxChanged;
-        }
-    }
-
-    // 按钮点击时把消息发给本窗口
-    private void SetButton(GameObject button, string functionName)
-    {
-        if (button == null)
-        {
-            return;
-        }
-        UIButtonMessage message = button.GetComponent<UIButtonMessage>();
-        if (message == null)
-        {
-            message = button.AddComponent<UIButtonMessage>();
-        }
-        message.target = gameObject;
-        message.functionName = functionName;
+        checkBox.onStateChange += OnCheckBoxChanged;
     }
 
     public void Open(string title, string msg, string btnOKLabel, WindowManager.CallBackOkHandler callBack,
@@ -119,9 +96,6 @@ public class ConfirmWindowView : MonoBehaviour
 
     void OnDestroy()
     {
-        if (checkBox != null)
-        {
-            checkBox.onStateChange -= OnCheckBoxChanged;
-        }
+        checkBox.onStateChange -= OnCheckBoxChanged;
     }
 }

@@ -6,7 +6,6 @@ using cn.gecko.player.data;
 using com.obrevel.xy.modules.copy.data;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.item.data;
 
 public class CopyController : MonoBehaviour
 {

@@ -6,8 +6,6 @@ using com.obrevel.xy.modules.active;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.active.data;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.Common.Messages.DTO.Modules.Scene;
-using com.obrevel.xy.modules.player.cache;
 
 using com.obrevel.xy.modules.active.dto;
 using cn.gecko.player.data;

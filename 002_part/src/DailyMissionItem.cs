@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using cn.gecko.broadcast.api;
-using cn.gecko.broadcast.data;
 using cn.gecko.player.data;
 
 using cn.gecko.player.msg;
@@ -13,9 +11,6 @@ using com.obrevel.xy.modules.active.data;
 using com.obrevel.xy.modules.player.data;
 
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.module.main.mediator;
-using com.obrevel.xy.modules.activity.service;
-using com.obrevel.xy.modules.player.util;
 using com.obrevel.xy.services;
 
 using com.obrevel.xy.modules.active.dto;
@@ -192,7 +187,7 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 10:
-                WorldModelDto worldModelDto = WorldManager.Instance.getWorldModel();
+                WorldModel worldModelDto = WorldManager.Instance.getWorldModel();
                 // Scene types 8 and 3 are refused before opening the scene picker.
                 if (worldModelDto.GetSceneDto().sceneMap.sceneType == 8 ||
                     worldModelDto.GetSceneDto().sceneMap.sceneType == 3) //不能在镐京和副本里面遁地，需要判断
@@ -219,7 +214,7 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 12://西山盗途
-                WorldModelDto wMDD = WorldManager.Instance.getWorldModel();
+                WorldModel wMDD = WorldManager.Instance.getWorldModel();
                 if (wMDD.GetSceneDto().sceneMap.id != 1700) //不是在西山昆仑，需要判断
                 {
                     TipManager.AddGreenTip(I18nMessagesManager.gettext("需要在西山昆仑才能进行引导"), -68);
@@ -250,7 +245,7 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 15://帮会
-                WorldModelDto wdUnion = WorldManager.Instance.getWorldModel();
+                WorldModel wdUnion = WorldManager.Instance.getWorldModel();
                 if (wdUnion.GetSceneDto().sceneMap.sceneType == 5)
                 {
                     FindNpcByActiveEventByParam(activeEvent);

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using com.obrevel.xy.modules.active.data;
-using com.obrevel.xy.model.vo;
 
 public class DongTianFuDIController : MonoBehaviour
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.evbebex;
-using com.game.utils;
 
 /// <summary>
 /// Hub panel that shows a badge on each feature button and opens the features, with one analytics

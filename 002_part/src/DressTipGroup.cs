@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using com.obrevel.xy.modules.pet.dto;
-using CorrelateLib;
-using super;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
 

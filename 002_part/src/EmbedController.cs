@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GeckoTK.Utils;
-using GeckoTK.Handlers;
 using cn.gecko.broadcast;
 using com.obrevel.xy;
-using com.obrevel.xy.configs;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.effects;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using cn.gecko.player.msg;
 using cn.gecko.player.data;
-using cn.gecko.player.data.factory;
-using com.fpnn.commons;
 
 /// <summary>
 /// Screen controller for socketing gems: builds the bag grid and the socket ring, and turns each

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.player.accessor;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using al.protobuf.ext;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.guild.dto;
 using System;

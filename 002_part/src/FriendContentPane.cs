@@ -1,12 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.friend.data;
 using com.obrevel.xy.modules.friend.dto;
-using com.obrevel.xy.modules.mail.data;
 using com.obrevel.xy.modules.mail.dto;
-using com.obrevel.xy.net.dto;
-using com.obrevel.xy.net.exceptions;
-using com.obrevel.xy.net.service;
 using com.obrevel.xy.modules.player.data;
 
 /// <summary>

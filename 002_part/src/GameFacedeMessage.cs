@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TSGameStoryLib.model;
 using com.obrevel.xy.modules.game.dto;
 
 /// <summary>

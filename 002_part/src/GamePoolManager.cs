@@ -1,1 +1,7 @@
-// claimed by helper F1, being written
+/// <summary>
+/// The pool of the game's models that a model's references component can be set up with
+/// (ModelrRefComponent.Setup).
+/// </summary>
+public class GamePoolManager
+{
+}

@@ -3,10 +3,6 @@ using cn.gecko.player.msg;
 using System;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.global.read;
-using com.obrevel.xy.modules.buffet.dto;
-using com.obrevel.xy.utils;
-using com.obrevel.player.model;
 
 /// <summary>
 /// Notice icon that opens guild diplomacy when clicked.

@@ -3,14 +3,8 @@ using cn.gecko.player.msg;
 using System;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.global.read;
-using com.obrevel.xy.modules.buffet.dto;
-using com.obrevel.xy.utils;
-using com.obrevel.player.model;
 using com.obrevel.xy.modules.challenge.dto;
-using com.obrevel.xy.modules.world.model;
 using com.obrevel.xy.services;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Challenge invitation icon that counts down remainTime seconds and removes itself when the count

@@ -2,11 +2,6 @@ using cn.gecko.player.msg;
 
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.global.read;
-using com.obrevel.xy.modules.buffet.dto;
-using com.obrevel.xy.utils;
-using com.obrevel.player.model;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Walks through menu, pet tab, equipment tab, one-key change, then pet swap. Any pause finishes

@@ -4,11 +4,6 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.global.read;
-using com.obrevel.xy.modules.buffet.dto;
-using com.obrevel.xy.utils;
-using com.obrevel.player.model;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Notice icon for a new equipment item. Clicking it picks a pet that should wear the item and

@@ -1,11 +1,6 @@
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.global.read;
-using com.obrevel.xy.modules.buffet.dto;
-using com.obrevel.xy.utils;
-using com.obrevel.player.model;
 using UnityEngine;
-using com.obrevel.xy.i18n.manager;
 
 /// <summary>
 /// Leads to the cross-server duel through the main button, then the cave, then the duel panel.

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System;
 using com.obrevel.xy.modules.player.data;
 using cn.gecko.player.msg;
-using com.obrevel.xy.modules.chat.model;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.scene.model;
 using com.obrevel.xy.modules.scene.data;
 
 /// <summary>

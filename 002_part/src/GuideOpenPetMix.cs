@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
-using com.velverix.sdk.data;
-using com.velverix.protos.data;
 
 /// <summary>
 /// Tutorial that walks the player from the head icon through the cave-dwelling tabs into the

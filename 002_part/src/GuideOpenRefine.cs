@@ -1,7 +1,5 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
 
-using com.velverix.sdk.data;
 
 public class GuideOpenRefine : BaseGuideAction
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
-using com.velverix.sdk.data;
 
 /// <summary>
 /// Icon-tip guide: DoExcute does nothing; the tip button's handler drives it.

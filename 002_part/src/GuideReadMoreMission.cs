@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
-using com.velverix.sdk.data;
 
 public class GuideReadMoreMission : BaseGuideAction
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.velverix.sdk.uilts;
 
 public class GuideUseSceneChangeProp : BaseGuideAction
 {

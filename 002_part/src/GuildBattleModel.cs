@@ -1,17 +1,9 @@
 using System;
-using Ixlarel.Assets;
 using cn.gecko.broadcast;
-using GameConver.Maps;
-using Netbattle.Msghandler;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.services;
-using com.obrevel.xy.player.dto;
 using com.obrevel.xy.modules.scene.dto;
-using Engine.Utility;
-using com.obrevel.xy.modules.attr.dto;
-using com.obrevel.xy.modules.world.dto;
 using com.obrevel.xy.modules.guild.dto;
-using WindowManager = UIModuleManager;
 
 
 /// <summary>

@@ -4,7 +4,6 @@ using com.obrevel.xy.modules;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.player.dto;
 
 /// <summary>
 /// Right-side guild-war HUD: phase countdown, participant count, revive cooldown and leaving the

@@ -1,10 +1,7 @@
 using UnityEngine;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.services;
-using com.obrevel.xy.services.dto;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.guild.gecko.broadcast;
-using com.obrevel.xy.player.dto;
 
 /// <summary>
 /// One row in the guild list, with a join-request button whose state depends on whether the player

@@ -3,7 +3,6 @@ using com.obrevel.xy.modules.guild.dto;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.mail.gencode;
 
 /// <summary>
 /// Guild creation dialog: name entry, cost display and the create request.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.modules.guild.dto;
 using cn.gecko.broadcast;
-using al.protobuf.ext;
 using com.obrevel.xy.services;
 
 /// <summary>

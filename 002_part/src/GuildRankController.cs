@@ -2,11 +2,9 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.guild.dto;
-using cn.gecko.net;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
 using cn.gecko.player;
-using console;
 
 /// <summary>
 /// Swipe-paged guild ranking list. A fixed pool of cells is created once and refilled with each

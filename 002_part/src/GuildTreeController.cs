@@ -1,11 +1,8 @@
 using UnityEngine;
 using com.obrevel.xy.modules.guild.dto;
-using cn.gecko.broadcast.control;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
 using System;
-using console;
-using com.obrevel.xy.modules.guild.service;
 using com.obrevel.xy.modules.guild.data;
 using cn.gecko.player;
 using com.obrevel.xy.modules.player.dto;

@@ -1,5 +1,4 @@
 using System;
-using com.obrevel.xy.widget;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.guild.data;
 

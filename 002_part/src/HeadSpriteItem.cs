@@ -1,11 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.modules.pet.data;
 using cn.gecko.commons.data;
-using com.obrevel.xy.modules.pet.constant;
-using cn.gecko.utils;
-using com.obrevel.xy.modules.staticdata.data;
-using com.obrevel.xy.modules.variety.data;
-using com.obrevel.xy.modules.race.data;
 
 /// <summary>
 /// One cell of the portrait grid. It shows the pet icon, a quality frame, and a marker when this

@@ -1,1 +1,9 @@
-// claimed by helper G2-social, being written
+using com.obrevel.xy.modules.friend.dto;
+
+/// <summary>
+/// A pane listing friend cells; a clicked cell asks it to show that friend.
+/// </summary>
+public interface IFriendPane
+{
+	void showFriend(FriendRelationDto friend);
+}

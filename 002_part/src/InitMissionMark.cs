@@ -2,11 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.modules.scene.utils;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.mission.data;
-using com.obrevel.xy.modules.reward.data;
-using com.obrevel.xy.modules.task.data;
 
 /// <summary>
 /// Init mission mark.

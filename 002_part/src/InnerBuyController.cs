@@ -5,7 +5,6 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
-using cn.gecko.broadcast.control;
 
 /// <summary>
 /// Limited in-game purchase offer window. Items are listed from InnerBuyModel, and payment goes to

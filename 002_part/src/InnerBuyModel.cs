@@ -91,7 +91,7 @@ public class InnerBuyModel
 		if (!this._needToShow) {
 			return;
 		}
-		if (UIManager.Instance.UIMode == UIManager.UIMODE.GAMING && UIManager.Instance.UIState == UIManager.UISTATE.CITY && !ModuleManager.Instance.IsAndModuleOpen()) {
+		if (UIManager.Instance.UIMode == UIManager.UI_MODES.WORLD && UIManager.Instance.UIState == UIManager.UI_STATE.MAIN_UI && !ModuleManager.Instance.IsAndModuleOpen()) {
 			this._needToShow = false;
 			if (!this._isOpen) {
 				ProxyInnerBuyModule.Open(-40);

@@ -1,6 +1,5 @@
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
-using com.obrevel.xy.core;
 using com.obrevel.xy.modules.equip.data;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;

@@ -1,5 +1,4 @@
 using cn.gecko.player.msg;
-using cn.gecko.player.core;
 using cn.gecko.player.data;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
 using System;
 using com.obrevel.xy.modules.config.data;
-using com.obrevel.xy.model.vo;
 
 using UnityEngine;
 /// <summary>

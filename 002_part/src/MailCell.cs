@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using XYDataType.MailData;
 using com.obrevel.xy.modules.mail.dto;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.services;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.mail.dto;
 using cn.gecko.player.msg;
 using com.obrevel.xy.services;
-using com.obrevel.xy.framework.extruntime;
-using com.obrevel.xy.modules.alert;
-using com.obrevel.xy.modules.player.vo;
 
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.modules.scene.dto;
-using XySd.CoolDown;
 using com.obrevel.xy.modules.player.dto;
 
 /// <summary>

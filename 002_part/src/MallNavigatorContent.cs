@@ -5,7 +5,6 @@ using cn.gecko.player.data;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.player.vo;
 
 using UnityEngine;
 

@@ -6,8 +6,6 @@ using System.Threading;
 using UnityEngine;
 using ProtoBuf;
 using com.obrevel.xy.modules.scene.data;
-using TSGame.StorySerializer;
-using pb = TSGame.dto;
 
 /// <summary>
 /// 地图的区域的信息数据。

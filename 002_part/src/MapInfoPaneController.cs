@@ -11,7 +11,13 @@ public class MapInfoPaneController : MonoBehaviour
        // The button panel starts hidden, to match the button's unrotated state.
        isActive = false;
        BtnPanel.gameObject.SetActive(isActive);
+       WorldManager.Instance.OnSceneChanged += OnSceneChanged;
 	}
+
+    void OnDestroy()
+    {
+        WorldManager.Instance.OnSceneChanged -= OnSceneChanged;
+    }
 	
 	void Update () {
 	}

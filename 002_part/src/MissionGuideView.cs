@@ -5,7 +5,6 @@ using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.modules.mission.model;
 using com.obrevel.xy.modules.player.dto;
 
 public class MissionGuideView : MonoBehaviour {

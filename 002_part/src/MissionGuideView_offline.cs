@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.mission.data;
 using UnityEngine;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.scene.service;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.player.dto;
 

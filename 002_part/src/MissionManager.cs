@@ -6,7 +6,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.scene.dto;
-using UnityEngine.Internal;
 using Object = UnityEngine.Object;
 
 /**

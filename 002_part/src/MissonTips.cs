@@ -1,8 +1,6 @@
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.mission.service.request;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.player.service.request;
 using com.obrevel.xy.services;
 using UnityEngine;
 /// <summary>

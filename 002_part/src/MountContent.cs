@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using com.obrevel.xy.modules.riding.msg;
 using UnityEngine;
-using cn.gecko.broadcast.service.request;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.mount.data;

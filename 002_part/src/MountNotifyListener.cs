@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.modules.mount.dto;
 using System;
-using Assets.Script.Model;
 
 /// <summary>
 /// 坐骑通知listener

@@ -1,11 +1,7 @@
 using UnityEngine;
-using BaseService;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.player.data.mission;
-using com.obrevel.xy.modules.player.data.settings;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.player.service.request;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;

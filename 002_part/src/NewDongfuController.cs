@@ -1,13 +1,5 @@
 using UnityEngine;
-using com.evbebex;
-using com.game.utils;
-using Com.Game.Module;
 using System;
-using com.game.vo;
-using com.game;
-using com.game.commonUI;
-using com.game.locale;
-using com.game.module.permission;
 
 /// <summary>
 /// Newer hub panel: feature buttons grayed with their unlock level, badges, player info, and an

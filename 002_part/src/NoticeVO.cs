@@ -1,1 +1,10 @@
-// claimed by helper G2-social, being written
+/**
+ * 
+ * 一条通知: 编号, 标题, 内容
+ * 
+ * **/
+public class NoticeVO {
+	public int id;
+	public string subject;
+	public string body;
+}

@@ -8,7 +8,6 @@ using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.mission;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.scene.dto.gate;
 
 /// <summary>
 /// Owns every NPC unit of the current scene, keyed by npc id, plus the three hero-position

@@ -1,5 +1,4 @@
 using System;
-using com.game.module.test;
 
 using UnityEngine;
 

@@ -1,20 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using MarsSocketProtocol;
-using MarsMessage;
-using MarsSocketContants;
-using MarsBusinessFacade.Common;
-using MarsBusinessFacadeProcessors.HomeProcessors.AssetbundleMsgProcessors;
-using MarsObrevel;
-using MarsBusinessFacadeProcessors.GuideProcessors.GuideFlowProcessors;
-using MarsBusinessFacadeProcessors.TaskProcessors.TaskFlowProcessors;
-using MarsBusinessFacadeProcessors.HomeProcessors.SocketMessageHandlers;
-using MarsBusinessFacadeProcessors.ChatSystemProcessors;
-using MarsBusinessFacadeProcessors.ChatSystemProcessors.ChatMessageHandlers;
-using MarsObrevel.SDKService;
-using MarsBusinessFacadeProcessors.HomeProcessors;
-using MarsBusinessFacadeProcessors.RedemptionProcessors.CardProcessors;
 
 public class OriginMain : MonoBehaviour, IServiceProviderCallback
 {

@@ -1,25 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.game.module.core;
-using com.game.Public.Message;
 using cn.gecko.player.msg;
-using cn.gecko.player.core;
-using com.game.manager;
 using cn.gecko.player.data;
-using XmlConfig;
-using com.game.module.playerInfo;
-using cn.gecko.player.protobuf;
-using cn.gecko.player.enums;
-using com.game.vo;
 
-using com.obrevel.theStoryOfTang.module.playerInfo.view;
-using com.obrevel.xy.core.manager;
-using cn.gecko.player.data.shop;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
-using com.game.manager.xlsx;
-using com.obrevel.theStoryOfTang.uicontroller;
 
 /// <summary>
 /// One inventory tab. Each page has PAGE_COUNT pooled cells, reused by rebinding data as the page

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.shop.dto;
 using com.obrevel.xy.services;
 using UnityEngine;
 
@@ -371,8 +370,10 @@ public class PetCageNavigatorContent : BaseTabContentView {
                                             {
                                                 TipManager.AddGreenTip(AppUtils.toText(I18nMessagesManager.gettext("您炼魂了妖灵:{}"), new object[] { PetCageModel.Instance.CurrPet.name }), -68);
                                                 // CurrPet is cleared next, so the name shown in the
-                                                // tip above has to be read before this removal.
-                                                PetCageModel.Instance.removePet(PetCageModel.Instance.CurrPet.id);
+                                                // tip above and the id compared below have to be
+                                                // read before this removal.
+                                                string droppedPetId = PetCageModel.Instance.CurrPet.id;
+                                                PetCageModel.Instance.removePet(droppedPetId);
                                                 PetCageModel.Instance.CurrPet = null;
                                                 _petList = PetCageModel.Instance.getPets();
                                                 // Remember the page before rebuilding the summary.
@@ -397,7 +398,7 @@ public class PetCageNavigatorContent : BaseTabContentView {
                                                 }
 
                                                 setCapacity();
-                                                if (PetCageModel.Instance.CurrPet.id == PetFollowModel.Instance.CurFollowPetId)
+                                                if (droppedPetId == PetFollowModel.Instance.CurFollowPetId)
                                                 {
                                                     ClearCurFollowPetId();
                                                 }

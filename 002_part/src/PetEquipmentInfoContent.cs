@@ -4,12 +4,10 @@ using System;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.shop.helper;
 using cn.gecko.player.msg;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.view.controll.events;
 
 
 public class PetEquipmentInfoContent : BaseTabContentView {

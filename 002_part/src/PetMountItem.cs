@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.modules.staticdata.data;
 
 /// <summary>
 /// One cell of the mount page. HasOwned means the pet is collected, HasMounted means it is usable

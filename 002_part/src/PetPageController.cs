@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using PMPlayerItem;
 
 /// <summary>
 /// Pages one race's creatures across a fixed pool of twenty reused item objects; pages are 1-based,

@@ -1,4 +1,3 @@
-using cn.gecko.script.utils;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using UnityEngine;

@@ -3,9 +3,7 @@ using UnityEngine;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.dto;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.lineup.data;
 using cn.gecko.player.msg;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using cn.gecko.script.utils;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;

@@ -565,7 +565,7 @@ public class PlayerAcceptedItem : MonoBehaviour
             else if (subList[i] is SubmitCondition_37)
             {
                 string describe = string.Empty;
-                SubmitCondition_36 subMission = subList[i] as SubmitCondition_36;
+                SubmitCondition_37 subMission = subList[i] as SubmitCondition_37;
                 if (subMission.equipment != null)
                 {
                     describe = dto.mission.description.Replace("N", subMission.equipment.name);

@@ -1,18 +1,4 @@
 using UnityEngine;
-using com.game.vo;
-using res;
-using com.game.manager;
-using com.game.module.fight.model;
-using com.game.module.manager;
-using com.game.basic;
-using com.game.data;
-using com.game;
-using com.game.locale;
-using com.game.module.map;
-using com.game.module.effect;
-using com.game.universe;
-using com.game.Public.Message;
-using com.game.module.core;
 
 /// <summary>
 /// Main-screen auto-battle button: it turns auto-battle off, or turns it on only after the

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.modules.team.dto;
 
 /// <summary>
 /// For the local player, level-up side effects run only when the grade changed. For other players,

@@ -1,13 +1,5 @@
 using System;
 using UnityEngine;
-using com.game.module.map;
-using com.game.module.manager;
-using com.game.vo;
-using com.game.module.fight.vo;
-using com.game.manager;
-using com.game.module.effect;
-using com.game.data;
-using com.game.basic;
 
 /// <summary>
 /// Shows the player's level, experience, currencies, points, pact and VIP on the main HUD, with a

@@ -13,9 +13,6 @@ using com.obrevel.xy.services;
 using ProtoBuf.Meta;
 using com.obrevel.xy.modules.escort.dto;
 using com.obrevel.xy.modules.activitys.dto;
-using com.obrevel.xy.modules.activity.dto;
-using com.obrevel.xy.modules.guildBattle.dto;
-using com.obrevel.xy.modules.battleField.dto;
 using com.obrevel.xy.modules.active.dto;
 using com.obrevel.xy.modules.mission.dto;
 

@@ -1,11 +1,9 @@
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.challenge.service.request;
 using com.obrevel.xy.modules.friend.dto;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.challenge.dto;
 using UnityEngine;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.player.service.request;
 
 /// <summary>
 /// Gift panel opened from either a friend entry or a rank entry; the four checkboxes stand for
@@ -35,11 +33,11 @@ public class PresentController : MonoBehaviour {
 		checkboxList [3].GetComponentInChildren<UILabel> ().text = (PacketModel.Instance.getPropNumByID(_itemId) >= 9999 )? "9999" : AppUtils.createColorText("9999", "FF0000") ;
 	}
 	/// <summary>
-	/// Fills only _challDto; donate still reads _dto, so a gift from this path needs _dto set by an
-	/// earlier Open.
+	/// Opened from a rank entry: the gift goes to that ranked player.
 	/// </summary>
 	public void OpenRank(ChallengePlayerDto dto) {
 		this._challDto = dto;
+		this._dto = null;
 		this._itemId = (int)AppUtils.getBaseFactor (1323, 0);
 		checkboxList [0].GetComponentInChildren<UILabel> ().text = (PacketModel.Instance.getPropNumByID(_itemId) >= 9 ) ? "9" : AppUtils.createColorText("9", "FF0000") ;
 		checkboxList [1].GetComponentInChildren<UILabel> ().text = (PacketModel.Instance.getPropNumByID(_itemId) >= 99  )? "99": AppUtils.createColorText("99", "FF0000") ;
@@ -105,8 +103,9 @@ public class PresentController : MonoBehaviour {
 
 	private void donate(int count, bool cash) {
 		// The panel closes only on a successful response, so a failed request leaves it open.
-		ServiceRequestAction.requestServer(FriendService.donate(_dto.player.id, count, cash), I18nMessagesManager.gettext("赠送物品"), (GeneralResponse res) =>{
-			TipManager.AddGreenTip(AppUtils.toText(I18nMessagesManager.gettext("送给{}{}朵玫瑰，你们的友谊天长地久"), _dto.player.nickname, count+""), -68);
+		var player = _dto != null ? _dto.player : _challDto.player;
+		ServiceRequestAction.requestServer(FriendService.donate(player.id, count, cash), I18nMessagesManager.gettext("赠送物品"), (GeneralResponse res) =>{
+			TipManager.AddGreenTip(AppUtils.toText(I18nMessagesManager.gettext("送给{}{}朵玫瑰，你们的友谊天长地久"), player.nickname, count+""), -68);
 			OnClose();
 		});
 	}

@@ -4,7 +4,6 @@ using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.task.dto;
 
 /// <summary>
 /// Static launcher for the dungeon window; all state is static, so only one dungeon window is

@@ -1,4 +1,14 @@
-// claimed by helper F2, being written
+using UnityEngine;
+
+/// <summary>
+/// 洞天福地模块代理
+/// </summary>
 public class ProxyDongtianFuDiModule
 {
+    private const string NAME = "Prefabs/Module/DongTianFuDi/DongTianFuDiPrefab";
+
+    public static void Close()
+    {
+        ModuleManager.Instance.CloseFunModule(NAME);
+    }
 }

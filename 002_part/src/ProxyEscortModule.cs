@@ -4,7 +4,6 @@ using cn.gecko.player.msg;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.modules.world;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.game.dto;
 using cn.gecko.broadcast;

@@ -2,7 +2,6 @@ using UnityEngine;
 using cn.gecko.player.msg;
 
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.world;
 
 /// <summary>
 /// Offline guide popup. OpenGuideOff stores the guide type in a static field that Start reads when

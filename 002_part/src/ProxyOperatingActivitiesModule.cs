@@ -1,7 +1,6 @@
 using UnityEngine;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.activity.dto;
 
 public class ProxyOperatingActivitiesModule {
 

@@ -1,4 +1,3 @@
-using com.obrevel.hero.scene.face;
 using com.obrevel.xy.services;
 using UnityEngine;
 using cn.gecko.broadcast;

@@ -4,7 +4,6 @@ using cn.gecko.broadcast;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
-using cn.gecko.fun.player.model;
 
 /// <summary>
 /// 打开签到界面窗口

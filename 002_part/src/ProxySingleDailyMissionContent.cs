@@ -44,17 +44,17 @@ public class ProxySingleDailyMissionContent
 
 
     //每日界面枚举
-    public static readonly string function_type_Daily = "Function_type_Daily";
+    public const string function_type_Daily = "Function_type_Daily";
     //boss界面枚举
-    public static readonly string function_type_Boss = "function_type_Boss";
+    public const string function_type_Boss = "function_type_Boss";
     //任务界面枚举
-    public static readonly string function_type_Mission = "function_type_Mission";
+    public const string function_type_Mission = "function_type_Mission";
     //玩家枚举
-    public static readonly string function_type_Player = "function_type_PlayerInfo";
+    public const string function_type_Player = "function_type_PlayerInfo";
     //社交界面枚举
-    public static readonly string function_type_Social = "function_type_Social";
+    public const string function_type_Social = "function_type_Social";
     //设置界面枚举
-    public static readonly string function_type_Sys = "function_type_Sys";
+    public const string function_type_Sys = "function_type_Sys";
 
 
     /// <summary>

@@ -1,14 +1,11 @@
 using System;
 using UnityEngine;
-using com.obrevel.xy.modules.challenge.model;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.escort.dto;
 using com.obrevel.xy.modules.game.dto;
-using com.snake.engine.i18n;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.cross.dto;
 using com.obrevel.xy.modules.guild;
-using com.obrevel.xy.modules.mission.proxy;
 
 public class PvPGameReportController : MonoBehaviour {
 	public UILabel titleLbl;

@@ -1,5 +1,4 @@
 using System;
-using com.obrevel.xy.widget;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.game.dto;

@@ -1,10 +1,7 @@
 using System;
 using cn.gecko.broadcast;
-using com.obrevel.xy.networks.dto;
 using com.obrevel.xy.modules.player.data.question;
-using com.obrevel.xy.modules.player.data.protect;
 using com.obrevel.xy.modules.player.dto.question;
-using com.obrevel.xy.modules.player.service.request;
 using com.obrevel.xy.services;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,9 +3,6 @@ using com.obrevel.xy.modules.scene.data;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.player.data.settings;
-using com.obrevel.xy.modules.player.dto.vip;
-using BaseService;
 
 /// <summary>
 /// Scene on the area map that can be clicked to teleport; hidden under fog until explored, and

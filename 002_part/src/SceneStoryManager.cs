@@ -6,7 +6,6 @@ using com.obrevel.xy.modules.scene.dto;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.core.utils;
 
 /// <summary>
 /// 场景剧情管理器

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using tsgame.story.data;
 using com.obrevel.xy.modules.scene.data;
 
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using cn.gecko.player.constants;
-using cn.gecko.player.component;
 using com.obrevel.xy.modules.player.data;
 using System.Text;
 using cn.gecko.player.msg;

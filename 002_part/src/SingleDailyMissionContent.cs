@@ -1,10 +1,5 @@
 using UnityEngine;
-using com.game.utils;
 using System.Collections.Generic;
-using com.evbebex;
-using com.game;
-using Zenvidor.Hotfix;
-using Zenvidor.Hotfix.FunctionModule;
 
 /// <summary>
 /// Builds a tabbed panel from prefab paths and keeps at most one tab's content view alive under

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
 using UnityEngine;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.player.vo;
 
 public class SingleMallNavigatorContent : MonoBehaviour,IDtoListenerExcute
 {

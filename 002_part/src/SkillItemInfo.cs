@@ -1,5 +1,4 @@
 using UnityEngine;
-using cn.gecko.script.utils;
 using System;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;

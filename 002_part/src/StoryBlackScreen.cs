@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using com.dorsanix.dialog;
-using Net.System;
-using KXSGCodec;
 
 public class StoryBlackScreen : MonoBehaviour {	
 

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using com.obrevel.xy.modules.scene.data;
-using KXSGCodec;
-using Net.System;
 
 /// <summary>
 /// Wraps one story character: holds its ids, the spawned model, its bubble and a move that may
@@ -37,7 +35,7 @@ public class StoryNPCInstance {
 	private PopoStory popo;
 
 	private GameObject child;
-	public StoryNPCInstance(int id, int extendID, string name, GameObject go = null)
+	public StoryNPCInstance(int id, int extendID, string name = "", GameObject go = null)
 	{
 		_id = id;
 		_extendId = extendID;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.obrevel.xy.framework.cache;
-using com.obdezo.client.dataset;
 using com.obrevel.xy.modules.game.data;
 /// <summary>
 /// Battle speed button that cycles through GameUIUp rows. A step above the player's grade shows a

@@ -23,8 +23,8 @@ public class TitlePane : MonoBehaviour
 
 
     /// <summary>
-    /// Returns without adding anything when the cell prefab failed to load in Awake. The dto is not
-    /// passed to the new cell here.
+    /// Returns without adding anything when the cell prefab failed to load in Awake. The cell shows
+    /// the title as unlocked when the player has it and as selected when he wears it.
     /// </summary>
     public void addTitle(Title dto)
     {
@@ -37,6 +37,7 @@ public class TitlePane : MonoBehaviour
         GameObject cell = NGUITools.AddChild(gameObject, prefab);
         TitleCell cellClass = cell.GetComponent<TitleCell>();
         List<int> currTitleIds = PlayerModel.Instance.GetPlayer().titleIds;
+        cellClass.setData(dto, GetComponentInParent<PlayerTitleContent>(), currTitleIds != null && currTitleIds.Contains(dto.id), PlayerModel.Instance.GetPlayer().titleId == dto.id);
         _cells.Add(cellClass);
         gameObject.GetComponent<UITable>().Reposition();
     }

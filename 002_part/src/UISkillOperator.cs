@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.obrevel.xy.modules.island.data;
 using com.obrevel.xy.modules.player.data;
 
 /// <summary>

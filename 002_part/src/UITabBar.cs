@@ -21,8 +21,8 @@ public class UITabBar : MonoBehaviour
     public UITabButton AddTab(string name, string tabType)
     {
         GameObject go = NGUITools.AddChild(gameObject);
-        // UIGrid/UITable 按名字排序时保持添加顺序
-        go.name = string.Format("{0:D3}_{1}", _tabs.Count, tabType);
+        // 按名字排序时保持添加顺序，如“3TabButton_Tab_Pet_Equipment”
+        go.name = (_tabs.Count + 1) + "TabButton_" + tabType;
         UITabButton button = go.AddComponent<UITabButton>();
         button.label = NGUITools.AddWidget<UILabel>(go);
         button.label.text = name;

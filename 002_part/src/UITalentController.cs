@@ -6,8 +6,6 @@ using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.data;
 using System.Text;
 using com.obrevel.xy.services;
-using com.obrevel.xy.data;
-using com.obrevel.xy.guide;
 
 /// <summary>
 /// Talent screen. It registers on the UITalentManger singleton's three callbacks in Init and clears

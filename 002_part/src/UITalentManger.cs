@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
-using com.obrevel.xy.services.base_;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.guide;
 
 /// <summary>
 /// Singleton that holds the player's talent records, points used and reset count. Each callback

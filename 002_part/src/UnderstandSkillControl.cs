@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using cn.gecko.player.msg;
-using cn.gecko.unity;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using XySd.Utility;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.player.dto;
 
@@ -231,7 +230,7 @@ public class WeatherController : MonoBehaviour
     {
         // Tips appear only in normal UI mode; online mode uses a colored tip and offline mode
         // delegates to ShowWeather_new.
-        if (UIManager.Instance.UIMode == UIManager.GameMode.NORMAL_MODE)
+        if (UIManager.Instance.UIMode == UIManager.UI_MODES.WORLD)
         {
             if (!StandAloneModel.getCurrMode())
             {

@@ -746,7 +746,7 @@ public class WorldManager
         this.LoadWorldSceneMusic();
 
         // The state switches to main UI only when no other mode, such as battle, is active.
-        if (UIManager.Instance.UIMode == UIManager.UI_MODES.MAIN)
+        if (UIManager.Instance.UIMode == UIManager.UI_MODES.WORLD)
         {
             UIManager.Instance.UIState = UIManager.UI_STATE.MAIN_UI;
         }

@@ -4,8 +4,6 @@ using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.map.data;
-using com.obrevel.xy.modules.npc.dto;
 
 /// <summary>
 /// Holds the current scene and its loaded map files, plus the live list of players in that scene.

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Mover;
-using com.obrevel.xy.modules.main.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.modules.task.dto;
 using com.obrevel.xy.services;
 using UnityEngine;
 /// <summary>

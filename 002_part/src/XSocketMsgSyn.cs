@@ -1,7 +1,4 @@
-using com.ralvimex.proxy;
-using CorsairPresentationLib;
 using cn.gecko.broadcast;
-using com.ralvimex.pvp.proxy;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,0 +1,7 @@
+/// <summary>
+/// Buff ids that the code names (PlayerBuffNotify.buffId).
+/// </summary>
+public enum AllBuff
+{
+	ESCORT = 1001,
+}

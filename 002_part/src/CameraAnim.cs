@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Camera animations of the main camera, by id: playAnim plays the clip "camera_id" of the
+/// camera's Animation.
+/// </summary>
+public class CameraAnim : MonoBehaviour
+{
+    public int currentAnimId;
+
+    public void playAnim(int id)
+    {
+        currentAnimId = id;
+        Animation anim = GetComponent<Animation>();
+        if (anim != null)
+        {
+            anim.Play("camera_" + id);
+        }
+    }
+}

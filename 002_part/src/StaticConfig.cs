@@ -1,1 +1,0 @@
-// claimed by helper F1, being written

@@ -1,0 +1,54 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Loads a map's scene under the world layer. The map's scene root is the object named
+/// "SceneLayer": loading a map replaces the active one, as loading a level replaces the last, and
+/// one frame later loadMapFinish(true) runs with the map ready.
+/// </summary>
+public class WorldMapLoader : MonoBehaviour
+{
+	public delegate void LoadMapFinishDelegate(bool allFinish);
+
+	private const string SCENE_LAYER = "SceneLayer";
+
+	public LoadMapFinishDelegate loadMapFinish;
+
+	private bool _ready;
+
+	/// <summary>
+	/// True once a map finished loading, until SetReady(false).
+	/// </summary>
+	public bool IsReady
+	{
+		get { return _ready; }
+	}
+
+	public void SetReady(bool ready)
+	{
+		_ready = ready;
+	}
+
+	public void LoadMap(int resId)
+	{
+		_ready = false;
+		StartCoroutine(Load(resId));
+	}
+
+	private IEnumerator Load(int resId)
+	{
+		GameObject oldLayer = GameObject.Find(SCENE_LAYER);
+		if (oldLayer != null)
+		{
+			Destroy(oldLayer);
+		}
+		yield return null;
+		GameObject sceneLayer = new GameObject(SCENE_LAYER);
+		new GameObject("map_" + resId).transform.parent = sceneLayer.transform;
+		_ready = true;
+		if (loadMapFinish != null)
+		{
+			loadMapFinish(true);
+		}
+	}
+}

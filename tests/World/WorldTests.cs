@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.scene.data;
+using com.obrevel.xy.modules.scene.dto;
+
+namespace Tests.World
+{
+    // The world of a scene: entering it from the server's SceneDto (map 1001 of the shipped map data)
+    // puts the hero, the other players and the NPCs in it; a walk notice walks the hero; clicking an
+    // NPC opens its dialogue, and choosing it in the map window walks the hero to it first.
+    [Collection("DataCache")]
+    public class WorldTests : IDisposable
+    {
+        const string HeroId = "12345";
+
+        public WorldTests()
+        {
+            EngineHost.Reset();
+            EngineHost.ThrowExceptions = true;
+            // The download checker's helper object does not outlive EngineHost.Reset; a new one is made on first use.
+            typeof(MapAreasDataController).GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            DataCache.setup(new Dictionary<string, DataList> {
+                { typeof(SceneMap).FullName, new DataList { items = new List<object> {
+                    new SceneMap { id = 1001, name = "桃源村", sceneType = 1, provinceMapId = 1 } } } },
+                { typeof(ProvinceMap).FullName, new DataList { items = new List<object> {
+                    new ProvinceMap { id = 1, name = "东土", showable = true } } } },
+                { typeof(Npc).FullName, new DataList { items = new List<object> {
+                    new NpcGeneral { id = 100101, name = "村长", description = "年轻人,你来了", sceneId = 1001, npcFunctionId = new List<int> { 1 } },
+                    new NpcMonster { id = 100102, name = "山猫", sceneId = 1001 } } } },
+                { typeof(NpcFunction).FullName, new DataList { items = new List<object> {
+                    new NpcFunction { id = 1, name = "杂货铺", type = NpcFunction.FUNCTION_TYPE_ESCORT } } } } });
+            DataCache.setup2(new Dictionary<string, byte[]>());
+            PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = HeroId, nickname = "我", sceneId = 1001, buffs = new List<PlayerBuffNotify>() });
+
+            // The game scene's objects, and the parts of the main screen that the world shows and hides.
+            foreach (string line in System.IO.File.ReadAllLines(EngineHost.ViewsFile))
+            {
+                if (line.StartsWith("Scenes/GameScene/"))
+                {
+                    EngineHost.Create(line.Split(' ')[0]);
+                }
+            }
+            GameObject uiCamera = new GameObject("Camera");
+            uiCamera.AddComponent<Camera>();
+            uiCamera.transform.parent = new GameObject("UILayer").transform;
+            GameObject mainUI = new GameObject("MainUIObject");
+            mainUI.SetActive(false);
+            PlayerInfoPaneController playerInfo = mainUI.AddComponent<PlayerInfoPaneController>();
+            playerInfo.enabled = false;
+            foreach (string anchor in new[] { "TopRightAnchor", "TopRightCopyAnchor", "TopLeftAnchor", "Top", "GuideAnchor/GuideArbow", "GuideAnchor/GuideFinger", "GuideAnchor/BoxColliderSprite", "TopRightAutoHangUpAnchor/PlayAutoHangUp",
+                "StoryAnchor/StoryReplayButton", "StoryAnchor/UnderSprite", "MainUIHideAnchor", "GuidAssistantAnchor", "NewDongfuContainer", "BottomRightAnchor" })
+            {
+                Transform parent = mainUI.transform;
+                foreach (string part in anchor.Split('/'))
+                {
+                    Transform child = parent.Find(part) ?? new GameObject(part).transform;
+                    child.parent = parent;
+                    parent = child;
+                }
+            }
+            mainUI.transform.Find("GuideAnchor").gameObject.AddComponent<PointToGameObject>();
+            // The chat entrance, which the NPC dialogue hides while it is open.
+            Type chatType = typeof(UIManager).Assembly.GetType("ChatController");
+            GameObject chat = mainUI.transform.Find("BottomRightAnchor").gameObject;
+            chat.SetActive(false);
+            Behaviour chatController = (Behaviour)chat.AddComponent(chatType);
+            chatType.GetField("openingChatPanelButton").SetValue(chatController, NGUITools.AddWidget<UISprite>(chat).gameObject);
+            chatType.GetField("latestMessageBoard").SetValue(chatController, NGUITools.AddChild(chat).AddComponent<UILatestMessageBoard>());
+            chatController.enabled = false;
+            chat.SetActive(true);
+            playerInfo.ActivityGroup = new GameObject("ActivityGroup").AddComponent<UIGrid>();
+            playerInfo.ActivityGroup.transform.parent = mainUI.transform;
+            mainUI.SetActive(true);
+            LayerManager.Instance.Setup();
+            GuideManager.Instance.Setup();
+            UIManager.Instance.Setup();
+            MapUnitPoolManager.Instance.Setup();
+            SceneStoryManager.Instance.Setup(new List<int>());
+            MissionManager.Instance.SetUp();
+            WorldView.FirstEnter = false;
+        }
+
+        public void Dispose()
+        {
+            WorldManager.Instance.ForceDestroy();
+            EngineHost.Reset();
+        }
+
+        // Runs frames until the condition holds (at most ten seconds of play).
+        static void RunUntil(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+            {
+                EngineHost.Frame();
+            }
+            Assert.True(condition());
+        }
+
+        static void EnterScene()
+        {
+            WorldManager.Instance.EnterWithSceneDto(new SceneDto {
+                id = 1001, name = "桃源村",
+                playerDtos = new List<SimpleXYPlayerDto> {
+                    new SimpleXYPlayerDto { id = "777", sceneId = 1001, x = 4, y = 6 },
+                    new SimpleXYPlayerDto { id = HeroId, sceneId = 1001, x = 10, y = 10, moveSpeed = 5 } },
+                commonNpcStates = new List<NpcStateDto> { new NpcStateDto { npcId = 100102, x = 3, y = 20 } } });
+            RunUntil(() => !UIManager.UILOCK && WorldManager.Instance.GetHeroView() != null);
+        }
+
+        [Fact]
+        public void EnteringASceneFromItsDtoPutsTheHeroPlayersAndNpcsInTheWorld()
+        {
+            EnterScene();
+
+            GameObject hero = WorldManager.Instance.GetHeroView();
+            Assert.Equal("hero", hero.name);
+            Assert.Same(LayerManager.Instance.getWorldLayer().transform, hero.transform.parent);
+            Assert.Equal(new Vector3(10, 0, 10), hero.transform.position);
+            Assert.NotNull(hero.GetComponent<HeroView>().GetPlayerObject());
+            Assert.Equal(new Vector3(4, 0, 6), WorldManager.Instance.GetWorldView().GetPlayerObject("777").transform.position);
+            Assert.Equal(1001, WorldManager.Instance.getWorldModel().GetSceneDto().id);
+
+            // The village head stands where map 1001 places him; the monster where the server says.
+            NpcView npcView = WorldManager.Instance.GetNpcView();
+            INpcUnit head = npcView.GetNpcUnit(100101);
+            Assert.IsType<GeneralUnit>(head);
+            Assert.Equal(new Vector3(14, 0, 10), head.GetUnitGO().transform.position);
+            INpcUnit monster = npcView.GetNpcUnit(100102);
+            Assert.IsType<MonsterUnit>(monster);
+            Assert.Equal(new Vector3(3, 0, 20), monster.GetUnitGO().transform.position);
+            // Their models come in over the next frames.
+            RunUntil(() => head.GetNpcUnitGO() != null && monster.GetNpcUnitGO() != null);
+        }
+
+        [Fact]
+        public void AWalkNoticeForTheHeroWalksHimToThePointAtHisSpeed()
+        {
+            EnterScene();
+            GameObject hero = WorldManager.Instance.GetHeroView();
+
+            WorldManager.Instance.GetWorldView().listener.ExcuteDto(new PlanWalkPointNotify {
+                sceneId = 1001, x = 10, y = 20, playerId = new List<int> { 12, 345 } });
+            EngineHost.Frames(30);
+            // One second at speed 5 is halfway there.
+            Assert.Equal(15, hero.transform.position.z, 1);
+            Assert.True(hero.GetComponent<PlayerView>().IsWalking());
+
+            RunUntil(() => !hero.GetComponent<PlayerView>().IsWalking());
+            Assert.Equal(new Vector3(10, 0, 20), hero.transform.position);
+        }
+
+        [Fact]
+        public void ClickingAnNpcOpensItsDialogueWithItsWordsAndFunctions()
+        {
+            EnterScene();
+            INpcUnit head = WorldManager.Instance.GetNpcView().GetNpcUnit(100101);
+
+            WorldManager.Instance.GetNpcView().Click(head.GetNpcColliderGO());
+
+            NPCDialogue dialogue = ModuleManager.Instance.GetModule("Prefabs/NpcUI/NpcDialogue").GetComponentInChildren<NPCDialogue>();
+            Assert.True(NPCDialogue.IsNpcDialogueMode);
+            // The description is two pages: the first shows, the next follows a click.
+            Assert.Equal("村长", dialogue.npcNameLabel.text);
+            Assert.Equal("年轻人", dialogue.contentLabel.text);
+            Assert.Equal(new[] { "杂货铺" }, Array.ConvertAll(dialogue.functionCellAnchor.GetComponentsInChildren<UILabel>(), l => l.text));
+            UICamera.Click(dialogue.contentLabel.gameObject);
+            Assert.Equal("你来了", dialogue.contentLabel.text);
+
+            UICamera.Click(dialogue.transform.Find("closeBtn").gameObject);
+            Assert.False(NPCDialogue.IsNpcDialogueMode);
+            Assert.Null(ModuleManager.Instance.GetModule("Prefabs/NpcUI/NpcDialogue"));
+        }
+
+        [Fact]
+        public void ChoosingAnNpcInTheMapWindowWalksTheHeroToItAndOpensItsDialogue()
+        {
+            EnterScene();
+            ProxyMapAndScenesModule.CurrTabType = 3;
+            ProxyMapAndScenesModule.Open();
+            MapAndScenesWinController win = UnityEngine.Object.FindObjectOfType<MapAndScenesWinController>();
+            NPCButtonCell[] cells = win.CurrScenesPanel.GetComponentsInChildren<NPCButtonCell>();
+            Assert.Equal(new[] { "村长" }, Array.ConvertAll(cells, c => c.npcNameLabel.text));
+
+            UICamera.Click(cells[0].gameObject);
+            EngineHost.Frame();
+            Assert.Null(UnityEngine.Object.FindObjectOfType<MapAndScenesWinController>());
+            Assert.True(WorldManager.Instance.GetHeroView().GetComponent<PlayerView>().IsWalking());
+            Assert.False(NPCDialogue.IsNpcDialogueMode);
+
+            // The village head stands 4 away; the hero stops within talking distance and talks.
+            RunUntil(() => NPCDialogue.IsNpcDialogueMode);
+            Assert.True(Vector3.Distance(WorldManager.Instance.GetHeroView().transform.position, new Vector3(14, 0, 10)) <= 2);
+            NPCDialogue.CloseDialogue();
+        }
+    }
+}

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Watches the units that act when the hero comes near (TriggerNpcUnit): a unit acts once when the hero steps within
-/// its radius, then waits until the hero has left it. Play clears the waiting, so a unit the hero still stands at
-/// acts again.
+/// its radius, then waits until the hero has left it. On the first tick after the start or after Play, a unit the
+/// hero already stands at only waits, so a hero put down at a teleport is not sent on at once.
 /// </summary>
 public class UnitWaitingTrigger
 {
@@ -12,6 +12,7 @@ public class UnitWaitingTrigger
 	private List<TriggerNpcUnit> _waitingUnits = new List<TriggerNpcUnit>();
 	private GameObject _heroPlayer;
 	private bool _playing = true;
+	private bool _armed;
 
 	public void SetHeroPlayer(GameObject heroPlayer)
 	{
@@ -46,7 +47,10 @@ public class UnitWaitingTrigger
 				if (!_waitingUnits.Contains(unit))
 				{
 					_waitingUnits.Add(unit);
-					unit.OnHeroEnter();
+					if (_armed)
+					{
+						unit.OnHeroEnter();
+					}
 				}
 			}
 			else
@@ -54,11 +58,13 @@ public class UnitWaitingTrigger
 				_waitingUnits.Remove(unit);
 			}
 		}
+		_armed = true;
 	}
 
 	public void Play()
 	{
 		_playing = true;
+		_armed = false;
 		_waitingUnits.Clear();
 	}
 

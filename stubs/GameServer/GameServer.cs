@@ -7,8 +7,9 @@
 // Script lines:
 //   send <DataClass> [field=value ...]           the message goes to every connected client
 //   reply <action> <DataClass> [field=value ...]  later requests with that action get this reply
-// A field path may be dotted (inviter.id=p2); list fields take comma-separated values; a value
-// with spaces is written in double quotes. DataClass is a class of the game's data classes
+// A field path may be dotted (inviter.id=p2) and may index a list (playerDtos.0.id=p1, which
+// makes the element); list fields also take comma-separated values; a value with spaces is
+// written in double quotes. DataClass is a class of the game's data classes
 // (com.obrevel.xy.modules.*, cn.gecko.broadcast), by its name or full name.
 using System;
 using System.Collections;
@@ -264,13 +265,35 @@ public class GameServer
         }
         Type memberType = field != null ? field.FieldType : property.PropertyType;
         object current = field != null ? field.GetValue(target) : property.GetValue(target);
+        int item;
         if (index < path.Length - 1)
         {
             if (current == null)
             {
                 current = Activator.CreateInstance(memberType);
             }
-            setPath(current, path, index + 1, value);
+            if (current is IList && int.TryParse(path[index + 1], out item))
+            {
+                // An index names a list element, made (with those before it) if missing.
+                IList list = (IList)current;
+                Type elementType = memberType.GetGenericArguments()[0];
+                while (list.Count <= item)
+                {
+                    list.Add(Activator.CreateInstance(elementType));
+                }
+                if (index + 1 < path.Length - 1)
+                {
+                    setPath(list[item], path, index + 2, value);
+                }
+                else
+                {
+                    list[item] = parse(elementType, value);
+                }
+            }
+            else
+            {
+                setPath(current, path, index + 1, value);
+            }
         }
         else
         {

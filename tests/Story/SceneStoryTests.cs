@@ -60,6 +60,8 @@ namespace Tests.Story
             StoryNPCDialogue dialogue = UnityEngine.Object.FindObjectOfType<StoryNPCDialogue>();
             Assert.Equal("阿青", dialogue.npcNameLabel.text);
             Assert.Equal("阿青，出发吧。", dialogue.contentLabel.text);
+            // Each instruction played once: one hero on stage.
+            Assert.Equal(1, StoryLayer().transform.childCount);
             Assert.Empty(finished);
 
             // Tick 6 ends it: the stage is cleared and the world is back.

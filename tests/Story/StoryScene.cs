@@ -5,48 +5,34 @@ using com.obrevel.xy.modules.player.dto;
 
 namespace Tests.Story
 {
-    // The game scene's objects and the parts of the main screen that stories and guides use, as the
-    // build's scene and main UI hold them; then the managers set up as AppManager does.
+    // The game scene as the game has it: the persistent root view (Prefabs/App/AppManager) with its layers,
+    // cameras and main UI, and the managers set up over it as AppManager does on its first frame (its own
+    // start-up, which goes on to the server and the world, is left out).
     static class StoryScene
     {
+        // A fresh engine with the shipped static data, a player and the scene.
         public static void Build()
         {
             EngineHost.Reset();
             EngineHost.ThrowExceptions = true;
             DataManager.getInstance().PreLoadDataCache();
             PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me", nickname = "阿青", gender = 1, grade = 1, buffs = new List<PlayerBuffNotify>() });
-            foreach (string line in System.IO.File.ReadAllLines(EngineHost.ViewsFile))
-            {
-                if (line.StartsWith("Scenes/GameScene/"))
-                {
-                    EngineHost.Create(line.Split(' ')[0]);
-                }
-            }
-            GameObject uiCamera = new GameObject("Camera");
-            uiCamera.AddComponent<Camera>();
-            uiCamera.AddComponent<UICamera>();
-            uiCamera.transform.parent = new GameObject("UILayer").transform;
-            new GameObject("HUDRoot").AddComponent<HUDRoot>();
-            GameObject mainUI = new GameObject("MainUIObject");
-            mainUI.SetActive(false);
-            PlayerInfoPaneController playerInfo = mainUI.AddComponent<PlayerInfoPaneController>();
-            playerInfo.enabled = false;
-            foreach (string anchor in new[] { "TopRightAnchor", "TopLeftAnchor", "GuideAnchor/GuideArbow", "GuideAnchor/GuideFinger", "GuideAnchor/BoxColliderSprite",
-                "TopRightAutoHangUpAnchor/PlayAutoHangUp", "StoryAnchor/StoryReplayButton", "StoryAnchor/UnderSprite", "MainUIHideAnchor", "GuidAssistantAnchor", "NewDongfuContainer", "BottomRightAnchor", "TopRightCopyAnchor", "Top" })
-            {
-                Child(mainUI.transform, anchor);
-            }
-            mainUI.transform.Find("GuideAnchor").gameObject.AddComponent<PointToGameObject>();
-            // The chat entrance with the two parts its Awake takes from the scene.
-            ChatController chat = mainUI.transform.Find("BottomRightAnchor").gameObject.AddComponent<ChatController>();
-            chat.openingChatPanelButton = Child(chat.transform, "openingChatPanelButton/Background").gameObject.AddComponent<UISprite>().transform.parent.gameObject;
-            chat.latestMessageBoard = Child(chat.transform, "latestMessageBoard").gameObject.AddComponent<UILatestMessageBoard>();
-            playerInfo.ActivityGroup = Child(mainUI.transform, "ActivityGroup").gameObject.AddComponent<UIGrid>();
-            mainUI.SetActive(true);
+            BuildScene();
+        }
+
+        // The scene over the static data and player already in place.
+        public static void BuildScene()
+        {
+            // Its Awake sets up UIManager over the view; disabled, it does not go on to start the game. The
+            // main screen's own panels (player info, main buttons) are not part of these tests.
+            GameObject app = EngineHost.Create(AppManager.AppManagerPrefabPath);
+            app.GetComponent<AppManager>().enabled = false;
+            app.GetComponentInChildren<PlayerInfoPaneController>().enabled = false;
+            app.GetComponentInChildren<MainBtnController>().enabled = false;
             LayerManager.Instance.Setup();
-            GuideManager.Instance.Setup();
-            UIManager.Instance.Setup();
             MapUnitPoolManager.Instance.Setup();
+            TimerManager.Setup();
+            GuideManager.Instance.Setup();
             // The story player outlives a reset of the engine in the singleton; a new one takes the new timers.
             typeof(SceneStoryManager).GetField("_storyPlayer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SceneStoryManager.Instance, null);
             SceneStoryManager.Instance.Setup(new List<int>());

@@ -37,50 +37,8 @@ namespace Tests.World
             DataCache.setup2(new Dictionary<string, byte[]>());
             PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = HeroId, nickname = "我", sceneId = 1001, buffs = new List<PlayerBuffNotify>() });
 
-            // The game scene's objects, and the parts of the main screen that the world shows and hides.
-            foreach (string line in System.IO.File.ReadAllLines(EngineHost.ViewsFile))
-            {
-                if (line.StartsWith("Scenes/GameScene/"))
-                {
-                    EngineHost.Create(line.Split(' ')[0]);
-                }
-            }
-            GameObject uiCamera = new GameObject("Camera");
-            uiCamera.AddComponent<Camera>();
-            uiCamera.transform.parent = new GameObject("UILayer").transform;
-            GameObject mainUI = new GameObject("MainUIObject");
-            mainUI.SetActive(false);
-            PlayerInfoPaneController playerInfo = mainUI.AddComponent<PlayerInfoPaneController>();
-            playerInfo.enabled = false;
-            foreach (string anchor in new[] { "TopRightAnchor", "TopRightCopyAnchor", "TopLeftAnchor", "Top", "GuideAnchor/GuideArbow", "GuideAnchor/GuideFinger", "GuideAnchor/BoxColliderSprite", "TopRightAutoHangUpAnchor/PlayAutoHangUp",
-                "StoryAnchor/StoryReplayButton", "StoryAnchor/UnderSprite", "MainUIHideAnchor", "GuidAssistantAnchor", "NewDongfuContainer", "BottomRightAnchor" })
-            {
-                Transform parent = mainUI.transform;
-                foreach (string part in anchor.Split('/'))
-                {
-                    Transform child = parent.Find(part) ?? new GameObject(part).transform;
-                    child.parent = parent;
-                    parent = child;
-                }
-            }
-            mainUI.transform.Find("GuideAnchor").gameObject.AddComponent<PointToGameObject>();
-            // The chat entrance, which the NPC dialogue hides while it is open.
-            Type chatType = typeof(UIManager).Assembly.GetType("ChatController");
-            GameObject chat = mainUI.transform.Find("BottomRightAnchor").gameObject;
-            chat.SetActive(false);
-            Behaviour chatController = (Behaviour)chat.AddComponent(chatType);
-            chatType.GetField("openingChatPanelButton").SetValue(chatController, NGUITools.AddWidget<UISprite>(chat).gameObject);
-            chatType.GetField("latestMessageBoard").SetValue(chatController, NGUITools.AddChild(chat).AddComponent<UILatestMessageBoard>());
-            chatController.enabled = false;
-            chat.SetActive(true);
-            playerInfo.ActivityGroup = new GameObject("ActivityGroup").AddComponent<UIGrid>();
-            playerInfo.ActivityGroup.transform.parent = mainUI.transform;
-            mainUI.SetActive(true);
-            LayerManager.Instance.Setup();
-            GuideManager.Instance.Setup();
-            UIManager.Instance.Setup();
-            MapUnitPoolManager.Instance.Setup();
-            SceneStoryManager.Instance.Setup(new List<int>());
+            // The game scene (the persistent root view with its layers and main screen) and its managers.
+            Tests.Story.StoryScene.BuildScene();
             MissionManager.Instance.SetUp();
             WorldView.FirstEnter = false;
         }

@@ -91,7 +91,8 @@ public class NGUIFadeInOut : MonoBehaviour
 		_time = time;
 		_delay = delay;
 		_elapsed = 0;
-		_callBack = callBack;
+		// A fade that takes over one still running keeps its caller waiting: both are called back.
+		_callBack = _fading ? _callBack + callBack : callBack;
 		_fading = true;
 		blackSprite.gameObject.SetActive(true);
 	}

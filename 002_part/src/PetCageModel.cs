@@ -26,11 +26,12 @@ public class PetCageModel
     private PetDto _currPet;
 
     /// <summary>
-    /// The pet the pet screens show; setting it tells OnCurrPetUpDate.
+    /// The pet the pet screens show (until one is chosen, the cage's first pet); setting it tells
+    /// OnCurrPetUpDate.
     /// </summary>
     public PetDto CurrPet
     {
-        get { return _currPet; }
+        get { return _currPet ?? (GetPetsCount() > 0 ? getPets()[0] : null); }
         set
         {
             _currPet = value;

@@ -7,9 +7,12 @@
 // Script lines:
 //   send <DataClass> [field=value ...]           the message goes to every connected client
 //   reply <action> <DataClass> [field=value ...]  later requests with that action get this reply
+//   close                                          drops the connected clients (it goes on listening)
 // A field path may be dotted (inviter.id=p2) and may index a list (playerDtos.0.id=p1, which
 // makes the element); list fields also take comma-separated values; a value with spaces is
-// written in double quotes. DataClass is a class of the game's data classes
+// written in double quotes. An element of a list of objects (DataList.items) is made by naming its
+// class first (items.0=MailDto, then items.0.id=m1), and so is a subclass of a field's class
+// (actions.0=GameVideoGeneralAction). DataClass is a class of the game's data classes
 // (com.obrevel.xy.modules.*, cn.gecko.broadcast), by its name or full name.
 using System;
 using System.Collections;
@@ -62,6 +65,14 @@ public class GameServer
     public void Stop()
     {
         _listener.Stop();
+        Close();
+    }
+
+    /// <summary>
+    /// Drops the connected clients, as a server that closes or logs a player out does; it goes on listening.
+    /// </summary>
+    public void Close()
+    {
         lock (_clients)
         {
             foreach (NetworkStream client in _clients)
@@ -106,6 +117,10 @@ public class GameServer
         else if (reply.Success)
         {
             SetReply(reply.Groups[1].Value, (GeneralResponse)build(reply.Groups[2].Value, reply.Groups[3].Value));
+        }
+        else if (line.Trim() == "close")
+        {
+            Close();
         }
         else
         {
@@ -311,6 +326,10 @@ public class GameServer
 
     private static object parse(Type type, string value)
     {
+        if (type == typeof(object) || (type.IsClass && type != typeof(string) && !type.IsGenericType))
+        {
+            return Activator.CreateInstance(findClass(value));
+        }
         if (type.IsEnum)
         {
             return Enum.Parse(type, value);

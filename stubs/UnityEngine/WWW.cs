@@ -60,7 +60,8 @@ namespace UnityEngine
         static async Task<byte[]> Fetch(string url, byte[] postData, Dictionary<string, string> headers)
         {
             Uri uri = new Uri(url);
-            if (uri.IsFile) return await File.ReadAllBytesAsync(uri.LocalPath);
+            // A local file is read at once, so a run does not depend on how fast the disk answers.
+            if (uri.IsFile) return File.ReadAllBytes(uri.LocalPath);
             HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
             if (postData != null)
             {

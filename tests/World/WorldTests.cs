@@ -36,6 +36,8 @@ namespace Tests.World
                     new NpcFunction { id = 1, name = "杂货铺", type = NpcFunction.FUNCTION_TYPE_ESCORT } } } } });
             DataCache.setup2(new Dictionary<string, byte[]>());
             PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = HeroId, nickname = "我", sceneId = 1001, buffs = new List<PlayerBuffNotify>() });
+            // The player of these tests has no missions (the mission model is process-wide).
+            MissionManager.Instance.GetMinssionModel().SetMissionList(new com.obrevel.xy.modules.mission.dto.PlayerMissionList());
 
             // The game scene (the persistent root view with its layers and main screen) and its managers.
             Tests.Story.StoryScene.BuildScene();

@@ -47,7 +47,14 @@ namespace com.obrevel.xy.modules.player.dto
         public int newDepositTotal;
         public int offlineTime;
         public int iconId;
-        public ExpGrade expGrade;
+
+        private ExpGrade _expGrade;
+        // Set by the caller, or else looked up by grade on each read.
+        public ExpGrade expGrade
+        {
+            get { return _expGrade ?? DataCache.getDtoByCls<ExpGrade>(grade); }
+            set { _expGrade = value; }
+        }
 
         private Title _title;
         // Set by the caller, or else looked up by titleId on each read.

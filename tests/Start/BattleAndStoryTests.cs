@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests.Start
+{
+    // The battle, PvP, boss, escort, story, guide and map jobs of the start (issue I); each a session from start-up
+    // through login into scene 1001.
+    public class BattleAndStoryTests
+    {
+        const string Camera = "AppManager/UILayer/Camera/";
+        const string MainUI = Camera + "MainUIObject/";
+        const string BattleUI = "BattleSceneUIPrefab(Clone)/";
+        const string Round = "proccess.gameVideoRounds.";
+
+        static string Login(string player, params string[] lines)
+        {
+            List<string> session = new List<string>
+            {
+                "frames 60",
+                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
+                "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p1 " + player,
+                "reply /monthCard/enter PlayerMonthCardDto",
+                "reply /active/info PlayerActiveDto",
+                "reply /talent/enter PlayerTalentDto",
+                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click LoginManager/serverPanel/serverListController/startBtn",
+                "frames 150",
+            };
+            session.AddRange(lines);
+            return StartSession.Run(session.ToArray());
+        }
+
+        static string World(params string[] lines)
+        {
+            return Login("", lines);
+        }
+
+        // A duel: the player's pet a1 against p2's pet b1, won by the player in round 1.
+        const string Duel = "send ChallengeGameVideo id=g1 AContingent.playerId=p1 AContingent.nickname=Hero AContingent.grade=3"
+            + " AContingent.first.soldiers.0.id=a1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.hp=100 AContingent.first.soldiers.0.maxHp=100"
+            + " BContingent.playerId=p2 BContingent.nickname=Rival BContingent.grade=12"
+            + " BContingent.first.soldiers.0.id=b1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=80 BContingent.first.soldiers.0.maxHp=80"
+            + " " + Round + "0.count=1 " + Round + "0.over=true " + Round + "0.winId=p1";
+
+        [Fact]
+        public void ChallengeVideoPlaysTheDuelShowsItsReportAndReturnsToTheWorld()
+        {
+            string report = World(Duel, "frames 100");
+
+            Assert.Contains("\nAppManager/BattleLayer/BattleController/Monster_b1\n", report);
+            Assert.Contains("\n" + Camera + "PvPGameReport(Clone)/titleLbl label=\"乾坤斗阵\"\n", report);
+            Assert.Contains("\n" + Camera + "PvPGameReport(Clone)/lhsNamelbl label=\"Hero\"\n", report);
+            Assert.Contains("\n" + Camera + "PvPGameReport(Clone)/lhsResult sprite=win\n", report);
+            Assert.Contains("\n" + Camera + "PvPGameReport(Clone)/rhsNamelbl label=\"Rival\"\n", report);
+            Assert.DoesNotContain("\n" + MainUI + "BottomLeftAnchor\n", report);
+
+            string world = World(Duel, "frames 100", "click " + Camera + "PvPGameReport(Clone)/closeBtn", "frames 30");
+
+            Assert.DoesNotContain("BattleController", world);
+            Assert.DoesNotContain("PvPGameReport", world);
+            Assert.Contains("\n" + MainUI + "BottomLeftAnchor\n", world);
+            Assert.Contains("\nAppManager/WorldLayer/hero\n", world);
+        }
+
+        [Fact]
+        public void BattleScreenShowsTheVideosFightersAsItsRoundsPlay()
+        {
+            string screen = World("send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1"
+                + " AContingent.first.soldiers.0.id=a1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.grade=5"
+                + " AContingent.first.soldiers.0.hp=100 AContingent.first.soldiers.0.maxHp=100 AContingent.first.soldiers.0.mp=50 AContingent.first.soldiers.0.maxMp=50"
+                + " BContingent.first.soldiers.0.id=b1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.grade=4"
+                + " BContingent.first.soldiers.0.hp=80 BContingent.first.soldiers.0.maxHp=80"
+                + " " + Round + "0.count=1 " + Round + "0.actions.0=GameVideoGeneralAction " + Round + "0.actions.0.trigger.id=a1 " + Round + "0.actions.0.skillId=1"
+                + " " + Round + "0.actions.0.originalTargetIdSet=b1 " + Round + "0.actions.0.allTargetState.0=ActionState " + Round + "0.actions.0.allTargetState.0.id=b1"
+                + " " + Round + "0.actions.0.allTargetState.0.hp=-30 " + Round + "0.actions.0.allTargetState.1=SkillFireMpState"
+                + " " + Round + "0.actions.0.allTargetState.1.id=a1 " + Round + "0.actions.0.allTargetState.1.mp=10"
+                + " " + Round + "1.count=2 " + Round + "1.over=true " + Round + "1.winId=p1",
+                "frames 50");
+
+            Assert.Contains("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyPetNames0 label=\"[aba8a2]中妖[-][FFFFFF] Lv4[-]\"\n", screen);
+            Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/HPLabel label=\"100/100\"\n", screen);
+            Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/MPLabel label=\"40/50\"\n", screen);
+            Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
+        }
+
+        [Fact]
+        public void ChallengeScreenOpensFromTheCaveWithTheLobbyTheServerSent()
+        {
+            string screen = World("reply /challenge/enter ChallengeLobby topWinStreak=7 topWinStreakPlayerNickName=Rival challengeInfo.rank=15"
+                + " challengeInfo.topRank=9 challengeInfo.fighting=3200 challengeInfo.remainCount=4 challengeInfo.maxCount=5"
+                + " challengeList.playerDtos.0.rank=14 challengeList.playerDtos.0.fighting=3500 challengeList.playerDtos.0.player.nickname=Rival",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20");
+
+            string challenge = "\n" + Camera + "ChallengePrefab(Clone)/";
+            Assert.Contains(challenge + "rankingTF label=\"[1eff2e]15[-]\"\n", screen);
+            Assert.Contains(challenge + "countTF label=\"[A7EAF4]剩余挑战次数:[-][1eff2e]4/5[-]\"\n", screen);
+            Assert.Contains(challenge + "topWinStreaklbl label=\"[A7EAF4]最高连胜: [-][ffa060]7[-] Rival\"\n", screen);
+            Assert.Contains(challenge + "enemyGroup/ChallengeCell_1/nameTF label=\"Rival\"\n", screen);
+            Assert.Contains(challenge + "enemyGroup/ChallengeCell_1/lvTF label=\"战斗力: 3500\"\n", screen);
+        }
+
+        [Fact]
+        public void CrossPvpLobbyOpensFromTheCaveWithTheLobbyTheServerSent()
+        {
+            string screen = World("reply /cross/enter CrossLobby score=1200 localRank=5 joinCount=3",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Pxw_button", "frames 20");
+
+            string lobby = "\n" + Camera + "InterServicePvPPrefab(Clone)/";
+            Assert.Contains(lobby + "nameLbl label=\"Hero  Lv3\"\n", screen);
+            Assert.Contains(lobby + "pvpScoreLbl label=\"1200\"\n", screen);
+            Assert.Contains(lobby + "pvpRankingLbl label=\"第5名\"\n", screen);
+        }
+
+        [Fact]
+        public void EscortPanelOpensFromTheEscortNpcsDialogue()
+        {
+            string screen = World("reply /escort/getEscortDto EscortDto toolIds=1 lastEscortTimes=3",
+                "tap AppManager/WorldLayer/npc_100103", "frames 150",
+                "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)", "frames 20");
+
+            string escort = "\n" + Camera + "EscortInfoPanel(Clone)/";
+            Assert.Contains(escort + "pointLbl label=\"5体力\"\n", screen);
+            Assert.Contains(escort + "moneyLbl label=\"800\"\n", screen);
+            Assert.Contains(escort + "ExpLbl label=\"80\"\n", screen);
+            Assert.Contains(escort + "probabilityLbl label=\"60%\"\n", screen);
+        }
+
+        [Fact]
+        public void BossActivityNoticeLeadsIntoTheBossSceneWithItsPanels()
+        {
+            string screen = World("send BossActivityEnterNotify sceneId=1901", "frames 5",
+                "click " + MainUI + "bossBtn", "frames 5",
+                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.bossInfo.bossName=年兽 activityInfo.bossInfo.bossGrade=30"
+                    + " activityInfo.bossInfo.bossHp=8000 activityInfo.bossInfo.bossMaxHp=10000 activityInfo.playerInfo.attackTimes=2"
+                    + " activityInfo.playerInfo.totalDamage=2500 activityInfo.playerCount=12 activityInfo.remainTime=600"
+                    + " playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 100");
+
+            Assert.Contains("\nSceneLayer/map_1901\n", screen);
+            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/nameLbl label=\"年兽[F8C460] Lv30[-]\"\n", screen);
+            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/hpLbl label=\"8000/10000\"\n", screen);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/numberLbl label=\"参加人数:12\"\n", screen);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/myTotalDamageLbl label=\"25.0%\"\n", screen);
+        }
+
+        [Fact]
+        public void PlotLeftUnfinishedIsPlayedOnEnteringTheWorld()
+        {
+            string screen = Login("plotId=1601020", "frames 60");
+
+            Assert.Contains("\n" + Camera + "StoryNpcDialogue(Clone)/npcNameLabel label=\"村长\"\n", screen);
+            Assert.Contains("\n" + Camera + "StoryNpcDialogue(Clone)/contentLabel label=\"Hero，村口来了妖怪。\"\n", screen);
+            Assert.Contains("\nAppManager/StoryLayer/common_08@02\n", screen);
+            Assert.DoesNotContain("\n" + MainUI + "BottomLeftAnchor\n", screen);
+        }
+
+        [Fact]
+        public void UpgradeGuideTipPointsAtTheCaveButtonAndEndsWithItsClick()
+        {
+            const string LevelUp = "send PlayerExpNotify playerId=p1 oldGrade=2 grade=3 exp=20";
+            string guide = World(LevelUp, "frames 120");
+
+            Assert.Contains("\n" + Camera + "GuideAnchor/GuideTipPrefab(Clone)/tipLabelGO/tipLabel label=\"进入洞府\"\n", guide);
+
+            string done = World(LevelUp, "frames 120", "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 30");
+
+            Assert.DoesNotContain("GuideTipPrefab", done);
+            Assert.Contains("\n" + Camera + "NewDongfuContainer\n", done);
+        }
+
+        [Fact]
+        public void MapWindowListsTheScenesAndItsTeleportLeadsIntoTheNextScene()
+        {
+            string screen = World("reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + MainUI + "ScenesName", "frames 10",
+                "click " + Camera + "MapAndScenesWin(Clone)/CurrSceneButton", "frames 10",
+                "click " + Camera + "MapAndScenesWin(Clone)/CurrScenesPanel/npcGrid/NPCButtonCell(Clone)#3", "frames 300",
+                "click " + MainUI + "ScenesName", "frames 10",
+                "click " + Camera + "MapAndScenesWin(Clone)/AreaMapButton", "frames 10");
+
+            Assert.Contains("\nSceneLayer/map_1002\n", screen);
+            Assert.DoesNotContain("map_1001", screen);
+            string scenes = "\n" + Camera + "MapAndScenesWin(Clone)/WorldMapPanel/sceneGrid/SceneButton/Sprite sprite=";
+            Assert.Contains(scenes + "1001\n", screen);
+            Assert.Contains(scenes + "1002\n", screen);
+        }
+    }
+}

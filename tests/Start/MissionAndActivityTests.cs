@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests.Start
+{
+    // The mission, tower, copy, activity and payment jobs of the start (issue I): a server notice of each family reaching
+    // its model and screen, and each screen opened the way the game opens it with the data the servers gave. Each a
+    // session from start-up into scene 1001 (village head 100101, copy keeper 100104 of StaticData.json).
+    public class MissionAndActivityTests
+    {
+        const string Camera = "AppManager/UILayer/Camera/";
+        const string MainUI = Camera + "MainUIObject/";
+        const string Dialogue = Camera + "NpcDialogue(Clone)/";
+        const string CopyView = Camera + "PlayerCopyContent(Clone)/";
+        const string HangUp = MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp";
+
+        // Logs in (after the lines that must precede the entry: replies, web pages), then runs the lines in the world.
+        static string World(string[] beforeEntry, params string[] lines)
+        {
+            List<string> session = new List<string>
+            {
+                "frames 60",
+                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
+                "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.vipId=1",
+                "reply /goldWelfare/welfare PlayerGoldWelfareDto",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
+            };
+            session.AddRange(beforeEntry);
+            session.Add("click LoginManager/serverPanel/serverListController/startBtn");
+            session.Add("frames 150");
+            session.AddRange(lines);
+            return StartSession.Run(session.ToArray());
+        }
+
+        static string World(params string[] lines)
+        {
+            return World(new string[0], lines);
+        }
+
+        [Fact]
+        public void MissionNoticeShowsTheMissionInTheMissionGuide()
+        {
+            string screen = World("send PlayerMissionDto missionId=1 status=0", "frames 3");
+
+            string guide = MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/";
+            Assert.Contains("\n" + guide + "mission_npc_name label=\"初到桃源\"\n", screen);
+            Assert.Contains("\n" + guide + "mission_acceptable sprite=mission_acceptable\n", screen);
+        }
+
+        [Fact]
+        public void TappingTheVillageHeadOpensHisDialogueWithHisMissionAndShop()
+        {
+            string screen = World(new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1 acceptables.0.status=0" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100");
+
+            Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"村长\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "functionCellAnchor/FunctionCell(Clone)/Label label=\"杂货铺\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"初到桃源\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/StateLabel label=\"(可接)\"\n", screen);
+        }
+
+        [Fact]
+        public void TowerNoticeOfChallengesLeftMarksTheDongfuButton()
+        {
+            string screen = World("send TowerNotify remainCount=2", "frames 3");
+
+            Assert.Contains("\n" + MainUI + "BottomLeftAnchor/MainBtn/dongfuTipMark\n", screen);
+        }
+
+        [Fact]
+        public void TowerButtonOfTheDongfuOpensTheTowerTheServerGave()
+        {
+            string screen = World(new[] { "reply /tower/info TowerDto towerId=5 remainCount=3" },
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10",
+                "click " + Camera + "NewDongfuContainer/Ywt_button", "frames 10");
+
+            Assert.Contains("\n" + Camera + "TowerEntryView(Clone)/towerLevelLbl label=\"第5层\"\n", screen);
+            Assert.Contains("\n" + Camera + "TowerEntryView(Clone)/remainCountLbl label=\"剩余挑战次数：3\"\n", screen);
+        }
+
+        [Fact]
+        public void TappingTheCopyKeeperOpensTheCopyWithTheChallengesLeft()
+        {
+            string screen = World(new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100");
+
+            Assert.Contains("\n" + CopyView + "CopyNameLbl label=\"桃源秘境\"\n", screen);
+            Assert.Contains("\n" + CopyView + "RemainSumLbl label=\"2/3\"\n", screen);
+            Assert.DoesNotContain("\n" + Dialogue, screen);
+        }
+
+        // In the copy, auto battle runs until the pass notice stops it; then the copy counts as passed.
+        [Fact]
+        public void CopyPassNoticeStopsAutoBattleAndTheCopyCountsAsPassed()
+        {
+            string screen = World(new[]
+                {
+                    "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2",
+                    "reply /copy/challenge SceneDto id=1101 personalNpcStates.0.npcId=110101 personalNpcStates.0.x=14 personalNpcStates.0.y=14"
+                        + " playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1101 playerDtos.0.x=10 playerDtos.0.y=10",
+                },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + CopyView + "ChallengeBtn", "frames 100",
+                "click " + HangUp, "frames 5",
+                "send CopyPassNotify", "frames 5",
+                "click " + HangUp, "frames 5");
+
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy/Remainder/RemainPetCountLbl label=\"1\"\n", screen);
+            Assert.Contains("\n" + HangUp + "/HangUpSprite sprite=guaji\n", screen);
+            Assert.Contains(" label=\"该副本已通关\"\n", screen);
+        }
+
+        [Fact]
+        public void ActivityNoticeShowsTheActivityButtonLit()
+        {
+            string screen = World("send ActivityUIShowNotify logicId=5", "frames 5");
+
+            Assert.Contains("\n" + MainUI + "activityBtn/Eff_trail_142\n", screen);
+        }
+
+        // The check-in board opens on entry; the activity button (shown as the player has activities) opens the activity
+        // window with a tab for each activity kind of the platform's labels.
+        [Fact]
+        public void SignInBoardOnEntryAndActivityWindowFromTheActivityButton()
+        {
+            string screen = World(new[]
+                {
+                    "reply /checkIn/myCheckIn PlayerCheckInDto accumulateCount=4",
+                    "reply /activity/enter ActivityListDto activities.0.id=51 activities.0.logicId=5 activities.0.subject=单充 activities.0.descs=单笔充值满6元送礼",
+                },
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "click " + MainUI + "activityBtn", "frames 10");
+
+            string board = Camera + "SignBoardPrefab(Clone)/";
+            Assert.Contains("\n" + board + "timeLabel label=\"本月已累积签到 4 次\"\n", screen);
+            Assert.Contains("\n" + board + "accumulateTable/002_accumulateBoxPrefab/receivedSprite\n", screen);
+            Assert.Contains("\n" + board + "accumulateTable/005_accumulateBoxPrefab/effectObj\n", screen);
+            string window = Camera + "OperationsPrefab(Clone)/";
+            Assert.Contains("\n" + window + "tabBar/1TabButton_5/UILabel label=\"单笔充值\"\n", screen);
+            Assert.Contains("\n" + window + "contentLocator/SinglePayPrefab(Clone)/summarylbl label=\"单笔充值满6元送礼\"\n", screen);
+            Assert.Contains("\n" + window + "contentLocator/SinglePayPrefab(Clone)/itemGroup/51/topTipsLbl label=\"单充\"\n", screen);
+        }
+
+        // The gold of the player info opens the pay screen with the platform's pay settings; a charge goes through no
+        // billing here: nothing is paid and the gold stays.
+        [Fact]
+        public void GoldOpensThePayScreenAndAChargeStaysUnpaid()
+        {
+            string screen = World(new[] { "page payconfig {\"id\":1,\"adContent\":\"首充双倍\",\"body\":\"6:60:1:icon:p1,30:300:0:icon:p2:30\"}" },
+                "click " + MainUI + "playerInfoDisplay/goldGroup", "frames 10",
+                "click " + Camera + "PayModulePrefab(Clone)/payItemCellGroup/PayItemCell(Clone)", "frames 10");
+
+            string pay = Camera + "PayModulePrefab(Clone)/";
+            Assert.Contains("\n" + pay + "adContentlbl label=\"首充双倍\"\n", screen);
+            Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/rmblbl label=\"6\"\n", screen);
+            Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/goldlbl label=\"300\"\n", screen);
+            Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/giftlbl label=\"30\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests.Start
+{
+    // The player-state, pet, item, settings and role-name jobs of the start (issue I); each a session from start-up
+    // through login into the world, with the player's cage and backpack as the server sends them at login.
+    public class PlayerTests
+    {
+        const string MainUI = "AppManager/UILayer/Camera/MainUIObject/";
+        const string Content = "AppManager/UILayer/Camera/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/";
+
+        static string Login(string type, params string[] lines)
+        {
+            List<string> session = new List<string>
+            {
+                "frames 60",
+                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
+                "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 exp=150 type=" + type
+                    + " sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p1 lineupDto.first.0.petDto.id=a1",
+                "reply /pet/getPetCage PetCageDto capability=20 maxCapability=50 pets.0.id=a1 pets.0.petId=1001 pets.0.name=阿福 pets.0.grade=5 pets.0.petSkillDto.trickId=1",
+                "reply /backpack/getBackpack BackpackDto capability=40 maxCapability=100 dtos.0.uniqueId=i1 dtos.0.itemId=10001 dtos.0.count=3",
+                "reply /monthCard/enter PlayerMonthCardDto",
+                "reply /active/info PlayerActiveDto",
+                "reply /talent/enter PlayerTalentDto",
+                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001",
+                "click LoginManager/serverPanel/serverListController/startBtn",
+                "frames 150",
+            };
+            session.AddRange(lines);
+            return StartSession.Run(session.ToArray());
+        }
+
+        static string World(params string[] lines)
+        {
+            return Login("1", lines);
+        }
+
+        [Fact]
+        public void PlayerInfoPaneShowsThePlayerOfTheLogin()
+        {
+            string screen = World();
+
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/PlayerName label=\"Hero\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/playerLvLbl label=\"3\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/EXPLabel label=\"25.00 %\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/SilverLabel label=\"2000\"\n", screen);
+        }
+
+        [Fact]
+        public void WealthNoticeTipsTheGainsAndShowsTheNewStamina()
+        {
+            string screen = World("send WealthNotify gold=160 silver=2500 point=30 traceTypeId=502", "frames 5");
+
+            Assert.Contains("/tipslbl label=\"[ffc554]获得元宝:60[-]\"\n", screen);
+            Assert.Contains("/tipslbl label=\"[ffc554]获得铜贝:500[-]\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/PointLabel label=\"30/100\"\n", screen);
+        }
+
+        [Fact]
+        public void PetButtonOpensTheCageWithThePetsOfTheServer()
+        {
+            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10");
+
+            string cage = Content + "PetCageNavigatorContentPane(Clone)/";
+            Assert.Contains("\n" + cage + "capacityLabel label=\"容量:1/20\"\n", screen);
+            Assert.Contains("/PetTextureCellPrefab(Clone)/petName label=\"[aba8a2]阿福[-][FFFFFF]Lv5[-]\"\n", screen);
+            Assert.Contains("/PetTextureCellPrefab(Clone)/battleLineSprite sprite=StartingA\n", screen);
+        }
+
+        [Fact]
+        public void PetAddNoticePutsThePetInTheCage()
+        {
+            string screen = World("send PetAddNotify pets.0.id=a2 pets.0.petId=1002 pets.0.name=小黑 pets.0.grade=3", "frames 5",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10");
+
+            Assert.Contains("\n" + Content + "PetCageNavigatorContentPane(Clone)/capacityLabel label=\"容量:2/20\"\n", screen);
+            Assert.Contains("/PetTextureCellPrefab(Clone)/petName label=\"[aba8a2]小黑[-][FFFFFF]Lv3[-]\"\n", screen);
+        }
+
+        [Fact]
+        public void PacketTabShowsTheBackpackOfTheServer()
+        {
+            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click AppManager/UILayer/Camera/NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10");
+
+            string packet = Content + "PacketNavigatorContentPane(Clone)/";
+            Assert.Contains("\n" + packet + "capabilityLabel label=\"1/40\"\n", screen);
+            Assert.Contains("\n" + packet + "paneContainer/ItemCell_10001/numlbl label=\"3\"\n", screen);
+        }
+
+        [Fact]
+        public void OptionsButtonOpensTheSettingsWithTheAccountPaneOfADesktop()
+        {
+            string screen = World("click " + MainUI + "OptionsBtn", "frames 10",
+                "click AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 10");
+
+            string account = "AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/contentPlanel/SystemAccountContentPanePrefab(Clone)/";
+            Assert.Contains("\nAppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/tabBar/1TabButton_Tab_Sys_Sound/UILabel label=\"声效\"\n", screen);
+            Assert.Contains("\n" + account + "changeAccountGroup\n", screen);
+            Assert.DoesNotContain("\n" + account + "accountGroup\n", screen);
+        }
+
+        [Fact]
+        public void RoleScreenRefusesANameWithSymbols()
+        {
+            string screen = Login("0", "frames 300",
+                "type AppManager/SetRolePanel(Clone)/nameInput 英雄!", "click AppManager/SetRolePanel(Clone)/createButton", "frames 5");
+
+            Assert.Contains("\nAppManager/SetRolePanel(Clone)/heroNameLabel label=\"少年\"\n", screen);
+            Assert.Contains("\nAppManager/SetRolePanel(Clone)/errorLabel label=\"请输入简体中文,字母,数字\"\n", screen);
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests.Start
+{
+    // The social jobs of the start (issue I): chat, friends and mail, guild and guild battle, system notices; each
+    // a session from start-up through login into the world, then the notice or the click that the job takes.
+    public class SocialTests
+    {
+        const string MainUI = "AppManager/UILayer/Camera/MainUIObject/";
+        const string Social = "AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/";
+        const string MainModule = "AppManager/UILayer/Camera/NewMainModulePrefab(Clone)/TabViewContainer/";
+
+        // Login into scene 1001 with the server stand-in's answers (and the given ones before the login), then the lines.
+        static string World(string[] replies, params string[] lines)
+        {
+            List<string> session = new List<string>
+            {
+                "frames 60",
+                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
+                "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 guildId=g1 guildName=Dragons vip.playerId=p1",
+                "reply /monthCard/enter PlayerMonthCardDto",
+                "reply /active/info PlayerActiveDto",
+                "reply /talent/enter PlayerTalentDto",
+                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001",
+            };
+            session.AddRange(replies);
+            session.Add("click LoginManager/serverPanel/serverListController/startBtn");
+            session.Add("frames 150");
+            session.AddRange(lines);
+            return StartSession.Run(session.ToArray());
+        }
+
+        static string World(params string[] lines)
+        {
+            return World(new string[0], lines);
+        }
+
+        [Fact]
+        public void ChatNoticeShowsOnTheLatestMessageBoard()
+        {
+            string screen = World("send ChannelTalk channelType=1 sayerId=p2 sayerName=Bob message={\"content\":[{\"type\":1,\"text\":\"hello\"}]}",
+                "frames 3");
+
+            Assert.Contains("\n" + MainUI + "BottomRightAnchor/latestMessageBoard/messageLabels0 label=\"hello\"\n", screen);
+            Assert.DoesNotContain("\n" + MainUI + "BottomRightAnchor/openingChatPanelButton\n", screen);
+        }
+
+        [Fact]
+        public void ChatEntranceOpensTheChatPanelAndMessagesNoLongerGoToTheBoard()
+        {
+            string screen = World("click " + MainUI + "BottomRightAnchor/openingChatPanelButton",
+                "frames 3",
+                "send ChannelTalk channelType=1 sayerId=p2 sayerName=Bob message={\"content\":[{\"type\":1,\"text\":\"hello\"}]}",
+                "frames 3");
+
+            Assert.Contains("\nAppManager/UILayer/Camera/ChatPanelPrefab(Clone)\n", screen);
+            Assert.DoesNotContain("\n" + MainUI + "BottomRightAnchor/openingChatPanelButton\n", screen);
+            Assert.DoesNotContain("latestMessageBoard/messageLabels0", screen);
+        }
+
+        [Fact]
+        public void SystemTextNoticeScrollsOnTheMarqueeAndTheBoard()
+        {
+            string screen = World("send TextNotify content=Maintenance", "frames 3");
+
+            Assert.Contains("\n" + MainUI + "BottomRightAnchor/marqueeTextList/label label=\"Maintenance\"\n", screen);
+            Assert.Contains("/latestMessageBoard/messageLabels0 label=\"[ffffff]Maintenance[-]\"\n", screen);
+        }
+
+        [Fact]
+        public void MailNoticeShowsTheNewMailTip()
+        {
+            string screen = World("send MailNotify type=2", "frames 3");
+
+            Assert.Contains("tipslbl label=\"[ffc554]您有新邮件，请注意查收。[-]\"", screen);
+        }
+
+        [Fact]
+        public void FriendsScreenShowsTheFriendListAndTheFriendAddedByANotice()
+        {
+            string screen = World(new string[] { "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p2 friendRelations.0.player.nickname=Bob friendRelations.0.player.grade=12" },
+                "send FriendRelationDto player.id=p3 player.nickname=Carol player.grade=7 player.gender=1",
+                "frames 2",
+                "click " + MainUI + "SocialBtn",
+                "frames 5");
+
+            string cell = Social + "contentPlanel/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)/";
+            Assert.Contains("\n" + cell + "nameLabel label=\"Bob\"\n" + cell + "lvLabel label=\"Lv 12\"\n", screen);
+            Assert.Contains("\n" + cell + "nameLabel label=\"Carol\"\n" + cell + "lvLabel label=\"Lv 7\"\n", screen);
+        }
+
+        [Fact]
+        public void MailScreenShowsTheMailsTheServerGave()
+        {
+            string screen = World(new string[] { "reply /mail/mine DataList items.0=MailDto items.0.id=m1 items.0.subject=Hi items.0.body=Greetings items.0.fromName=Bob items.0.type=2" },
+                "click " + MainUI + "SocialBtn",
+                "frames 5",
+                "click " + Social + "tabBar/2TabButton_Tab_Social_MaillAll",
+                "frames 5");
+
+            string pane = Social + "contentPlanel/MailContentPanePrefab(Clone)/";
+            Assert.Contains("\n" + pane + "mailContent/MailItemPrefab(Clone)/mailNameLabel label=\"[656364]Hi\\nBob[-]\"\n", screen);
+            Assert.Contains("\n" + pane + "mailLabel label=\"Greetings\\n", screen);
+        }
+
+        [Fact]
+        public void AnEmptyLetterToAFriendIsRefused()
+        {
+            string screen = World(new string[] { "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p2 friendRelations.0.player.nickname=Bob friendRelations.0.shortLineupDto.first=" },
+                "click " + MainUI + "SocialBtn",
+                "frames 5",
+                "click " + Social + "contentPlanel/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)",
+                "frames 3",
+                "click AppManager/UILayer/Camera/FriendInfoWinPrefab(Clone)/mailBtn",
+                "frames 2",
+                "click AppManager/UILayer/Camera/FriendInfoWinPrefab(Clone)/sendPanel/sendBtn",
+                "frames 3");
+
+            Assert.Contains("label=\"内容不能为空\"", screen);
+            Assert.DoesNotContain("发送邮件成功", screen);
+        }
+
+        [Fact]
+        public void GuildInviteAndGuildBattleNoticesReachTheModelAndTheMainScreen()
+        {
+            string screen = World("send GuildInvitaDto invitaPlayerId=p2 invitaNickName=Bob invitaGuildId=g2 guildName=Tigers",
+                "frames 3",
+                "click AppManager/UILayer/Camera/ConfirmWindow(Clone)/okButton",
+                "frames 5",
+                "send GuildBattleForecast sceneId=1001 remainTime=600",
+                "frames 3");
+
+            Assert.Contains("tipslbl label=\"[ffc554]您成功加入了【Tigers】，以后多了一个家啦[-]\"", screen);
+            Assert.Contains("\n" + MainUI + "guildBattleBtn/_timeLbl label=\"09:59\"\n", screen);
+        }
+
+        [Fact]
+        public void GuildScreenRankTabShowsTheGuildsTheServerGave()
+        {
+            string screen = World(new string[] { "reply /guild/guildList GuildListDto pageCount=1 pageIndex=1 list.0.guildName=Dragons list.0.rank=1 list.0.grade=2 list.0.bossNickName=Hero list.0.capacity=30 list.0.players.0.playerId=p1" },
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn",
+                "frames 5",
+                "click " + MainModule + "TabBar(Clone)/3TabButton_Tab_Guild_Rank",
+                "frames 5");
+
+            string cell = MainModule + "ContentLocator/GuildRankPanel(Clone)/guildContainer/GuildCellEx(Clone)/";
+            Assert.Contains("\n" + cell + "namelbl label=\"Dragons\"\n" + cell + "lvlbl label=\"2\"\n" + cell + "leaderlbl label=\"Hero\"\n" + cell + "countlbl label=\"1/30\"\n", screen);
+        }
+    }
+}

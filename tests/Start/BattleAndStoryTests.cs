@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -14,22 +13,7 @@ namespace Tests.Start
 
         static string Login(string player, params string[] lines)
         {
-            List<string> session = new List<string>
-            {
-                "frames 60",
-                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
-                "frames 5",
-                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p1 " + player,
-                "reply /monthCard/enter PlayerMonthCardDto",
-                "reply /active/info PlayerActiveDto",
-                "reply /talent/enter PlayerTalentDto",
-                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
-                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
-                "click LoginManager/serverPanel/serverListController/startBtn",
-                "frames 150",
-            };
-            session.AddRange(lines);
-            return StartSession.Run(session.ToArray());
+            return StartSession.World(player, new string[0], lines);
         }
 
         static string World(params string[] lines)

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -17,20 +16,7 @@ namespace Tests.Start
         // Logs in (after the lines that must precede the entry: replies, web pages), then runs the lines in the world.
         static string World(string[] beforeEntry, params string[] lines)
         {
-            List<string> session = new List<string>
-            {
-                "frames 60",
-                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
-                "frames 5",
-                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.vipId=1",
-                "reply /goldWelfare/welfare PlayerGoldWelfareDto",
-                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
-            };
-            session.AddRange(beforeEntry);
-            session.Add("click LoginManager/serverPanel/serverListController/startBtn");
-            session.Add("frames 150");
-            session.AddRange(lines);
-            return StartSession.Run(session.ToArray());
+            return StartSession.World("vip.vipId=1", beforeEntry, lines);
         }
 
         static string World(params string[] lines)

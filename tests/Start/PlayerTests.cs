@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -12,25 +11,11 @@ namespace Tests.Start
 
         static string Login(string type, params string[] lines)
         {
-            List<string> session = new List<string>
+            return StartSession.World("type=" + type + " lineupDto.first.0.petDto.id=a1", new[]
             {
-                "frames 60",
-                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
-                "frames 5",
-                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 exp=150 type=" + type
-                    + " sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p1 lineupDto.first.0.petDto.id=a1",
                 "reply /pet/getPetCage PetCageDto capability=20 maxCapability=50 pets.0.id=a1 pets.0.petId=1001 pets.0.name=阿福 pets.0.grade=5 pets.0.petSkillDto.trickId=1",
                 "reply /backpack/getBackpack BackpackDto capability=40 maxCapability=100 dtos.0.uniqueId=i1 dtos.0.itemId=10001 dtos.0.count=3",
-                "reply /monthCard/enter PlayerMonthCardDto",
-                "reply /active/info PlayerActiveDto",
-                "reply /talent/enter PlayerTalentDto",
-                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
-                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001",
-                "click LoginManager/serverPanel/serverListController/startBtn",
-                "frames 150",
-            };
-            session.AddRange(lines);
-            return StartSession.Run(session.ToArray());
+            }, lines);
         }
 
         static string World(params string[] lines)

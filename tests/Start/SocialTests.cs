@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -14,23 +13,7 @@ namespace Tests.Start
         // Login into scene 1001 with the server stand-in's answers (and the given ones before the login), then the lines.
         static string World(string[] replies, params string[] lines)
         {
-            List<string> session = new List<string>
-            {
-                "frames 60",
-                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
-                "frames 5",
-                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 guildId=g1 guildName=Dragons vip.playerId=p1",
-                "reply /monthCard/enter PlayerMonthCardDto",
-                "reply /active/info PlayerActiveDto",
-                "reply /talent/enter PlayerTalentDto",
-                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
-                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001",
-            };
-            session.AddRange(replies);
-            session.Add("click LoginManager/serverPanel/serverListController/startBtn");
-            session.Add("frames 150");
-            session.AddRange(lines);
-            return StartSession.Run(session.ToArray());
+            return StartSession.World("guildId=g1 guildName=Dragons", replies, lines);
         }
 
         static string World(params string[] lines)
@@ -68,6 +51,14 @@ namespace Tests.Start
 
             Assert.Contains("\n" + MainUI + "BottomRightAnchor/marqueeTextList/label label=\"Maintenance\"\n", screen);
             Assert.Contains("/latestMessageBoard/messageLabels0 label=\"[ffffff]Maintenance[-]\"\n", screen);
+        }
+
+        [Fact]
+        public void DuplicateLoginNoticeThenTheServerClosingTellsThePlayer()
+        {
+            string screen = World("send DuplicateLoginNotify", "frames 3", "close", "frames 30");
+
+            Assert.Contains("\nAppManager/UILayer/Camera/MessageWindow(Clone)/infoLabel label=\"您的账号在其它地方登录了\"\n", screen);
         }
 
         [Fact]

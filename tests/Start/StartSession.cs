@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 
 namespace Tests.Start
@@ -20,6 +21,31 @@ namespace Tests.Start
                 start.WaitForExit();
                 return output.Substring(output.LastIndexOf("> show"));
             }
+        }
+
+        // Start-up, the developer login with a player that the server stand-in answers with (the fields given last win),
+        // the replies the world asks for on entry and the lines that must come before it, the entry into scene 1001,
+        // then the lines.
+        public static string World(string player, string[] beforeEntry, params string[] lines)
+        {
+            List<string> session = new List<string>
+            {
+                "frames 60",
+                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
+                "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 exp=150 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p1 " + player,
+                "reply /monthCard/enter PlayerMonthCardDto",
+                "reply /active/info PlayerActiveDto",
+                "reply /talent/enter PlayerTalentDto",
+                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3",
+                "reply /goldWelfare/welfare PlayerGoldWelfareDto",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
+            };
+            session.AddRange(beforeEntry);
+            session.Add("click LoginManager/serverPanel/serverListController/startBtn");
+            session.Add("frames 150");
+            session.AddRange(lines);
+            return Run(session.ToArray());
         }
     }
 }

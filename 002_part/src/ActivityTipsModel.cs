@@ -27,11 +27,11 @@ public class ActivityTipsModel
     {
         HttpController.Instance.GetText(GameInfo.CHANNEL_ROOT + "/promotion", (text) =>
         {
-            SetActivityTips(text == null ? null : Json.Deserialize(text) as Dictionary<string, object>);
+            SetActivityTips(Json.Deserialize(text) as Dictionary<string, object>);
         });
     }
 
-    public void SetActivityTips(Dictionary<string, object> json)
+    private void SetActivityTips(Dictionary<string, object> json)
     {
         ActivityTipsMessageList tips = new ActivityTipsMessageList();
         tips.list = new List<ActivityTipsVO>();

@@ -17,7 +17,6 @@ public class BattleBodyFadeInOut : MonoBehaviour
 
     private Material[] _materials;
     private Shader[] _originalShaders;
-    private SkinnedMeshRenderer[] _renderers;
     private float _targetAlpha = 1f;
     private bool _running;
 
@@ -25,7 +24,6 @@ public class BattleBodyFadeInOut : MonoBehaviour
     {
         _materials = materials;
         _originalShaders = originalShaders;
-        _renderers = renderers;
     }
 
     public void FadeIn()

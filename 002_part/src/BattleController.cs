@@ -48,8 +48,9 @@ public class BattleController : MonoBehaviour
     private Skill _selectedSkill;
     private Dictionary<string, string> _commands = new Dictionary<string, string>();
 
+    private BattleCommand.Command _result;
+
     private Vector3 _cameraOrigin = new Vector3(0f, 8f, -12f);
-    private string _currentCameraName = string.Empty;
 
     public void Init(GameVideo gameVideo, GameObject battleUI, bool plotBattle)
     {
@@ -249,7 +250,6 @@ public class BattleController : MonoBehaviour
     /// </summary>
     public void SwitchCamera(string cameraAnimation, GameObject follow)
     {
-        _currentCameraName = cameraAnimation;
         if (follow != null)
         {
             LookAtPosition(follow.transform.position, 6f);
@@ -258,11 +258,6 @@ public class BattleController : MonoBehaviour
         {
             ActivateCameraAnimation();
         }
-    }
-
-    public string GetCurrentCameraName()
-    {
-        return _currentCameraName;
     }
 
     public void ActivateCameraAnimation()
@@ -356,8 +351,6 @@ public class BattleController : MonoBehaviour
         Invoke("ReportResult", RESULT_DELAY);
     }
 
-    private BattleCommand.Command _result;
-
     private void ReportResult()
     {
         BattleManager.Instance.OnBattleFinish(_result, _gameReport);
@@ -430,11 +423,6 @@ public class BattleController : MonoBehaviour
         {
             _commandTimeLabel.text = _commanding ? _commandTime.ToString() : string.Empty;
         }
-    }
-
-    public bool IsCommanding()
-    {
-        return _commanding;
     }
 
     /// <summary>

@@ -64,11 +64,6 @@ public class BattleInstController : MonoBehaviour
         return _rounds[_roundIndex].count;
     }
 
-    public bool IsPlaying()
-    {
-        return _playing;
-    }
-
     /// <summary>
     /// Adds rounds to play; if the battle was waiting for them, the next one starts.
     /// </summary>

@@ -51,8 +51,6 @@ public class BattleManager
     private GameObject _battleUI;
     private bool _watchMode;
     private bool _plotBattle;
-    private BattleCommand.Command _result;
-    private CameraConfigInfo _origCameraConfigInfo;
 
     // Per soldier: the skill last chosen for each skill type (index = clientSelectType).
     private Dictionary<string, int[]> _petLastSkills = new Dictionary<string, int[]>();
@@ -173,7 +171,6 @@ public class BattleManager
     /// </summary>
     public void OnBattleFinish(BattleCommand.Command result, GameReport report)
     {
-        _result = result;
         GameVideo gameVideo = _gameVideo;
         if (OnBattleResult != null)
         {
@@ -253,9 +250,12 @@ public class BattleManager
         BattleChangeModel.Instance.Clear();
     }
 
+    /// <summary>
+    /// The battle films with its own camera and leaves the world camera on its shot, so no world
+    /// shot is kept to be dropped when the world changes it.
+    /// </summary>
     public void ClearnOrigCameraConfigInfo()
     {
-        _origCameraConfigInfo = null;
     }
 
     private bool IsParticipant(GameVideo gameVideo)

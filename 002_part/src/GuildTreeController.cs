@@ -115,8 +115,7 @@ public class GuildTreeController : MonoBehaviour, IDtoListenerExcute
 
             GuildHolyTreeUpGradeNotify notify = (GuildHolyTreeUpGradeNotify)dto;
             _treeDto.treeGrade = notify.newGrade;
-            // treeId is cleared here and the level config is not reloaded, so SetDate then reads
-            // treeId.maturity from a null reference.
+            // treeId is cleared here, so SetDate reads the level config of the new grade.
             _treeDto.treeId = null;
             _treeDto.currMaturity = 0;
             SetDate(_treeDto);

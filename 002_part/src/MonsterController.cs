@@ -174,11 +174,6 @@ public class MonsterController : PetController
         return _buffStates;
     }
 
-    public void AddBuff(RoundBuffState state)
-    {
-        _buffStates[state.buffId] = state;
-    }
-
     public void RemoveBuff(int buffId)
     {
         _buffStates.Remove(buffId);

@@ -18,7 +18,6 @@ public class PlayerView : MonoBehaviour
 	/// </summary>
 	protected static AudioSource _stepSound;
 
-	protected SimpleXYPlayerDto _dto;
 	protected GameObject _playerObject;
 	protected NavMeshAgent _agent;
 	private float _baseSpeed = DEFAULT_SPEED;
@@ -35,7 +34,6 @@ public class PlayerView : MonoBehaviour
 
 	public void LoadPlayerObject(SimpleXYPlayerDto dto)
 	{
-		_dto = dto;
 		Hero hero = DataCache.getDtoByCls<Hero>(dto.heroId);
 		string path = Utility.GetCharacterPrefabPath(hero != null ? hero.style : string.Empty);
 		if (!Utility.IsFileExit(path, "prefab"))
@@ -75,11 +73,6 @@ public class PlayerView : MonoBehaviour
 	public GameObject GetPlayerObject()
 	{
 		return _playerObject;
-	}
-
-	public SimpleXYPlayerDto GetPlayerDto()
-	{
-		return _dto;
 	}
 
 	public bool IsWalking()

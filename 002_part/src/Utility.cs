@@ -235,7 +235,8 @@ public class Utility
 	}
 
 	/// <summary>
-	/// Gives a model its round shadow (once); shadowMaterial null keeps the default one.
+	/// Gives a model its round shadow (once) and switches it on. The shadow component takes no
+	/// material or size, so shadowMaterial and size are not kept.
 	/// </summary>
 	public static void SetPetShadow(GameObject model, Material shadowMaterial, float size)
 	{

@@ -1,22 +1,11 @@
 // Stands in for the Android in-app billing plugin (INABManager, INABSListener, INABPurchase,
 // INABResult, INABSkuDetail). The billing service is not rebuilt: setup succeeds, every purchase
-// request answers unpaid, and the owned purchases are empty unless a test has set one with
-// SetOwnedPurchaseForTest.
+// request answers unpaid, and nothing is ever owned.
 using System;
 using System.Collections.Generic;
 
 public class INABManager
 {
-    private static readonly List<INABPurchase> ownedPurchases = new List<INABPurchase>();
-
-    /// <summary>
-    /// For tests only: makes the stand-in report this purchase as owned. No game code calls it.
-    /// </summary>
-    public static void SetOwnedPurchaseForTest(INABPurchase purchase)
-    {
-        ownedPurchases.Add(purchase);
-    }
-
     public static void setAutoVerifySignature(bool verify)
     {
     }
@@ -36,19 +25,12 @@ public class INABManager
 
     public static void getPurchases()
     {
-        INABSListener.RaiseGetPurchases(new List<INABPurchase>(ownedPurchases));
+        INABSListener.RaiseGetPurchases(new List<INABPurchase>());
     }
 
     public static void consumePurchase(INABPurchase purchase)
     {
-        if (ownedPurchases.Remove(purchase))
-        {
-            INABSListener.RaiseConsumePurchase(purchase);
-        }
-        else
-        {
-            INABSListener.RaiseConsumePurchaseFail(new INABResult(INABResult.RESPONSECODE.BILLING_RESPONSE_RESULT_ITEM_NOT_OWNED, "Item not owned."));
-        }
+        INABSListener.RaiseConsumePurchaseFail(new INABResult(INABResult.RESPONSECODE.BILLING_RESPONSE_RESULT_ITEM_NOT_OWNED, "Item not owned."));
     }
 }
 
@@ -87,14 +69,6 @@ public class INABSListener
         if (getPurchasesEvent != null)
         {
             getPurchasesEvent(purchases);
-        }
-    }
-
-    internal static void RaiseConsumePurchase(INABPurchase purchase)
-    {
-        if (consumePurchaseEvent != null)
-        {
-            consumePurchaseEvent(purchase);
         }
     }
 
@@ -141,23 +115,13 @@ public class INABPurchase
     /// 0 purchased, 1 cancelled, 2 refunded.
     /// </summary>
     public int purchaseState;
-    private string signedData;
-
-    public INABPurchase(string sku, string token, string signature, int purchaseState, string signedData)
-    {
-        this.sku = sku;
-        this.token = token;
-        this.signature = signature;
-        this.purchaseState = purchaseState;
-        this.signedData = signedData;
-    }
 
     /// <summary>
-    /// The signed purchase JSON as the store handed it over.
+    /// The signed purchase JSON as the store handed it over; no purchase comes from this stand-in.
     /// </summary>
     public string purchaseData()
     {
-        return signedData;
+        return null;
     }
 }
 

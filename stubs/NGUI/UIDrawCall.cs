@@ -4,7 +4,6 @@ public class UIDrawCall
 	public enum Clipping
 	{
 		None,
-		HardClip,
 		AlphaClip,
 		SoftClip,
 	}

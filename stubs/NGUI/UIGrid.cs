@@ -1,17 +1,10 @@
 // Small replacement for the NGUI library (UIGrid): lays its children out in cells of cellWidth by
-// cellHeight, left to right (or top to bottom), maxPerLine to a line (0: one line).
+// cellHeight, left to right, maxPerLine to a line (0: one line).
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement
-	{
-		Horizontal,
-		Vertical,
-	}
-
-	public Arrangement arrangement = Arrangement.Horizontal;
 	public int maxPerLine = 0;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
@@ -44,9 +37,7 @@ public class UIGrid : MonoBehaviour
 		foreach (Transform t in list)
 		{
 			float z = t.localPosition.z;
-			t.localPosition = arrangement == Arrangement.Horizontal
-				? new Vector3(cellWidth * x, -cellHeight * y, z)
-				: new Vector3(cellWidth * y, -cellHeight * x, z);
+			t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, z);
 			if (++x >= maxPerLine && maxPerLine > 0)
 			{
 				x = 0;

@@ -10,9 +10,7 @@ namespace UnityEngine
     {
         Default = 0,
         Once = 1,
-        Clamp = 1,
         Loop = 2,
-        PingPong = 4,
         ClampForever = 8
     }
 
@@ -33,25 +31,13 @@ namespace UnityEngine
         AlwaysAnimate,
     }
 
-    public enum AnimationBlendMode
-    {
-        Blend,
-        Additive
-    }
-
     public sealed class AnimationClip : Object
     {
-        readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
-
         public float length { get; set; } = 1f;
-        public WrapMode wrapMode { get; set; }
-        public AnimationEvent[] events { get { return m_Events.ToArray(); } }
     }
 
     public sealed class AnimationEvent
     {
-        public string functionName { get; set; } = "";
-        public float time { get; set; }
     }
 
     public sealed class AnimationState
@@ -67,8 +53,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public float weight { get; set; }
         public int layer { get; set; }
-        public bool enabled { get { return m_Playing; } set { m_Playing = value; } }
-        public AnimationBlendMode blendMode { get; set; }
         public WrapMode wrapMode
         {
             get { return m_WrapMode == WrapMode.Default ? m_Owner.wrapMode : m_WrapMode; }
@@ -88,7 +72,6 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public WrapMode wrapMode { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public bool isPlaying
         {
@@ -122,7 +105,6 @@ namespace UnityEngine
             }
             s.clip = clip;
         }
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
         public AnimationClip GetClip(string name)
         {
             AnimationState s = this[name];
@@ -130,7 +112,6 @@ namespace UnityEngine
         }
 
         public bool Play() { return clip != null && Play(clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
         public bool Play(string animation, PlayMode mode)
         {
@@ -146,18 +127,6 @@ namespace UnityEngine
         }
 
         public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-        public void Blend(string animation) { Blend(animation, 1f, 0.3f); }
-        public void Blend(string animation, float targetWeight) { Blend(animation, targetWeight, 0.3f); }
-        public void Blend(string animation, float targetWeight, float fadeLength)
-        {
-            AnimationState s = this[animation];
-            if (s == null) return;
-            if (!s.m_Playing) s.time = 0f;
-            s.m_Playing = true;
-            s.weight = targetWeight;
-        }
 
         public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers); }
         public AnimationState PlayQueued(string animation, QueueMode queue)
@@ -180,12 +149,6 @@ namespace UnityEngine
             foreach (AnimationState s in m_States) Halt(s);
             m_Queue.Clear();
         }
-        public void Stop(string name)
-        {
-            AnimationState s = this[name];
-            if (s != null) Halt(s);
-        }
-        public void Sample() { }
 
         static void Halt(AnimationState s)
         {

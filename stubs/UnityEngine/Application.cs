@@ -17,7 +17,6 @@ namespace UnityEngine
 
     public sealed class Application
     {
-        internal static string s_OpenedURL;
         internal static bool s_QuitRequested;
 
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
@@ -39,8 +38,8 @@ namespace UnityEngine
             return op;
         }
 
-        // There is no browser: the address is kept for the host to show.
-        public static void OpenURL(string url) { s_OpenedURL = url; Debug.Log("OpenURL: " + url); }
+        // There is no browser: the address is logged.
+        public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 
         public static void Quit() { s_QuitRequested = true; }
     }

@@ -10,13 +10,10 @@ namespace UnityEngine
             Write(LogType.Log, message);
         }
 
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
-        public static void LogException(Exception exception, Object context) { LogException(exception); }
 
         static void Write(LogType type, object message)
         {
@@ -28,7 +25,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error,
-        Assert,
         Warning,
         Log,
         Exception

@@ -48,9 +48,6 @@ namespace UnityEngine
         /// <summary>True once a script called Application.Quit: the host ends the run.</summary>
         public static bool QuitRequested { get { return Application.s_QuitRequested; } }
 
-        /// <summary>The last address given to Application.OpenURL (there is no browser).</summary>
-        public static string OpenedURL { get { return Application.s_OpenedURL; } }
-
         /// <summary>Presses a key (or mouse button, KeyCode.Mouse0..) for the next frame; it stays held until released.</summary>
         public static void PressKey(KeyCode key) { Input.Press(key); }
         public static void ReleaseKey(KeyCode key) { Input.Release(key); }
@@ -334,7 +331,6 @@ namespace UnityEngine
             }
             Coroutine c = new Coroutine();
             c.m_Owner = owner;
-            c.m_Routine = routine;
             c.m_MethodName = methodName;
             c.m_Stack.Push(routine);
             s_Coroutines.Add(c);

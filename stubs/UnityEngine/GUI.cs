@@ -5,22 +5,12 @@ namespace UnityEngine
     public sealed class GUIStyleState
     {
         public Color textColor { get; set; } = Color.black;
-        public Texture2D background { get; set; }
     }
 
     public sealed class GUIStyle
     {
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other)
-        {
-            fontSize = other.fontSize;
-            normal.textColor = other.normal.textColor;
-            wordWrap = other.wordWrap;
-        }
-
         public GUIStyleState normal { get; set; } = new GUIStyleState();
         public int fontSize { get; set; }
-        public bool wordWrap { get; set; }
     }
 
     public sealed class GUILayoutOption
@@ -31,15 +21,6 @@ namespace UnityEngine
     public class GUI
     {
         public static Color color { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
-        public static int depth { get; set; }
-
-        public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
-        public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
-        public static void Box(Rect position, string text) { }
-        public static string TextField(Rect position, string text) { return text; }
     }
 
     public sealed class GUILayout
@@ -50,26 +31,17 @@ namespace UnityEngine
         public static GUILayoutOption Height(float height) { return s_Option; }
 
         public static void BeginArea(Rect screenRect) { }
-        public static void BeginArea(Rect screenRect, GUIStyle style) { }
         public static void EndArea() { }
         public static void BeginHorizontal(params GUILayoutOption[] options) { }
-        public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
         public static void EndHorizontal() { }
         public static void BeginVertical(params GUILayoutOption[] options) { }
-        public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
         public static void EndVertical() { }
         public static void Space(float pixels) { }
 
         public static void Label(string text, params GUILayoutOption[] options) { }
-        public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
-        public static void Label(Texture image, params GUILayoutOption[] options) { }
-        public static void Box(string text, params GUILayoutOption[] options) { }
         public static bool Button(string text, params GUILayoutOption[] options) { return false; }
-        public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return false; }
         public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return value; }
         public static string TextField(string text, params GUILayoutOption[] options) { return text; }
-        public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
         public static string TextArea(string text, params GUILayoutOption[] options) { return text; }
-        public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
     }
 }

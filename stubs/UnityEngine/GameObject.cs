@@ -17,10 +17,6 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
 
         internal GameObject(string name, bool asset)
         {
@@ -66,9 +62,8 @@ namespace UnityEngine
         {
             foreach (object a in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                RequireComponent req = (RequireComponent)a;
-                foreach (Type t in new Type[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && GetComponent(t) == null) AddComponent(t);
+                Type t = ((RequireComponent)a).m_Type0;
+                if (GetComponent(t) == null) AddComponent(t);
             }
             Component c = Component.Create(componentType, this);
             m_Components.Add(c);
@@ -76,11 +71,6 @@ namespace UnityEngine
             return c;
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(string className)
-        {
-            Type t = EngineHost.FindType(className);
-            return t == null ? null : AddComponent(t);
-        }
 
         public Component GetComponent(Type type)
         {
@@ -106,7 +96,6 @@ namespace UnityEngine
         }
         public T[] GetComponents<T>() { return Convert<T>(GetComponents(typeof(T))); }
 
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             Component[] all = GetComponentsInChildren(type, includeInactive);
@@ -115,7 +104,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
 
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> found = new List<Component>();
@@ -124,11 +112,6 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Convert<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
-        {
-            result.Clear();
-            result.AddRange(GetComponentsInChildren<T>(includeInactive));
-        }
 
         static void Collect(GameObject go, Type type, bool includeInactive, List<Component> found)
         {
@@ -151,19 +134,6 @@ namespace UnityEngine
         }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
-        public Component[] GetComponentsInParent(Type type, bool includeInactive)
-        {
-            List<Component> found = new List<Component>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                if (!includeInactive && !t.m_GameObject.activeInHierarchy) continue;
-                found.AddRange(t.m_GameObject.GetComponents(type));
-            }
-            return found.ToArray();
-        }
-        public T[] GetComponentsInParent<T>(bool includeInactive) { return Convert<T>(GetComponentsInParent(typeof(T), includeInactive)); }
-        public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-
         internal static T[] Convert<T>(Component[] components)
         {
             T[] result = new T[components.Length];
@@ -171,7 +141,6 @@ namespace UnityEngine
             return result;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
@@ -180,9 +149,6 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
         public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -192,9 +158,7 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
             bool received = false;

@@ -14,7 +14,6 @@ namespace UnityEngine
     public struct Touch
     {
         public Vector2 position { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -34,9 +33,7 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; set; }
         public static IMECompositionMode imeCompositionMode { get; set; }
-        public static Vector3 acceleration { get { return Vector3.zero; } }
 
-        public static bool GetKey(KeyCode key) { return s_Held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_Down.Contains(key); }
         public static bool GetMouseButton(int button) { return s_Held.Contains(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return s_Up.Contains(KeyCode.Mouse0 + button); }
@@ -73,14 +70,8 @@ namespace UnityEngine
         public string text { get; set; }
         public bool active { get; set; }
         public bool done { get; set; }
-        public static bool visible { get { return false; } }
 
-        public static TouchScreenKeyboard Open(string text) { return Open(text, TouchScreenKeyboardType.Default, true, false, false, false, ""); }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType) { return Open(text, keyboardType, true, false, false, false, ""); }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection) { return Open(text, keyboardType, autocorrection, false, false, false, ""); }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline) { return Open(text, keyboardType, autocorrection, multiline, false, false, ""); }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure) { return Open(text, keyboardType, autocorrection, multiline, secure, false, ""); }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder)
+        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection)
         {
             TouchScreenKeyboard k = new TouchScreenKeyboard();
             k.text = text;
@@ -91,8 +82,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         Escape = 27,
-        Mouse0 = 323, Mouse1, Mouse2, Mouse3, Mouse4, Mouse5, Mouse6
+        Mouse0 = 323
     }
 }

@@ -30,8 +30,6 @@ namespace UnityEngine
             return EngineHost.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
         }
 
-        public void StopCoroutine(IEnumerator routine) { EngineHost.StopCoroutines(this, c => c.m_Routine == routine); }
-        public void StopCoroutine(Coroutine routine) { EngineHost.StopCoroutines(this, c => c == routine); }
         public void StopCoroutine(string methodName) { EngineHost.StopCoroutines(this, c => c.m_MethodName == methodName); }
         public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
     }
@@ -54,7 +52,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour m_Owner;
-        internal IEnumerator m_Routine;
         internal string m_MethodName;
         internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         internal object m_Wait;

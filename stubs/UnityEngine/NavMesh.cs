@@ -84,7 +84,6 @@ namespace UnityEngine
         }
 
         public void Stop() { m_Stopped = true; velocity = Vector3.zero; }
-        public void Stop(bool stopUpdates) { Stop(); }
 
         internal static void TickAll(float deltaTime)
         {

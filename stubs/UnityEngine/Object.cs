@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public enum HideFlags
     {
-        None = 0,
-        HideInInspector = 2,
         DontSave = 52,
     }
 
@@ -64,9 +62,6 @@ namespace UnityEngine
             EngineHost.DestroyNow(obj);
         }
 
-        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject;
@@ -74,10 +69,6 @@ namespace UnityEngine
             if (go != null) go.transform.root.gameObject.m_DontDestroyOnLoad = true;
         }
 
-        public static Object Instantiate(Object original)
-        {
-            return Cloner.Instantiate(original, false, Vector3.zero, Quaternion.identity);
-        }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             return Cloner.Instantiate(original, true, position, rotation);

@@ -10,7 +10,6 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     public class Collider : Component
@@ -103,9 +102,6 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     public struct LayerMask
@@ -116,8 +112,6 @@ namespace UnityEngine
         };
 
         int m_Mask;
-
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
 
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { LayerMask m = new LayerMask(); m.m_Mask = intVal; return m; }
@@ -138,19 +132,10 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = -5;
 
-        public static bool Raycast(Ray ray) { RaycastHit hit; return Raycast(ray, out hit, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, float distance) { RaycastHit hit; return Raycast(ray, out hit, distance, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, float distance, int layerMask) { RaycastHit hit; return Raycast(ray, out hit, distance, layerMask); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask)
         {
             return Raycast(new Ray(origin, direction), out hitInfo, distance, layerMask);
-        }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask)
-        {
-            RaycastHit hit;
-            return Raycast(new Ray(origin, direction), out hit, distance, layerMask);
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
@@ -160,10 +145,8 @@ namespace UnityEngine
             return hits.Length > 0;
         }
 
-        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit[] RaycastAll(Ray ray, float distance) { return RaycastAll(ray, distance, DefaultRaycastLayers); }
 
-        // Every enabled collider (and terrain) of an active object on the layers, nearest first.
+        // Every enabled collider of an active object on the layers, nearest first.
         public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask)
         {
             List<RaycastHit> hits = new List<RaycastHit>();

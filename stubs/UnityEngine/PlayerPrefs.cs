@@ -10,9 +10,7 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { s_Values[key] = value; }
         public static void SetFloat(string key, float value) { s_Values[key] = value; }
         public static void SetString(string key, string value) { s_Values[key] = value; }
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static float GetFloat(string key, float defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }

@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.Quaternion: unit quaternion rotations with Unity's Euler order (z, then x, then y).
+// Stand-in for Unity's UnityEngine.Quaternion and Matrix4x4: unit quaternion rotations with Unity's Euler order (z, then
+// x, then y); a matrix is built from position, rotation and scale.
 using System;
 
 namespace UnityEngine
@@ -101,27 +102,8 @@ namespace UnityEngine
             return Normalize(q);
         }
 
-        public static Quaternion FromToRotation(Vector3 fromDirection, Vector3 toDirection)
-        {
-            Vector3 a = fromDirection.normalized, b = toDirection.normalized;
-            float d = Vector3.Dot(a, b);
-            if (d < -0.999999f)
-            {
-                Vector3 axis = Vector3.Cross(Vector3.right, a);
-                if (axis.sqrMagnitude < 1E-06f) axis = Vector3.Cross(Vector3.up, a);
-                return AngleAxis(180f, axis);
-            }
-            Vector3 c = Vector3.Cross(a, b);
-            return Normalize(new Quaternion(c.x, c.y, c.z, 1f + d));
-        }
-
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
         public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
-        public static float Angle(Quaternion a, Quaternion b)
-        {
-            float d = Mathf.Min(Mathf.Abs(Dot(a, b)), 1f);
-            return d > 0.999999f ? 0f : Mathf.Acos(d) * 2f * Mathf.Rad2Deg;
-        }
 
         static Quaternion Normalize(Quaternion q)
         {
@@ -166,17 +148,6 @@ namespace UnityEngine
     {
         float[] m;
 
-        float[] M { get { if (m == null) { m = new float[16]; m[0] = m[5] = m[10] = m[15] = 1f; } return m; } }
-
-        // The zero-initialised struct is the identity here; Unity callers build matrices through TRS, identity or the indexer.
-        public float this[int row, int column]
-        {
-            get { return M[row * 4 + column]; }
-            set { float[] copy = (float[])M.Clone(); copy[row * 4 + column] = value; m = copy; }
-        }
-
-        public static Matrix4x4 identity { get { return new Matrix4x4(); } }
-
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
         {
             Matrix4x4 r = new Matrix4x4();
@@ -187,17 +158,6 @@ namespace UnityEngine
             a[2] = c2.x; a[6] = c2.y; a[10] = c2.z;
             a[3] = pos.x; a[7] = pos.y; a[11] = pos.z; a[15] = 1f;
             r.m = a;
-            return r;
-        }
-
-        public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
-        {
-            float[] a = lhs.M, b = rhs.M, c = new float[16];
-            for (int i = 0; i < 4; i++)
-                for (int j = 0; j < 4; j++)
-                    c[i * 4 + j] = a[i * 4] * b[j] + a[i * 4 + 1] * b[4 + j] + a[i * 4 + 2] * b[8 + j] + a[i * 4 + 3] * b[12 + j];
-            Matrix4x4 r = new Matrix4x4();
-            r.m = c;
             return r;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Random: a seedable pseudo-random source with Unity's ranges (float max inclusive, int max exclusive).
+// Stand-in for Unity's UnityEngine.Random: a pseudo-random source with Unity's ranges (float max inclusive, int max exclusive).
 namespace UnityEngine
 {
     public sealed class Random
@@ -9,7 +9,5 @@ namespace UnityEngine
 
         public static float Range(float min, float max) { return min + (max - min) * (float)s_Random.NextDouble(); }
         public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
-
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
     }
 }

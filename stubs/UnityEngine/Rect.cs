@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Rect, Bounds, Ray, Plane and RaycastHit: plain geometry values.
+// Stand-in for Unity's UnityEngine.Rect, Bounds and Ray: plain geometry values.
 namespace UnityEngine
 {
     public struct Rect
@@ -9,23 +9,6 @@ namespace UnityEngine
         public float height;
 
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
-
-        public float xMin { get { return x; } set { width += x - value; x = value; } }
-        public float yMin { get { return y; } set { height += y - value; y = value; } }
-        public float xMax { get { return x + width; } set { width = value - x; } }
-        public float yMax { get { return y + height; } set { height = value - y; } }
-        public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
-        public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
-        public Vector2 center
-        {
-            get { return new Vector2(x + width / 2f, y + height / 2f); }
-            set { x = value.x - width / 2f; y = value.y - height / 2f; }
-        }
-
-        public void Set(float left, float top, float w, float h) { x = left; y = top; width = w; height = h; }
-        public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
-        public bool Contains(Vector3 point) { return Contains((Vector2)point); }
 
         public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
         public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -49,12 +32,6 @@ namespace UnityEngine
 
         public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
         public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
-        public void Encapsulate(Bounds bounds) { Encapsulate(bounds.min); Encapsulate(bounds.max); }
-        public bool Contains(Vector3 p)
-        {
-            Vector3 a = min, b = max;
-            return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z;
-        }
 
         public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
         public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }

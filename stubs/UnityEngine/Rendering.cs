@@ -6,17 +6,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextureFormat
-    {
-        RGBA32 = 4,
-    }
-
-    public enum TextureWrapMode
-    {
-        Repeat,
-        Clamp
-    }
-
     public class Texture : Object
     {
         internal int m_Width = 2;
@@ -24,32 +13,16 @@ namespace UnityEngine
 
         public int width { get { return m_Width; } set { m_Width = value; } }
         public int height { get { return m_Height; } set { m_Height = value; } }
-        public TextureWrapMode wrapMode { get; set; }
     }
 
-    // A blank texture: the pixels it is given are kept so that what is written can be read back.
+    // A blank texture: only its size is kept.
     public class Texture2D : Texture
     {
-        Color[] m_Pixels;
-
-        public Texture2D() : this(2, 2) { }
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap)
+        public Texture2D() { }
+        public Texture2D(int width, int height)
         {
             m_Width = width;
             m_Height = height;
-            this.format = format;
-            m_Pixels = new Color[width * height];
-        }
-
-        public TextureFormat format { get; private set; }
-
-        public bool Resize(int width, int height)
-        {
-            m_Width = width;
-            m_Height = height;
-            m_Pixels = new Color[width * height];
-            return true;
         }
 
         // Takes the size from a PNG header; the image itself is not decoded (nothing is drawn).
@@ -57,7 +30,10 @@ namespace UnityEngine
         {
             if (data == null || data.Length < 24) return false;
             if (data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G')
-                Resize((data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19], (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23]);
+            {
+                m_Width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
+                m_Height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
+            }
             return true;
         }
     }
@@ -102,8 +78,6 @@ namespace UnityEngine
         public void SetColor(string propertyName, Color color) { m_Properties[propertyName] = color; }
         public Color GetColor(string propertyName) { return Get(propertyName, Color.white); }
         public void SetFloat(string propertyName, float value) { m_Properties[propertyName] = value; }
-        public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
-        public void SetInt(string propertyName, int value) { m_Properties[propertyName] = (float)value; }
         public void SetMatrix(string propertyName, Matrix4x4 matrix) { m_Properties[propertyName] = matrix; }
         public void SetTexture(string propertyName, Texture texture) { m_Properties[propertyName] = texture; }
         public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }
@@ -119,9 +93,7 @@ namespace UnityEngine
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
         public int[] triangles { get; set; } = new int[0];
-        public Bounds bounds { get; set; }
 
-        public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; triangles = new int[0]; }
         public void RecalculateNormals() { normals = new Vector3[vertices.Length]; }
     }
 
@@ -145,7 +117,6 @@ namespace UnityEngine
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapTilingOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial
         {
@@ -167,7 +138,6 @@ namespace UnityEngine
     public class SkinnedMeshRenderer : Renderer
     {
         public Transform rootBone { get; set; }
-        public Mesh sharedMesh { get; set; }
         public Bounds localBounds { get; set; }
     }
 
@@ -178,7 +148,6 @@ namespace UnityEngine
         public bool orthographic { get; set; }
         public bool isOrthoGraphic { get { return orthographic; } set { orthographic = value; } }
         public float orthographicSize { get; set; } = 5f;
-        public float depth { get; set; }
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public float aspect { get { return pixelWidth / (float)pixelHeight; } }
         public Rect pixelRect
@@ -203,7 +172,6 @@ namespace UnityEngine
             }
         }
         public static Camera mainCamera { get { return main; } }
-        public static Camera current { get { return main; } }
 
         // Viewport point (0..1, 0..1, distance along the view) of a world point, and back.
         public Vector3 WorldToViewportPoint(Vector3 position)
@@ -271,7 +239,6 @@ namespace UnityEngine
     {
         static int s_Level = 3;
 
-        public static string[] names { get { return new string[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
         public static int GetQualityLevel() { return s_Level; }
     }
 

@@ -1,12 +1,6 @@
-// Stand-in for Unity's Terrain: a flat ground of the size its TerrainData gives, at its object's height, that
-// Physics.Raycast can hit through its TerrainCollider.
+// Stand-in for Unity's Terrain: a flat ground at its object's height.
 namespace UnityEngine
 {
-    public sealed class TerrainData : Object
-    {
-        public Vector3 size { get; set; } = new Vector3(1000f, 600f, 1000f);
-    }
-
     public sealed class Terrain : Behaviour
     {
         public static Terrain activeTerrain

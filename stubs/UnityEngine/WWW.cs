@@ -14,7 +14,6 @@ namespace UnityEngine
         readonly List<KeyValuePair<string, string>> m_Fields = new List<KeyValuePair<string, string>>();
 
         public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 
         public Dictionary<string, string> headers
         {
@@ -46,14 +45,11 @@ namespace UnityEngine
         static readonly HttpClient s_Client = new HttpClient();
 
         readonly Task<byte[]> m_Task;
-        readonly string m_Url;
 
         public WWW(string url) : this(url, (byte[])null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            m_Url = url;
             m_Task = Fetch(url, postData, headers);
         }
 
@@ -78,9 +74,7 @@ namespace UnityEngine
             return await response.Content.ReadAsByteArrayAsync();
         }
 
-        public string url { get { return m_Url; } }
         public bool isDone { get { return m_Task.IsCompleted; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
 
         public string error
         {
@@ -95,17 +89,6 @@ namespace UnityEngine
         public byte[] bytes
         {
             get { return m_Task.IsCompleted && !m_Task.IsFaulted ? m_Task.Result : new byte[0]; }
-        }
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
-
-        public Texture2D texture
-        {
-            get
-            {
-                Texture2D t = new Texture2D(2, 2);
-                t.LoadImage(bytes);
-                return t;
-            }
         }
 
         public void Dispose() { }

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.scene.data;
 
 namespace Tests.Battle
 {
@@ -67,7 +66,7 @@ namespace Tests.Battle
         public void VideoRoundsLowerHpAndMpKillTheTargetAndEndTheBattleInTheWorld()
         {
             PveGameVideo video = new PveGameVideo {
-                id = "g1", npcMonster = new NpcMonster(), AContingent = Side("me", Soldier("a1", 1001, 100, 50)), BContingent = Side("", Soldier("b1", 1002, 80, 0)),
+                id = "g1", npcMonsterId = 100102, AContingent = Side("me", Soldier("a1", 1001, 100, 50)), BContingent = Side("", Soldier("b1", 1002, 80, 0)),
                 proccess = new GameVideoProcess { gameVideoRounds = new List<GameVideoRound> {
                     Round(1, false, null, Hit("a1", "b1", new ActionState { id = "b1", hp = -30 }, new SkillFireMpState { id = "a1", mp = 10 })),
                     Round(2, true, "me", Hit("a1", "b1", new ActionState { id = "b1", hp = -50, dead = true }), new GameReport()) } } };
@@ -109,11 +108,11 @@ namespace Tests.Battle
         public void VideoSentDuringABattleWaitsAndIsPlayedWhenTheBattleEnds()
         {
             PveGameVideo first = new PveGameVideo {
-                id = "g1", npcMonster = new NpcMonster(), AContingent = Side("me", Soldier("a1", 1001, 100, 50)), BContingent = Side("", Soldier("b1", 1002, 30, 0)),
+                id = "g1", npcMonsterId = 100102, AContingent = Side("me", Soldier("a1", 1001, 100, 50)), BContingent = Side("", Soldier("b1", 1002, 30, 0)),
                 proccess = new GameVideoProcess { gameVideoRounds = new List<GameVideoRound> {
                     Round(1, true, "", Hit("b1", "a1", new ActionState { id = "a1", hp = -100, dead = true })) } } };
             PveGameVideo second = new PveGameVideo {
-                id = "g2", npcMonster = new NpcMonster(), AContingent = Side("me", Soldier("a2", 1001, 100, 50)), BContingent = Side("", Soldier("b2", 1002, 30, 0)),
+                id = "g2", npcMonsterId = 100102, AContingent = Side("me", Soldier("a2", 1001, 100, 50)), BContingent = Side("", Soldier("b2", 1002, 30, 0)),
                 proccess = new GameVideoProcess { gameVideoRounds = new List<GameVideoRound> {
                     Round(1, true, "b2", Hit("b2", "a2", new ActionState { id = "a2", hp = -100, dead = true })) } } };
             PveGameVideoListener listener = new PveGameVideoListener();

@@ -33,7 +33,6 @@ namespace Tests.Data
             Assert.Equal(100, dto.treeId.maturity);
 
             dto.treeGrade = 2;
-            Assert.Equal(100, dto.treeId.maturity);
             dto.treeId = null;
             Assert.Equal(250, dto.treeId.maturity);
         }

@@ -2,31 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using DataNature = com.obrevel.xy.modules.pet.data.Nature;
 using com.obrevel.xy.proto;
-using ProtoBuf;
 using Xunit;
 
 namespace Tests.Protocol
 {
     /// <summary>
-    /// ProtobufUtilsNet: a typed message names its wire class by type id, and reading it back
-    /// gives the game's data object.
+    /// ProtobufUtilsNet: numbers and text as typed messages, what it can't pack or read, and the
+    /// type ids; data classes go through it in ListenerMessageTests.
     /// </summary>
     public class TypedMessageTests
     {
         [Fact]
-        public void TypedMessageCarriesItsClassAndComesBackAsDataObject()
+        public void NumbersAndTextTravelAsTypedMessages()
         {
-            GameObjectTypedMessage packed = ProtobufUtilsNet.packInto(new DataNature { id = 3, hp = 30 });
-            Assert.Equal(ProtobufUtilsNet.getTypeId(typeof(com.obrevel.xy.proto.Nature)), packed.message_type_id);
-
-            MemoryStream stream = new MemoryStream();
-            Serializer.Serialize(stream, packed);
-            DataNature back = (DataNature) ProtobufUtilsNet.parseTypedMessageFrom(stream.ToArray());
-            Assert.Equal(3, back.id);
-            Assert.Equal(30, back.hp);
-
             GameObjectTypedMessage number = ProtobufUtilsNet.packInto(-5);
             Assert.Equal(-5, ProtobufUtilsNet.parseFrom(number.message_type_id, number.message_data));
             Assert.Equal("a", ProtobufUtilsNet.parseFrom(ProtobufUtilsNet.getTypeId(typeof(string)), ProtobufUtilsNet.packInto("a").message_data));

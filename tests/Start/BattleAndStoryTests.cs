@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The battle, PvP, boss, escort, story, guide and map jobs of the start (issue I); each a session from start-up
+    // The battle, PvP, boss, escort, story, guide and map jobs of the start; each a session from start-up
     // through login into scene 1001.
     public class BattleAndStoryTests
     {

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The mission, tower, copy, activity and payment jobs of the start (issue I): a server notice of each family reaching
+    // The mission, tower, copy, activity and payment jobs of the start: a server notice of each family reaching
     // its model and screen, and each screen opened the way the game opens it with the data the servers gave. Each a
     // session from start-up into scene 1001 (village head 100101, copy keeper 100104 of StaticData.json).
     public class MissionAndActivityTests

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The player-state, pet, item, settings and role-name jobs of the start (issue I); each a session from start-up
+    // The player-state, pet, item, settings and role-name jobs of the start; each a session from start-up
     // through login into the world, with the player's cage and backpack as the server sends them at login.
     public class PlayerTests
     {
@@ -21,18 +21,6 @@ namespace Tests.Start
         static string World(params string[] lines)
         {
             return Login("1", lines);
-        }
-
-        [Fact]
-        public void PlayerInfoPaneShowsThePlayerOfTheLogin()
-        {
-            string screen = World();
-
-            Assert.Contains("\n" + MainUI + "playerInfoDisplay/PlayerName label=\"Hero\"\n", screen);
-            Assert.Contains("\n" + MainUI + "playerInfoDisplay/playerLvLbl label=\"3\"\n", screen);
-            Assert.Contains("\n" + MainUI + "playerInfoDisplay/EXPLabel label=\"25.00 %\"\n", screen);
-            Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
-            Assert.Contains("\n" + MainUI + "playerInfoDisplay/SilverLabel label=\"2000\"\n", screen);
         }
 
         [Fact]

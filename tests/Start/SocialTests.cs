@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The social jobs of the start (issue I): chat, friends and mail, guild and guild battle, system notices; each
+    // The social jobs of the start: chat, friends and mail, guild and guild battle, system notices; each
     // a session from start-up through login into the world, then the notice or the click that the job takes.
     public class SocialTests
     {

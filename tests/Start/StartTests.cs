@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The start's own jobs (issue I): start-up to the login screen, and login into the world.
+    // The start's own jobs: start-up to the login screen, and login into the world.
     public class StartTests
     {
         [Fact]
@@ -15,21 +15,20 @@ namespace Tests.Start
         }
 
         [Fact]
-        public void LoginWithAPlayerSentByTheServerEntersTheWorld()
+        public void LoginWithAPlayerSentByTheServerEntersTheWorldAndShowsThePlayer()
         {
-            string screen = StartSession.Run("frames 60",
-                "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero",
-                "frames 5",
-                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 type=1 sceneId=1001 vip.playerId=p1",
-                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10 playerDtos.0.y=10",
-                "click LoginManager/serverPanel/serverListController/startBtn",
-                "frames 120");
+            string screen = StartSession.World("", new string[0]);
 
             Assert.Contains("\nSceneLayer/map_1001\n", screen);
             Assert.Contains("\nAppManager/WorldLayer/npc_100101\n", screen);
             Assert.Contains("\nAppManager/WorldLayer/hero/PlayerNameMark(Clone)/nameLabel label=\"Hero\"\n", screen);
-            Assert.Contains("\nAppManager/UILayer/Camera/MainUIObject/playerInfoDisplay/PlayerName label=\"Hero\"\n", screen);
             Assert.DoesNotContain("\nLoginManager\n", screen);
+            string info = "\nAppManager/UILayer/Camera/MainUIObject/playerInfoDisplay/";
+            Assert.Contains(info + "PlayerName label=\"Hero\"\n", screen);
+            Assert.Contains(info + "playerLvLbl label=\"3\"\n", screen);
+            Assert.Contains(info + "EXPLabel label=\"25.00 %\"\n", screen);
+            Assert.Contains(info + "GoldLabel label=\"100\"\n", screen);
+            Assert.Contains(info + "SilverLabel label=\"2000\"\n", screen);
         }
     }
 }

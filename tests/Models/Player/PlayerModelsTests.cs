@@ -117,6 +117,8 @@ namespace Tests.Models.Player
         [Fact]
         public void PlayerNoticesChangeTheLocalPlayerOnlyAndReachTheScreens()
         {
+            // The shipped static data: VIP 1 allows three auto battles a day.
+            DataManager.getInstance().PreLoadDataCache();
             XYPlayerDto me = new XYPlayerDto { id = "me", iconId = 1 };
             XYPlayerDto initialised = null;
             PlayerModel.Instance.OnPlayerDtoInit = delegate(XYPlayerDto dto) { initialised = dto; };
@@ -128,7 +130,7 @@ namespace Tests.Models.Player
 
             new PlayerUpdateIconNotifyListener().process(new PlayerUpdateIconNotify { playerId = "me", iconId = 5 });
             new PlayerUpdateIconNotifyListener().process(new PlayerUpdateIconNotify { playerId = "other", iconId = 9 });
-            VipDto vip = new VipDto { playerId = "me", vipId = 3, vip = new Vip { id = 3, gameOnHookTime = 10 } };
+            VipDto vip = new VipDto { playerId = "me", vipId = 1 };
             new VipNotifyListener().process(vip);
 
             Assert.Same(me, initialised);
@@ -137,11 +139,11 @@ namespace Tests.Models.Player
             Assert.Equal(new[] { "me:5", "other:9" }, iconChanges);
             Assert.Same(vip, vipSeen);
             Assert.True(PlayerModel.Instance.isVip());
-            // No auto battle used yet today: the whole VIP allowance is left.
-            me.gameOnHookDto = new com.obrevel.xy.modules.gameonhook.dto.PlayerGameOnHookDto { lastAutoGameTimes = 10 };
+            // With all three auto battles of the day used none is left; with one used, two are.
+            me.gameOnHookDto = new com.obrevel.xy.modules.gameonhook.dto.PlayerGameOnHookDto { lastAutoGameTimes = 3 };
             Assert.False(PlayerModel.Instance.hasAutoGameTimes());
-            me.gameOnHookDto.lastAutoGameTimes = 4;
-            Assert.Equal(6, PlayerModel.Instance.GetLastAutoGameTimes());
+            me.gameOnHookDto.lastAutoGameTimes = 1;
+            Assert.Equal(2, PlayerModel.Instance.GetLastAutoGameTimes());
         }
 
         [Fact]

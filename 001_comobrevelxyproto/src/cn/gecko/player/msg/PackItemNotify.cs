@@ -12,12 +12,9 @@ namespace cn.gecko.player.msg
         public List<int> deleteItems;
         public int traceTypeId;
 
-        private TraceType _traceType;
-        // Set by the caller, or else looked up by traceTypeId on each read.
         public TraceType traceType
         {
-            get { return _traceType ?? DataCache.getDtoByCls<TraceType>(traceTypeId); }
-            set { _traceType = value; }
+            get { return DataCache.getDtoByCls<TraceType>(traceTypeId); }
         }
     }
 }

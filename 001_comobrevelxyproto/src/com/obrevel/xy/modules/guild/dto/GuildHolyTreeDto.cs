@@ -4,9 +4,7 @@ using com.obrevel.xy.modules.guild.data;
 namespace com.obrevel.xy.modules.guild.dto
 {
     /// <summary>
-    /// The guild's holy tree as the player sees it. treeId is the static row for treeGrade; it is
-    /// looked up on first read and kept, and setting it to null makes the next read look it up
-    /// again.
+    /// The guild's holy tree as the player sees it; treeId is the static row for treeGrade.
     /// </summary>
     public class GuildHolyTreeDto : GeneralResponse
     {
@@ -19,17 +17,10 @@ namespace com.obrevel.xy.modules.guild.dto
         public int playerMaturity;
 
         private GuildHolyTree _treeId;
-
+        // Set by the caller, or else looked up by treeGrade on each read.
         public GuildHolyTree treeId
         {
-            get
-            {
-                if (_treeId == null)
-                {
-                    _treeId = DataCache.getDtoByCls<GuildHolyTree>(treeGrade);
-                }
-                return _treeId;
-            }
+            get { return _treeId ?? DataCache.getDtoByCls<GuildHolyTree>(treeGrade); }
             set { _treeId = value; }
         }
     }

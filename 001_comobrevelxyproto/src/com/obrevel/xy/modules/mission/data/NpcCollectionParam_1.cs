@@ -7,12 +7,9 @@ namespace com.obrevel.xy.modules.mission.data
         public int itemId;
         public int fallItemId;
 
-        private GeneralItem _item;
-        // Set by the caller, or else looked up by itemId on each read.
         public GeneralItem item
         {
-            get { return _item ?? DataCache.getDtoByCls<GeneralItem>(itemId); }
-            set { _item = value; }
+            get { return DataCache.getDtoByCls<GeneralItem>(itemId); }
         }
     }
 }

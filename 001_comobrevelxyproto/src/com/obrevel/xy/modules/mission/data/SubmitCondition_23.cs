@@ -8,12 +8,9 @@ namespace com.obrevel.xy.modules.mission.data
         public int npcMonsterId;
         public int winCount;
 
-        private NpcMonster _npcMonster;
-        // Set by the caller, or else looked up by npcMonsterId on each read.
         public NpcMonster npcMonster
         {
-            get { return _npcMonster ?? DataCache.getDtoByCls<NpcMonster>(npcMonsterId); }
-            set { _npcMonster = value; }
+            get { return DataCache.getDtoByCls<NpcMonster>(npcMonsterId); }
         }
     }
 }

@@ -7,12 +7,9 @@ namespace com.obrevel.xy.modules.mission.data
         public int raceId;
         public int petCount;
 
-        private Race _race;
-        // Set by the caller, or else looked up by raceId on each read.
         public Race race
         {
-            get { return _race ?? DataCache.getDtoByCls<Race>(raceId); }
-            set { _race = value; }
+            get { return DataCache.getDtoByCls<Race>(raceId); }
         }
     }
 }

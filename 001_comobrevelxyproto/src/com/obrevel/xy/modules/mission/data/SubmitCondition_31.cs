@@ -6,12 +6,9 @@ namespace com.obrevel.xy.modules.mission.data
     {
         public int trickId;
 
-        private Trick _trick;
-        // Set by the caller, or else looked up by trickId on each read.
         public Trick trick
         {
-            get { return _trick ?? DataCache.getDtoByCls<Trick>(trickId); }
-            set { _trick = value; }
+            get { return DataCache.getDtoByCls<Trick>(trickId); }
         }
     }
 }

@@ -7,12 +7,9 @@ namespace com.obrevel.xy.modules.mission.data
         public int equipmentId;
         public int identifyCount;
 
-        private Equipment _equipment;
-        // Set by the caller, or else looked up by equipmentId on each read.
         public Equipment equipment
         {
-            get { return _equipment ?? DataCache.getDtoByCls<Equipment>(equipmentId); }
-            set { _equipment = value; }
+            get { return DataCache.getDtoByCls<Equipment>(equipmentId); }
         }
     }
 }

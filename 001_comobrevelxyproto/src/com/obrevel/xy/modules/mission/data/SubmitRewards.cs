@@ -11,12 +11,9 @@ namespace com.obrevel.xy.modules.mission.data
         public int petId;
         public List<ItemDto> maleRewardArray;
 
-        private Pet _pet;
-        // Set by the caller, or else looked up by petId on each read.
         public Pet pet
         {
-            get { return _pet ?? DataCache.getDtoByCls<Pet>(petId); }
-            set { _pet = value; }
+            get { return DataCache.getDtoByCls<Pet>(petId); }
         }
     }
 }

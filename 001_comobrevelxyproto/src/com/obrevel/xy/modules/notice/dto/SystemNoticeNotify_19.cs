@@ -10,12 +10,9 @@ namespace com.obrevel.xy.modules.notice.dto
         public int itemCount;
         public PlayerInfoNotify playerInfo;
 
-        private NpcMonster _npcMonster;
-        // Set by the caller, or else looked up by npcMonsterId on each read.
         public NpcMonster npcMonster
         {
-            get { return _npcMonster ?? DataCache.getDtoByCls<NpcMonster>(npcMonsterId); }
-            set { _npcMonster = value; }
+            get { return DataCache.getDtoByCls<NpcMonster>(npcMonsterId); }
         }
     }
 }

@@ -72,28 +72,19 @@ namespace com.obrevel.xy.modules.pet.data
         public int silverAmount;
         public int goldAmount;
 
-        private Cultivation _maxCultivation;
-        // Set by the caller, or else looked up by maxCultivationId on each read.
         public Cultivation maxCultivation
         {
-            get { return _maxCultivation ?? DataCache.getDtoByCls<Cultivation>(maxCultivationId); }
-            set { _maxCultivation = value; }
+            get { return DataCache.getDtoByCls<Cultivation>(maxCultivationId); }
         }
 
-        private Race _race;
-        // Set by the caller, or else looked up by raceId on each read.
         public Race race
         {
-            get { return _race ?? DataCache.getDtoByCls<Race>(raceId); }
-            set { _race = value; }
+            get { return DataCache.getDtoByCls<Race>(raceId); }
         }
 
-        private Cultivation _initCultivation;
-        // Set by the caller, or else looked up by initCultivationId on each read.
         public Cultivation initCultivation
         {
-            get { return _initCultivation ?? DataCache.getDtoByCls<Cultivation>(initCultivationId); }
-            set { _initCultivation = value; }
+            get { return DataCache.getDtoByCls<Cultivation>(initCultivationId); }
         }
     }
 }

@@ -9,12 +9,9 @@ namespace com.obrevel.xy.modules.pet.data
         public int type;
         public int enable;
 
-        private Pet _pet;
-        // Set by the caller, or else looked up by petId on each read.
         public Pet pet
         {
-            get { return _pet ?? DataCache.getDtoByCls<Pet>(petId); }
-            set { _pet = value; }
+            get { return DataCache.getDtoByCls<Pet>(petId); }
         }
     }
 }

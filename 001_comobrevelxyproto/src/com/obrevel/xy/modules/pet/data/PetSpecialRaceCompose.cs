@@ -9,12 +9,9 @@ namespace com.obrevel.xy.modules.pet.data
         public int composeMaterialId;
         public int composeMaterialNum;
 
-        private Pet _resultPet;
-        // Set by the caller, or else looked up by resultPetId on each read.
         public Pet resultPet
         {
-            get { return _resultPet ?? DataCache.getDtoByCls<Pet>(resultPetId); }
-            set { _resultPet = value; }
+            get { return DataCache.getDtoByCls<Pet>(resultPetId); }
         }
     }
 }

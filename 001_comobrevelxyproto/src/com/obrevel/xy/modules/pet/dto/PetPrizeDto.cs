@@ -9,12 +9,9 @@ namespace com.obrevel.xy.modules.pet.dto
         public int type;
         public long id;
 
-        private PetDrawPrize _petDrawPrize;
-        // Set by the caller, or else looked up by petDrawPrizeId on each read.
         public PetDrawPrize petDrawPrize
         {
-            get { return _petDrawPrize ?? DataCache.getDtoByCls<PetDrawPrize>(petDrawPrizeId); }
-            set { _petDrawPrize = value; }
+            get { return DataCache.getDtoByCls<PetDrawPrize>(petDrawPrizeId); }
         }
     }
 }

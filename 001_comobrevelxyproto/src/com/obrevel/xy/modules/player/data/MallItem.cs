@@ -19,12 +19,9 @@ namespace com.obrevel.xy.modules.player.data
         public int sortNumber;
         public int gender;
 
-        private XYItem _item;
-        // Set by the caller, or else looked up by itemId on each read.
         public XYItem item
         {
-            get { return _item ?? DataCache.getDtoByCls<GeneralItem>(itemId) as XYItem; }
-            set { _item = value; }
+            get { return DataCache.getDtoByCls<GeneralItem>(itemId) as XYItem; }
         }
     }
 }

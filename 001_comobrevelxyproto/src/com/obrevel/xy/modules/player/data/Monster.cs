@@ -29,12 +29,9 @@ namespace com.obrevel.xy.modules.player.data
         public int monsterGradeId;
         public int catchRate;
 
-        private Pet _pet;
-        // Set by the caller, or else looked up by petId on each read.
         public Pet pet
         {
-            get { return _pet ?? DataCache.getDtoByCls<Pet>(petId); }
-            set { _pet = value; }
+            get { return DataCache.getDtoByCls<Pet>(petId); }
         }
     }
 }

@@ -15,12 +15,9 @@ namespace com.obrevel.xy.modules.player.data
         public int letter;
         public int stairId;
 
-        private XYItem _item;
-        // Set by the caller, or else looked up by itemId on each read.
         public XYItem item
         {
-            get { return _item ?? DataCache.getDtoByCls<GeneralItem>(itemId) as XYItem; }
-            set { _item = value; }
+            get { return DataCache.getDtoByCls<GeneralItem>(itemId) as XYItem; }
         }
     }
 }

@@ -10,12 +10,9 @@ namespace com.obrevel.xy.modules.player.dto
         public long exp;
         public int traceTypeId;
 
-        private TraceType _traceType;
-        // Set by the caller, or else looked up by traceTypeId on each read.
         public TraceType traceType
         {
-            get { return _traceType ?? DataCache.getDtoByCls<TraceType>(traceTypeId); }
-            set { _traceType = value; }
+            get { return DataCache.getDtoByCls<TraceType>(traceTypeId); }
         }
     }
 }

@@ -8,20 +8,14 @@ namespace com.obrevel.xy.modules.player.dto
         public int id;
         public int gradeId;
 
-        private Talent _talent;
-        // Set by the caller, or else looked up by id on each read.
         public Talent talent
         {
-            get { return _talent ?? DataCache.getDtoByCls<Talent>(id); }
-            set { _talent = value; }
+            get { return DataCache.getDtoByCls<Talent>(id); }
         }
 
-        private TalentGrade _grade;
-        // Set by the caller, or else looked up by gradeId on each read.
         public TalentGrade grade
         {
-            get { return _grade ?? DataCache.getDtoByCls<TalentGrade>(gradeId); }
-            set { _grade = value; }
+            get { return DataCache.getDtoByCls<TalentGrade>(gradeId); }
         }
     }
 }

@@ -64,12 +64,9 @@ namespace com.obrevel.xy.modules.player.dto
             set { _title = value; }
         }
 
-        private Hero _hero;
-        // Set by the caller, or else looked up by heroId on each read.
         public Hero hero
         {
-            get { return _hero ?? DataCache.getDtoByCls<Hero>(heroId); }
-            set { _hero = value; }
+            get { return DataCache.getDtoByCls<Hero>(heroId); }
         }
     }
 }

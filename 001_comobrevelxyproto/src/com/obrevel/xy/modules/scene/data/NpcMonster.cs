@@ -18,12 +18,9 @@ namespace com.obrevel.xy.modules.scene.data
         public List<int> buffValue;
         public int scale;
 
-        private Tollgate _tollgate;
-        // Set by the caller, or else looked up by tollgateId on each read.
         public Tollgate tollgate
         {
-            get { return _tollgate ?? DataCache.getDtoByCls<Tollgate>(tollgateId); }
-            set { _tollgate = value; }
+            get { return DataCache.getDtoByCls<Tollgate>(tollgateId); }
         }
     }
 }

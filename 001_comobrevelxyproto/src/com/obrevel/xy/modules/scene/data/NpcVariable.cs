@@ -13,12 +13,9 @@ namespace com.obrevel.xy.modules.scene.data
         public int brushBossId;
         public int npcVariableType;
 
-        private BrushBoss _brushBoss;
-        // Set by the caller, or else looked up by brushBossId on each read.
         public BrushBoss brushBoss
         {
-            get { return _brushBoss ?? DataCache.getDtoByCls<BrushBoss>(brushBossId); }
-            set { _brushBoss = value; }
+            get { return DataCache.getDtoByCls<BrushBoss>(brushBossId); }
         }
     }
 }

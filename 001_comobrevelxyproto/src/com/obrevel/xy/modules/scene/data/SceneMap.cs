@@ -13,12 +13,9 @@ namespace com.obrevel.xy.modules.scene.data
         public string dayMusic;
         public string nightMusic;
 
-        private ProvinceMap _provinceMap;
-        // Set by the caller, or else looked up by provinceMapId on each read.
         public ProvinceMap provinceMap
         {
-            get { return _provinceMap ?? DataCache.getDtoByCls<ProvinceMap>(provinceMapId); }
-            set { _provinceMap = value; }
+            get { return DataCache.getDtoByCls<ProvinceMap>(provinceMapId); }
         }
     }
 }

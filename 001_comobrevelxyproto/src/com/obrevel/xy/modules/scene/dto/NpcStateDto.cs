@@ -9,12 +9,9 @@ namespace com.obrevel.xy.modules.scene.dto
         public float y;
         public bool busy;
 
-        private Npc _npc;
-        // Set by the caller, or else looked up by npcId on each read.
         public Npc npc
         {
-            get { return _npc ?? DataCache.getDtoByCls<Npc>(npcId); }
-            set { _npc = value; }
+            get { return DataCache.getDtoByCls<Npc>(npcId); }
         }
     }
 }

@@ -16,12 +16,9 @@ namespace com.obrevel.xy.modules.scene.dto
         public List<NpcStateDto> commonNpcStates;
         public bool explored;
 
-        private SceneMap _sceneMap;
-        // Set by the caller, or else looked up by id on each read.
         public SceneMap sceneMap
         {
-            get { return _sceneMap ?? DataCache.getDtoByCls<SceneMap>(id); }
-            set { _sceneMap = value; }
+            get { return DataCache.getDtoByCls<SceneMap>(id); }
         }
 
         private Weather _weather;

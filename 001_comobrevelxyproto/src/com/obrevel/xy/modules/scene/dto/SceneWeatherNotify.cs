@@ -10,12 +10,9 @@ namespace com.obrevel.xy.modules.scene.dto
         public List<NpcStateDto> addNpcStates;
         public List<int> removeNpcStates;
 
-        private Weather _weather;
-        // Set by the caller, or else looked up by weatherId on each read.
         public Weather weather
         {
-            get { return _weather ?? DataCache.getDtoByCls<Weather>(weatherId); }
-            set { _weather = value; }
+            get { return DataCache.getDtoByCls<Weather>(weatherId); }
         }
     }
 }

@@ -16,6 +16,7 @@ public class GuidGuildAlly : BaseGuideIconTipAction
 	}
 
     protected override void DoExcute() {
+		AddGuideTip("Prefabs/Guide/GuideGuildAllyButton", "OnGuideGuildAlly");
 	}
 
 	public void setType(int type){

@@ -23,7 +23,7 @@ public class GuideChallenge : BaseGuideIconTipAction
 	}
 
     protected override void DoExcute() {
-
+		AddGuideTip("Prefabs/Guide/GuideChallengeButton", "OnGuideChallenge");
 	}
 
 	/// <summary>

@@ -16,6 +16,7 @@ public class GuideChallengeAwards : BaseGuideIconTipAction
 	}
 
     protected override void DoExcute() {
+		AddGuideTip("Prefabs/Guide/GuideChallengeAwardsButton", "OnGuideChallengeAwards");
 	}
 
 	public void setType(int type){

@@ -26,6 +26,7 @@ public class GuideChangeNewEquip : BaseGuideIconTipAction
 		// _guide stays true until the click hands over to the equipment page. DestroyIt finishes
 		// only while it is true.
 		_guide = true;
+		AddGuideTip("Prefabs/Guide/GuideChangeNewEquipButton", "OnGuideChangeEquip");
 	}
 
 	private void OnGuideChangeEquip(){

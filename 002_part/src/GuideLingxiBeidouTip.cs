@@ -12,7 +12,7 @@ public class GuideLingxiBeidouTip : BaseGuideIconTipAction
 
 	override protected void DoExcute()
 	{
-
+		AddGuideTip("Prefabs/Guide/GuideLingxiBeidouButton", "OnGuideLingxi");
 	}
 
 	private void OnGuideLingxi()

@@ -14,6 +14,7 @@ public class GuideNewMail : BaseGuideIconTipAction
 	
 	override protected void DoExcute()
 	{
+		AddGuideTip("Prefabs/Guide/GuideNewMailButton", "OnGuideNewMail");
 	}
 
 	public void setType(int type)

@@ -17,6 +17,7 @@ public class GuideNewPetCard : BaseGuideIconTipAction
 
 	override protected void DoExcute()
 	{	
+		AddGuideTip("Prefabs/Guide/GuideNewPetCardButton", "OnGuideNewPetCard");
 	}
 		
 	private void OnGuideNewPetCard()

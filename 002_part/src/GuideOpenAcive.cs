@@ -12,7 +12,7 @@ public class GuideOpenAcive : BaseGuideIconTipAction
 	
 	override protected void DoExcute()
 	{
-		
+		AddGuideTip("Prefabs/Guide/GuideOpenActiveButton", "OnGuideReward");
 	}
 	
 	private void OnGuideReward()

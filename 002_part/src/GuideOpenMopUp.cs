@@ -9,7 +9,7 @@ public class GuideOpenMopUp : BaseGuideIconTipAction
 	
 	override protected void DoExcute()
 	{
-		
+		AddGuideTip("Prefabs/Guide/GuideOpenMopUpButton", "GuideOpenMopUpView");
 	}
 #region 扫荡引导
 	void GuideOpenMopUpView()

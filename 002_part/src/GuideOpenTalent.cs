@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Icon-tip guide: DoExcute does nothing; the tip button's handler drives it.
+/// Icon-tip guide: DoExcute shows the tip icon; the tip button's handler drives it.
 /// </summary>
 public class GuideOpenTalent : BaseGuideIconTipAction
 {
@@ -13,6 +13,7 @@ public class GuideOpenTalent : BaseGuideIconTipAction
 	
 	protected override void DoExcute()
 	{
+		AddGuideTip("Prefabs/Guide/GuideOpenTalentButton", "OnGuideTalent");
 	}
 	
 	private void OnGuideTalent()

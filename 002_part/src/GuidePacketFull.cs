@@ -10,6 +10,7 @@ public class GuidePacketFull : BaseGuideIconTipAction
 	
 	protected override void DoExcute()
 	{
+		AddGuideTip("Prefabs/Guide/GuidePacketFullButton", "OnGuidePacketFull");
 	}
 	
 	private void OnGuidePacketFull()

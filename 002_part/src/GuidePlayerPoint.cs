@@ -14,6 +14,7 @@ public class GuidePlayerPoint : BaseGuideIconTipAction
 	int _type;
 	protected override void DoExcute()
 	{
+		AddGuideTip("Prefabs/Guide/GuidePlayerPointButton", "OnGuidePlayerPoint");
 	}
 	
 	public void setType(int type)

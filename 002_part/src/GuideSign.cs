@@ -10,6 +10,7 @@ public class GuideSign : BaseGuideIconTipAction
 	
 	protected override void DoExcute()
 	{
+		AddGuideTip("Prefabs/Guide/GuideSignButton", "OnGuideSign");
 	}
 	
 	private void OnGuideSign()

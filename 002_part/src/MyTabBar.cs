@@ -96,7 +96,7 @@ public class MyTabBar : MonoBehaviour
 
     private void SelectItem(string type)
     {
-        if (!_types.Contains(type) || type == _currType)
+        if (type == _currType)
         {
             return;
         }

@@ -1,6 +1,6 @@
 // Small replacement for the NGUI library (UIPopupList): keeps its items and selection; a click opens
 // or closes the list (nothing is drawn on dropDownPanel). A new selection is sent by functionName
-// to eventReceiver.
+// to eventReceiver; at Start the list sends its starting selection (the first item when none is set).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -28,6 +28,13 @@ public class UIPopupList : MonoBehaviour
 				eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
 			}
 		}
+	}
+
+	void Start()
+	{
+		string s = string.IsNullOrEmpty(mSelection) ? (items.Count > 0 ? items[0] : null) : mSelection;
+		mSelection = null;
+		if (s != null) selection = s;
 	}
 
 	void OnClick()

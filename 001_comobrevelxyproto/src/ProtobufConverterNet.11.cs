@@ -564,6 +564,45 @@ namespace com.obrevel.xy.proto {
 			target.playerCount = source.playerCount;
 		}
 
+		public void BossActivityPlayerGameReportConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.BossActivityPlayerGameReport target, BossActivityPlayerGameReport source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentBossActivityPlayerGameReport != null) {
+				PlayerGameReportConverter_fillFrom(target, source.parentBossActivityPlayerGameReport);
+			}
+			target.damage = source.damage;
+			List<global::com.obrevel.xy.modules.buff.dto.BuffDto> __buffs = new List<global::com.obrevel.xy.modules.buff.dto.BuffDto>();
+			target.buffs = __buffs;
+			if (source.buffs != null) {
+				foreach (BuffDto __buffs_element in source.buffs) {
+					global::com.obrevel.xy.modules.buff.dto.BuffDto __buffs_value = new global::com.obrevel.xy.modules.buff.dto.BuffDto();
+					BuffDtoConverter_fillFrom(__buffs_value, __buffs_element);
+					__buffs.Add(__buffs_value);
+				}
+			}
+		}
+
+		public void BossActivityPlayerGameReportConverter_fillInto(global::com.obrevel.xy.modules.game.dto.BossActivityPlayerGameReport source, BossActivityPlayerGameReport target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentBossActivityPlayerGameReport == null) {
+				target.parentBossActivityPlayerGameReport = new PlayerGameReport();
+			}
+			PlayerGameReportConverter_fillInto(source, target.parentBossActivityPlayerGameReport);
+			target.damage = source.damage;
+			if (source.buffs != null) {
+				foreach (global::com.obrevel.xy.modules.buff.dto.BuffDto __buffs_element in source.buffs) {
+					BuffDto __buffs_value = new BuffDto();
+					BuffDtoConverter_fillInto(__buffs_element, __buffs_value);
+					target.buffs.Add(__buffs_value);
+				}
+			}
+		}
+
 		public void BossActivitySceneDtoConverter_fillFrom(global::com.obrevel.xy.modules.activitys.boss.dto.BossActivitySceneDto target, BossActivitySceneDto source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");
@@ -1487,6 +1526,27 @@ namespace com.obrevel.xy.proto {
 			target.joinCount = source.joinCount;
 			target.score = source.score;
 			target.crossStatus = source.crossStatus;
+		}
+
+		public void CrossPlayerGameReportConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerGameReport target, CrossPlayerGameReport source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentCrossPlayerGameReport != null) {
+				PlayerGameReportConverter_fillFrom(target, source.parentCrossPlayerGameReport);
+			}
+		}
+
+		public void CrossPlayerGameReportConverter_fillInto(global::com.obrevel.xy.modules.cross.dto.CrossPlayerGameReport source, CrossPlayerGameReport target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentCrossPlayerGameReport == null) {
+				target.parentCrossPlayerGameReport = new PlayerGameReport();
+			}
+			PlayerGameReportConverter_fillInto(source, target.parentCrossPlayerGameReport);
 		}
 	}
 }

@@ -644,6 +644,78 @@ namespace com.obrevel.xy.proto {
 			}
 		}
 
+		public void PlayerGameReportConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.PlayerGameReport target, PlayerGameReport source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.playerDto != null) {
+				global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto __playerDto = new global::com.obrevel.xy.modules.player.dto.ShortXYPlayerDto();
+				ShortXYPlayerDtoConverter_fillFrom(__playerDto, source.playerDto);
+				target.playerDto = __playerDto;
+			}
+			List<global::com.obrevel.xy.modules.player.dto.ItemDto> __items = new List<global::com.obrevel.xy.modules.player.dto.ItemDto>();
+			target.items = __items;
+			if (source.items != null) {
+				foreach (ItemDto __items_element in source.items) {
+					global::com.obrevel.xy.modules.player.dto.ItemDto __items_value = new global::com.obrevel.xy.modules.player.dto.ItemDto();
+					ItemDtoConverter_fillFrom(__items_value, __items_element);
+					__items.Add(__items_value);
+				}
+			}
+			List<int> __petIds = new List<int>();
+			target.petIds = __petIds;
+			if (source.petIds != null) {
+				foreach (int __petIds_element in source.petIds) {
+					__petIds.Add(__petIds_element);
+				}
+			}
+			target.backupFull = source.backupFull;
+			target.petcageFull = source.petcageFull;
+			target.playerUpgrade = source.playerUpgrade;
+			List<string> __playerPetIds = new List<string>();
+			target.playerPetIds = __playerPetIds;
+			if (source.playerPetIds != null) {
+				foreach (string __playerPetIds_element in source.playerPetIds) {
+					__playerPetIds.Add(__playerPetIds_element);
+				}
+			}
+			target.challengeRank = source.challengeRank;
+		}
+
+		public void PlayerGameReportConverter_fillInto(global::com.obrevel.xy.modules.game.dto.PlayerGameReport source, PlayerGameReport target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.playerDto != null) {
+				ShortXYPlayerDto __playerDto = new ShortXYPlayerDto();
+				ShortXYPlayerDtoConverter_fillInto(source.playerDto, __playerDto);
+				target.playerDto = __playerDto;
+			}
+			if (source.items != null) {
+				foreach (global::com.obrevel.xy.modules.player.dto.ItemDto __items_element in source.items) {
+					ItemDto __items_value = new ItemDto();
+					ItemDtoConverter_fillInto(__items_element, __items_value);
+					target.items.Add(__items_value);
+				}
+			}
+			if (source.petIds != null) {
+				foreach (int __petIds_element in source.petIds) {
+					target.petIds.Add(__petIds_element);
+				}
+			}
+			target.backupFull = source.backupFull;
+			target.petcageFull = source.petcageFull;
+			target.playerUpgrade = source.playerUpgrade;
+			if (source.playerPetIds != null) {
+				foreach (string __playerPetIds_element in source.playerPetIds) {
+					target.playerPetIds.Add(__playerPetIds_element);
+				}
+			}
+			target.challengeRank = source.challengeRank;
+		}
+
 		public void PlayerGuildBattleInfoDtoConverter_fillFrom(global::com.obrevel.xy.modules.guild.dto.PlayerGuildBattleInfoDto target, PlayerGuildBattleInfoDto source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");

@@ -33,7 +33,7 @@ public class PlayerModel
 
     public delegate void OnPlayerDtoInitDelegate(XYPlayerDto dto);
     /// <summary>
-    /// A whole player dto was handed in (login, re-login, end of the intro).
+    /// A whole player dto was handed in (login, re-login, end of the intro), or its exp changed.
     /// </summary>
     public OnPlayerDtoInitDelegate OnPlayerDtoInit;
 
@@ -123,12 +123,18 @@ public class PlayerModel
     }
 
     /// <summary>
-    /// Exp and grade of the notice; UpdateGrade follows when the grade changed.
+    /// Exp and grade of the notice, told to OnPlayerDtoInit with the grade's row so the level and
+    /// exp bar follow; UpdateGrade follows when the grade changed.
     /// </summary>
     public void UpdateExp(PlayerExpNotify notify)
     {
         _player.exp = notify.exp;
         _player.grade = notify.grade;
+        _player.expGrade = DataCache.getDtoByCls<ExpGrade>(_player.grade);
+        if (OnPlayerDtoInit != null)
+        {
+            OnPlayerDtoInit(_player);
+        }
     }
 
     /// <summary>
@@ -157,6 +163,11 @@ public class PlayerModel
         if (dto != null)
         {
             dto.nickname = newNickname;
+        }
+        PlayerNameAndTitle nameAndTitle = GetScenePlayerNameAndTitle(playerId);
+        if (nameAndTitle != null)
+        {
+            nameAndTitle.nameMark.transform.Find("nameLabel").GetComponent<UILabel>().text = newNickname;
         }
         if (OnPlayerChangeName != null)
         {
@@ -668,12 +679,12 @@ public class PlayerModel
 
     public bool isPetInBattleLineFirst(string petId)
     {
-        return IsPetInRow(_player.lineupDto.first, petId);
+        return _player.lineupDto != null && IsPetInRow(_player.lineupDto.first, petId);
     }
 
     public bool isPetInBattleLineBench(string petId)
     {
-        return IsPetInRow(_player.lineupDto.bench, petId);
+        return _player.lineupDto != null && IsPetInRow(_player.lineupDto.bench, petId);
     }
 
     public bool isPetInBattleLine(string petId)

@@ -98,12 +98,14 @@ public class ResourcePoolManager
 	}
 
 	/// <summary>
-	/// An instance the pool did not spawn is destroyed.
+	/// The instance goes back under the pool's group, out of its owner; an instance the pool did not
+	/// spawn is destroyed.
 	/// </summary>
 	public void Despawn(GameObject inst, PoolType type)
 	{
 		if (inst != null)
 		{
+			inst.transform.parent = GetPool(type).group;
 			GetPool(type).Despawn(inst.transform);
 		}
 	}

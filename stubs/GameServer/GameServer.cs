@@ -289,12 +289,13 @@ public class GameServer
             }
             if (current is IList && int.TryParse(path[index + 1], out item))
             {
-                // An index names a list element, made (with those before it) if missing.
+                // An index names a list element, made (with those before it) if missing; a string
+                // element starts as null.
                 IList list = (IList)current;
                 Type elementType = memberType.GetGenericArguments()[0];
                 while (list.Count <= item)
                 {
-                    list.Add(Activator.CreateInstance(elementType));
+                    list.Add(elementType == typeof(string) ? null : Activator.CreateInstance(elementType));
                 }
                 if (index + 1 < path.Length - 1)
                 {

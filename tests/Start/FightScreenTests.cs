@@ -1,0 +1,107 @@
+using Xunit;
+
+namespace Tests.Start
+{
+    // The buttons of the fight screens of the start: the battle screen's skill choices, the cross PvP lobby, the
+    // escort panel, the boss panels and the challenge lobby, each reached from scene 1001 the way the game reaches
+    // it. Static data they rest on: Stair 2, RankAwards 1 (with its ItemConfig and items), an NpcGeneral of
+    // function 7 (the escort's goal), EscortTools 1 and 2, StaticConfig 1064.
+    public class FightScreenTests
+    {
+        const string Camera = "AppManager/UILayer/Camera/";
+        const string MainUI = Camera + "MainUIObject/";
+        const string BattleUI = "BattleSceneUIPrefab(Clone)/";
+
+        static string World(string[] beforeEntry, params string[] lines)
+        {
+            return StartSession.World("", beforeEntry, lines);
+        }
+
+        // The battle screen's command round: the first pet attacks the monster m1 (skill operator's attack, then a
+        // click on the target), the second defends through the left panel's skill button and the skill panel's
+        // defense button; the last command sends the round, and the round the server answers with plays.
+        [Fact]
+        public void SkillOperatorAndSkillPanelCommandThePetsAndTheRoundIsSent()
+        {
+            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
+                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
+                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
+            string[] round = { "reply /command/skillTarget GameVideoRound count=2 over=true winId=p1" };
+            string screen = World(round, "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60",
+                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
+                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
+                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel1", "frames 3",
+                "click " + BattleUI + "Anchor-Left_Center/SkillSelection/SkillBg/DefenseButton", "frames 20");
+
+            Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
+        }
+
+        [Fact]
+        public void CrossPvpStairPanelMarksTheLobbysStairAndSignupStartsTheSearch()
+        {
+            string screen = World(new[] { "reply /cross/enter CrossLobby score=1200 localRank=5 joinCount=3 stairId=2" },
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Pxw_button", "frames 20",
+                "click " + Camera + "InterServicePvPPrefab(Clone)/stairBtn", "frames 2",
+                "click " + Camera + "InterServicePvPPrefab(Clone)/signupBtn", "frames 5");
+
+            string lobby = "\n" + Camera + "InterServicePvPPrefab(Clone)/";
+            Assert.Contains(lobby + "stairPanel/stairGrid/StairCell(Clone)/lvLbl label=\"[1eff2e]2阶[-]\"\n", screen);
+            Assert.Contains(lobby + "runTipsLbl label=\"点击按钮取消匹配\"\n", screen);
+            Assert.DoesNotContain(lobby + "tipsGroup\n", screen);
+        }
+
+        [Fact]
+        public void EscortBeginStartsTheRunAndClosesThePanel()
+        {
+            string screen = World(new[] { "reply /escort/getEscortDto EscortDto toolIds=1 lastEscortTimes=3" },
+                "tap AppManager/WorldLayer/npc_100103", "frames 150",
+                "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)", "frames 20",
+                "click " + Camera + "EscortInfoPanel(Clone)/BtnPanel/BeginBtn", "frames 10");
+
+            Assert.DoesNotContain("EscortInfoPanel", screen);
+            Assert.Contains("\n" + MainUI + "BottomLeftAnchor\n", screen);
+        }
+
+        // In the boss scene: the relive button clears the revive wait the server set, and the add-power button asks
+        // to confirm the inspire.
+        [Fact]
+        public void BossBarReliveClearsTheReviveWaitAndAddPowerAsksToConfirm()
+        {
+            string screen = World(new string[0], "send BossActivityEnterNotify sceneId=1901", "frames 5",
+                "click " + MainUI + "bossBtn", "frames 5",
+                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.bossInfo.bossName=年兽 activityInfo.bossInfo.bossHp=8000 activityInfo.bossInfo.bossMaxHp=10000"
+                    + " activityInfo.playerInfo.attackTimes=1 activityInfo.remainTime=600 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 100",
+                "send PlayerBossActivityInfoDto nickname=Hero reliveCd=30", "frames 3",
+                "click " + MainUI + "Top/CenterBossBar/speedUpBtn", "frames 2",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 5",
+                "click " + MainUI + "TopLeftAnchor/TopLeftBoss/addPowerBtn", "frames 2");
+
+            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/resurrectionLbl label=\"\"\n", screen);
+            Assert.DoesNotContain("CenterBossBar/speedUpBtn", screen);
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"花费0元宝，使宠物的物理、法术伤害提升10%，最多可叠加10次，活动结束后消除\"\n", screen);
+        }
+
+        // A player outside the top hundred with the leapfrog challenge open: the first rank's reward slot shows its
+        // awards, and the challenge button opens the leapfrog list the server gave.
+        [Fact]
+        public void ChallengeRankRewardSlotShowsItsAwardsAndLeapfrogListsTheServersOpponents()
+        {
+            string[] replies =
+            {
+                "reply /challenge/enter ChallengeLobby challengeInfo.rank=150 challengeInfo.onOff=true challengeInfo.remainCount=4 challengeInfo.maxCount=5",
+                "reply /challenge/challengeList ChallengeList playerDtos.0.rank=3 playerDtos.0.fighting=9000 playerDtos.0.player.id=p3 playerDtos.0.player.nickname=Elite"
+            };
+            string screen = World(replies,
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20",
+                "click " + Camera + "ChallengePrefab(Clone)/ranking1", "frames 2",
+                "click " + Camera + "ChallengePrefab(Clone)/challengeBtn", "frames 5");
+
+            string challenge = "\n" + Camera + "ChallengePrefab(Clone)/";
+            Assert.Contains(challenge + "rewardTipsGroup/rewardTips label=\"[f4d85b]昨日排名奖励:", screen);
+            Assert.Contains(challenge + "leapfrogChallengePanel/leapfrogChallengeEnemyGroup/ChallengeCell_1/nameTF label=\"Elite\"\n", screen);
+        }
+    }
+}

@@ -539,15 +539,15 @@ public class BattleController : MonoBehaviour
 
     /// <summary>
     /// Records the commanded pet's skill on the target (none: the skill picks its own) and moves
-    /// on to the next pet.
+    /// on to the next pet; without a chosen skill (already recorded) nothing is done.
     /// </summary>
     public void FinishedSelectTarget(MonsterController target)
     {
-        if (!_commanding || _choosePet == null)
+        if (!_commanding || _choosePet == null || _selectedSkill == null)
         {
             return;
         }
-        int skillId = _selectedSkill != null ? _selectedSkill.id : 0;
+        int skillId = _selectedSkill.id;
         string targetId = target != null ? target.GetSoldierID() : string.Empty;
         _commands[_choosePet.GetSoldierID()] = _choosePet.GetSoldierID() + ":" + skillId + ":" + targetId;
         if (target != null && _choosePet.targetLine != null)

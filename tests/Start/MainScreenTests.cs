@@ -1,0 +1,138 @@
+using Xunit;
+
+namespace Tests.Start
+{
+    // The main screen's buttons and the screens they open (daily panel, mall, online bonus, guild-battle rank, new-guy
+    // panel, pay welfare, mission guide, player info, settings and bug report, VIP, pay and month card) and the story's
+    // skip, each a session from start-up into scene 1001. A request that shows a waiting tip is seen in that tip when
+    // the screen is shown before its reply comes in.
+    public class MainScreenTests
+    {
+        const string Camera = "AppManager/UILayer/Camera/";
+        const string MainUI = Camera + "MainUIObject/";
+        const string Panel = Camera + "SingleDailyMissionPanel(Clone)/";
+
+        static string World(string[] beforeEntry, params string[] lines)
+        {
+            return StartSession.World("", beforeEntry, lines);
+        }
+
+        static string World(params string[] lines)
+        {
+            return World(new string[0], lines);
+        }
+
+        [Fact]
+        public void DailyButtonOpensTheDailyPanelWithItsMissionTabs()
+        {
+            string screen = World("click " + MainUI + "dailyBtn", "frames 5");
+
+            Assert.Contains("TabButton_Tab_Daily_AcceptedTask/UILabel label=\"已接\"\n", screen);
+            Assert.Contains("TabButton_Tab_Daily_AcceptAboutTask/UILabel label=\"可接\"\n", screen);
+        }
+
+        // The daily panel's close gives the main screen back, whose mall button then opens the mall.
+        [Fact]
+        public void MallButtonOpensTheMallAfterTheDailyPanelIsClosed()
+        {
+            string screen = World("click " + MainUI + "renwu", "frames 5", "click " + Panel + "closeBtn", "frames 5",
+                "click " + MainUI + "mallBtnObj");
+
+            Assert.DoesNotContain(Panel, screen);
+            Assert.Contains("\n" + Camera + "SingleMallNavigatorPanel(Clone)/payBtnLbl label=\"充值\"\n", screen);
+        }
+
+        // The online bonus is claimed (the server's next countdown shows), the guild-battle rank and the new-guy panel open.
+        [Fact]
+        public void OnlineBonusGuildBattleRankAndNewGuyButtonsDoTheirJobs()
+        {
+            string screen = World(new[] {
+                    "reply /onlineBonus/onlineBonus PlayerOnlineBonusDto onlineBonusDataId=2 remainTime=0",
+                    "reply /onlineBonus/receive PlayerOnlineBonusDto onlineBonusDataId=3 remainTime=7200",
+                    "reply /newGuy/myNewGuyBenefit NewGuyBenefitDto remainTime=86400 goldTimes=1 maxGoldTimes=3" },
+                "click " + MainUI + "onLineRewardBtn", "frames 5",
+                "click " + MainUI + "guildBattleRankBtn", "frames 5",
+                "click " + MainUI + "newBieBtn", "frames 5");
+
+            Assert.Contains("\n" + MainUI + "onLineRewardBtn/_timeLbl label=\"01:59:5", screen);
+            Assert.Contains("\n" + Camera + "GuildBattleRankPanel(Clone)\n", screen);
+            Assert.Contains("\n" + Camera + "NewBiePanel(Clone)\n", screen);
+        }
+
+        [Fact]
+        public void PayWelfareButtonShowsTheServersTiers()
+        {
+            string screen = World(new[] { "reply /goldWelfare/welfare PlayerGoldWelfareDto payWelfares.0.id=11 payWelfares.0.minLimit=60 payWelfares.0.stat=1 payWelfares.1.id=12 payWelfares.1.minLimit=300 payWelfares.1.stat=0" },
+                "click " + MainUI + "paywelfare", "frames 10");
+
+            string welfare = Camera + "Welfare1(Clone)/";
+            Assert.Contains("\n" + Camera + "PayWelfareMoudle(Clone)/tabBar/1TabButton_1/UILabel label=\"充值福利\"\n", screen);
+            Assert.Contains("\n" + welfare + "payAmTable/payamount(Clone)/minAmount label=\"60\"\n", screen);
+            Assert.Contains("\n" + welfare + "payAmTable/payamount(Clone)/minAmount label=\"300\"\n", screen);
+            Assert.Contains("\n" + welfare + "prizeLab label=\"领取奖励\"\n", screen);
+        }
+
+        // The mission guide walks the hero to the mission's NPC, whose dialogue then opens with the mission.
+        [Fact]
+        public void MissionGuideTapWalksToTheMissionsNpc()
+        {
+            string screen = World("send PlayerMissionDto missionId=1 status=0", "frames 3",
+                "click " + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor", "frames 30");
+
+            Assert.Contains("\n" + Camera + "NpcDialogue(Clone)/missionCellAnchor/MissionCell(Clone)/NameLabel label=\"初到桃源\"\n", screen);
+        }
+
+        // A story the player may skip (plot 1601020) ends at its exit button, and the main screen works again (journal).
+        [Fact]
+        public void StoryExitButtonSkipsTheStoryAndTheJournalOpensAfterwards()
+        {
+            string screen = StartSession.World("plotId=1601020 playerPlots.0=1601013", new string[0],
+                "frames 60", "click " + Camera + "StoryAnchor/StoryExitButton", "frames 200",
+                "click " + MainUI + "JournalButton");
+
+            Assert.DoesNotContain("StoryNpcDialogue", screen);
+            Assert.DoesNotContain(Camera + "StoryAnchor", screen);
+            Assert.DoesNotContain("AppManager/StoryLayer/", screen);
+            Assert.Contains("\nRequestLoadingTip label=\"请求山河志数据\"\n", screen);
+        }
+
+        [Fact]
+        public void HeadOpensThePlayerTabs()
+        {
+            string screen = World("click " + MainUI + "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite", "frames 5");
+
+            Assert.Contains("\n" + Panel + "tabBar/1TabButton_Tab_Player_Info/UILabel label=\"信息\"\n", screen);
+        }
+
+        // Settings, account pane, bug report: a type picked and a description typed, the report is sent.
+        [Fact]
+        public void BugReportFromTheAccountSettingsSendsTheTypedReport()
+        {
+            string account = Panel + "contentPlanel/SystemAccountContentPanePrefab(Clone)/";
+            string report = Camera + "BugReportWindow(Clone)/";
+            string screen = World("click " + MainUI + "OptionsBtn", "frames 10",
+                "click " + Panel + "tabBar/4TabButton_Tab_Sys_Account", "frames 5",
+                "click " + account + "btnGrid/reportBtn", "frames 5",
+                "click " + report + "cellList1",
+                "type " + report + "desInput 进入村外后人物卡住不能移动了",
+                "click " + report + "reportBtn");
+
+            Assert.Contains("\n" + report + "desInput/desLabel label=\"进入村外后人物卡住不能移动了\"\n", screen);
+            Assert.Contains("\nRequestLoadingTip label=\"正在提交\"\n", screen);
+        }
+
+        // VIP from the main screen, its pay button to the pay screen, and a month card (7) bought there: the server is asked first.
+        [Fact]
+        public void VipPayButtonOpensThePayScreenWhereTheMonthCardBuyAsksTheServer()
+        {
+            string screen = World(new[] { "page payconfig {\"id\":2,\"adContent\":\"充值送好礼\",\"body\":\"12:120:0:icon1:gold120:12,30:0:1:card:mc7:0:0:2_7\"}" },
+                "click " + MainUI + "playerInfoDisplay/vipGroup", "frames 5",
+                "click " + Camera + "VipModulePrefab(Clone)/payBtn", "frames 10",
+                "click " + Camera + "PayModulePrefab(Clone)/payItemCellGroup/MonthCardCell(Clone)/buyButton");
+
+            Assert.DoesNotContain("VipModulePrefab", screen);
+            Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/adContentlbl label=\"充值送好礼\"\n", screen);
+            Assert.Contains("\nRequestLoadingTip label=\"请求购买月卡\"\n", screen);
+        }
+    }
+}

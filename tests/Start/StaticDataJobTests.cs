@@ -1,0 +1,173 @@
+using Xunit;
+
+namespace Tests.Start
+{
+    // The jobs that read the shipped static data (002_part/Resources/Data/StaticData.json): grades, missions, guild
+    // positions, the shop, month cards and VIP levels, titles, the bounty board, the questions and the NPCs offering
+    // them, and the new player's intro on map 800. Each a session from start-up into the world on the shipped rows.
+    public class StaticDataJobTests
+    {
+        const string Camera = "AppManager/UILayer/Camera/";
+        const string MainUI = Camera + "MainUIObject/";
+        const string Dialogue = Camera + "NpcDialogue(Clone)/";
+        const string Functions = Dialogue + "functionCellAnchor/FunctionCell(Clone)";
+
+        // ExpGrade 12 and 13 (7800 and 9100 exp), TraceType 502.
+        [Fact]
+        public void GradeTwelvePlayerLogsInAndLevelsUp()
+        {
+            string screen = StartSession.World("grade=12 exp=3900", new[] { "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=12" },
+                "send PlayerExpNotify playerId=p1 oldGrade=12 grade=13 exp=910 traceTypeId=502", "frames 10",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10");
+
+            Assert.Contains("/tipslbl label=\"[ffc554]获得角色经验：4810[-]\"\n", screen);
+            Assert.Contains("\n" + Camera + "NewDongfuContainer/PlayerInfo/playerLvLbl label=\"13\"\n", screen);
+            Assert.Contains("\n" + Camera + "NewDongfuContainer/PlayerInfo/EXPLabel label=\"10.00 %\"\n", screen);
+        }
+
+        // Mission 1 (初到桃源) of the village head 100101, with its submit condition.
+        [Fact]
+        public void MissionOneIsAcceptedAndSubmittedAtTheVillageHead()
+        {
+            string screen = StartSession.World("", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1 acceptables.0.status=0" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100",
+                "reply /mission/accept PlayerMissionDto missionId=1 status=1",
+                "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button", "frames 20",
+                "send PlayerMissionDto missionId=1 status=2", "frames 5",
+                "tap AppManager/WorldLayer/npc_100101", "frames 100",
+                "reply /mission/submit SubmitRewards rewardArray.0.itemId=10001 rewardArray.0.itemCount=2",
+                "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button", "frames 30");
+
+            Assert.Contains("\n" + Camera + "MissionTips(Clone)/tipslbl label=\"完成任务 [ffc554]初到桃源[-]\"\n", screen);
+        }
+
+        // GuildPosition 4 (帮主) may approve applicants; the guild screen shows him the approval tab.
+        [Fact]
+        public void GuildScreenOfTheGuildLeaderHasTheApprovalTab()
+        {
+            string screen = StartSession.World("guildId=g1 guildName=Dragons", new[]
+            {
+                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons grade=3 rank=2 bossId=p1 bossNickName=Hero capacity=40"
+                    + " players.0.playerId=p1 players.0.nickName=Hero players.0.grade=3 players.0.position=4",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn", "frames 5");
+
+            string tabs = "\n" + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/";
+            Assert.Contains(tabs + "1TabButton_Tab_Guild_Info\n", screen);
+            Assert.Contains(tabs + "3TabButton_Tab_Guild_Approval\n", screen);
+        }
+
+        // The guild steward 100201 of scene 1002: functions 帮会领地 (type 6) and 帮会排行 (type 7).
+        [Fact]
+        public void GuildStewardOfTheVillageOutskirtsOpensTheGuildRanking()
+        {
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /guild/guildList GuildListDto pageCount=1 pageIndex=1 list.0.guildId=g7 list.0.guildName=Tigers list.0.rank=1 list.0.grade=5"
+                    + " list.0.bossNickName=Max list.0.capacity=50",
+            }, "tap AppManager/WorldLayer/npc_100201", "frames 150", "click " + Functions + "#1", "frames 20");
+
+            Assert.Contains("\n" + Camera + "GuildRankModulePrefab(Clone)/guildContainer/GuildCellEx(Clone)/namelbl label=\"Tigers\"\n", screen);
+        }
+
+        // The scholar 100203 of scene 1002: function 答题 (type 9) asks the questions of QuestionType 1.
+        [Fact]
+        public void ScholarOfTheVillageOutskirtsAsksHisQuestions()
+        {
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /question/start PlayerQuestionDto typeId=1",
+            }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#1", "frames 20");
+
+            Assert.Contains("\n" + Camera + "QuestionPrefab(Clone)/QuestionLabel label=\"桃源村在哪座山脚下？\"\n", screen);
+            Assert.Contains("\n" + Camera + "QuestionPrefab(Clone)/B_AnswerLabel label=\"西山\"\n", screen);
+        }
+
+        // Shop 1 of the village head's function 1: the goods on sale (ShopItem 1, 2), their items (10002, 10003);
+        // the silver spent is tipped (TraceType 301).
+        [Fact]
+        public void VillageHeadsShopSellsItsGoodsForSilver()
+        {
+            string shop = Camera + "ShopPrefab(Clone)/";
+            string screen = StartSession.World("", new[] { "reply /shop/buy SuccessResponse" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100",
+                "click " + Functions, "frames 10",
+                "click " + shop + "itemGrid/ShopItemCell(Clone)#1", "click " + shop + "buyBtn", "frames 5",
+                "click " + Camera + "BuyAndSellPrefab(Clone)/addBtn", "frames 2",
+                "send WealthNotify gold=100 silver=1100 traceTypeId=301", "frames 5");
+
+            Assert.Contains("\n" + shop + "shopNameLbl label=\"桃源杂货铺\"\n", screen);
+            Assert.Contains("\n" + shop + "itemGrid/ShopItemCell(Clone)/nameLal label=\"金疮药\"\n", screen);
+            Assert.Contains("\n" + shop + "itemGrid/ShopItemCell(Clone)/PriceLal label=\"2500\"\n", screen);
+            Assert.DoesNotContain("label=\"回春丹\"", screen);
+            Assert.Contains("\n" + Camera + "BuyAndSellPrefab(Clone)/priceLabel label=\"5000 铜贝\"\n", screen);
+            Assert.Contains(" label=\"花费铜贝:900\"\n", screen);
+        }
+
+        // MonthCard 7 and 8 on the pay screen; Vip 0 and 1: the deposit still missing and VIP1's privileges.
+        [Fact]
+        public void PayScreenShowsTheMonthCardsAndVipScreenTheNextLevel()
+        {
+            string screen = StartSession.World("newDepositTotal=20 gameOnHookDto.lastAutoGameTimes=0", new[]
+            {
+                "reply /monthCard/enter PlayerMonthCardDto monthCards.0.id=7 monthCards.0.millis=864000000 monthCards.0.reward=false",
+                "page payconfig {\"id\":2,\"body\":\"12:120:0:icon1:gold120:12,30:0:1:card:mc7:0:0:2_7,88:0:0:card:mc8:0:0:2_8\"}",
+            }, "click " + MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp", "frames 5",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 5",
+                "click " + MainUI + "playerInfoDisplay/goldGroup", "frames 10");
+
+            string cards = "\n" + Camera + "PayModulePrefab(Clone)/payItemCellGroup/MonthCardCell(Clone)/";
+            Assert.Contains(cards + "titleLabel label=\"月卡\"\n", screen);
+            Assert.Contains(cards + "titleLabel label=\"至尊月卡\"\n", screen);
+            Assert.Contains(cards + "desLabel label=\"立得880元宝，30天内每天领取150元宝\"\n", screen);
+            Assert.Contains("\n" + Camera + "VipModulePrefab(Clone)/goNextPayLbl label=\"再充值40\"\n", screen);
+            Assert.Contains("\n" + Camera + "VipModulePrefab(Clone)/vipInfoLbl label=\"每日自动挂机3次\"\n", screen);
+        }
+
+        // Title 3 worn by the player, title 4 by another player in the scene.
+        [Fact]
+        public void TitlesOfThePlayersShowOverTheirHeads()
+        {
+            string screen = StartSession.World("titleId=3 titleIds=3", new[]
+            {
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001 playerDtos.0.x=10"
+                    + " playerDtos.0.y=10 playerDtos.0.titleId=3 playerDtos.1.id=p2 playerDtos.1.nickname=Shi playerDtos.1.sceneId=1001"
+                    + " playerDtos.1.x=14 playerDtos.1.y=12 playerDtos.1.titleId=4",
+            });
+
+            Assert.Contains("\nAppManager/WorldLayer/hero/PlayerNameMark(Clone)/titleLabel label=\"除妖新秀\"\n", screen);
+            Assert.Contains("\nAppManager/WorldLayer/player_p2/PlayerNameMark(Clone)/titleLabel label=\"镖局常客\"\n", screen);
+        }
+
+        // The escort master 100103 offers the bounty missions (function 6, type 10): bounty missions 4001 and 4002 of
+        // cycle mission type 1 (10 a day), reward levels 1 and 3.
+        [Fact]
+        public void EscortMasterOpensTheBountyBoardWithItsMissions()
+        {
+            string screen = StartSession.World("", new[]
+            {
+                "reply /mission/enter PlayerMissionList cycleRefreshMissions.overCount=2 cycleRefreshMissions.missions.0.missionId=4001",
+                "reply /mission/openCycleRefresh CycleRefreshMissonDto overCount=2 missions.0.missionId=4001 missions.0.rewardLevel=1 missions.0.orderId=1"
+                    + " missions.1.missionId=4002 missions.1.rewardLevel=3 missions.1.orderId=2",
+            }, "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Functions + "#1", "frames 20");
+
+            string board = "\n" + Camera + "BountyMissionsPrefab(Clone)/";
+            Assert.Contains(board + "countLbl label=\"[A4EAF4]完成次数：[-] 2/10\"\n", screen);
+            Assert.Contains(board + "missionItemTable/1/contentLbl label=\"[ffffff]斗阵历练\"\n", screen);
+            Assert.Contains(board + "missionItemTable/2/contentLbl label=\"[00b7e8]护送商队\"\n", screen);
+            Assert.Contains(board + "expLbl label=\"[A4EAF4]经验: [-]115\"\n", screen);
+        }
+
+        // A new player's intro: after the role is made, map 800 is loaded and the first intro story plays on it.
+        [Fact]
+        public void NewPlayersIntroPlaysOnMap800()
+        {
+            string screen = StartSession.World("type=0", new string[0],
+                "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 60");
+
+            Assert.Contains("\nSceneLayer/map_800\n", screen);
+            Assert.Contains("\n" + Camera + "StoryAnchor/UnderSprite\n", screen);
+        }
+    }
+}

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
 using com.obrevel.xy.modules;
 using UnityEngine;
 
@@ -9,14 +11,19 @@ using UnityEngine;
 /// Loads the game's static data into DataCache. The data ships with the client as the text file
 /// Data/StaticData: a JSON object whose keys are the full names of the data classes and whose
 /// values are their rows, each row an object of the class's public fields (and "$class", the full
-/// name of the row's own class, for a row of a subclass).
+/// name of the object's own class, for a row or an object within a row of a subclass).
 /// </summary>
 public class DataManager
 {
 	private const string STATIC_DATA_PATH = "Data/StaticData";
 	private const string ROW_CLASS_KEY = "$class";
 
-	private static readonly JsonSerializerOptions ROW_OPTIONS = new JsonSerializerOptions { IncludeFields = true };
+	private static readonly JsonSerializerOptions ROW_OPTIONS = new JsonSerializerOptions
+	{
+		IncludeFields = true,
+		AllowOutOfOrderMetadataProperties = true,
+		TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { AddSubclasses } }
+	};
 
 	private static DataManager _instance;
 
@@ -52,7 +59,7 @@ public class DataManager
 					list.items = new List<object>();
 					foreach (JsonElement row in table.Value.EnumerateArray())
 					{
-						list.items.Add(row.Deserialize(RowType(type, row), ROW_OPTIONS));
+						list.items.Add(row.Deserialize(type, ROW_OPTIONS));
 					}
 					datas[type.AssemblyQualifiedName] = list;
 				}
@@ -76,22 +83,32 @@ public class DataManager
 	}
 
 	/// <summary>
-	/// A row may name a subclass of its table's class in its key "$class" (a table of Npc holds
-	/// NpcGeneral, NpcMonster... rows); else it is of the table's class.
+	/// An object of a class may name in its key "$class" a subclass of its assembly (a table of Npc
+	/// holds NpcGeneral, NpcMonster... rows; a mission's conditions are of the condition's subclasses);
+	/// else it is of the class itself.
 	/// </summary>
-	private static Type RowType(Type tableType, JsonElement row)
+	private static void AddSubclasses(JsonTypeInfo info)
 	{
-		JsonElement className;
-		if (row.TryGetProperty(ROW_CLASS_KEY, out className))
+		if (info.Kind != JsonTypeInfoKind.Object || info.Type.IsSealed)
 		{
-			Type rowType = FindType(className.GetString());
-			if (rowType != null && tableType.IsAssignableFrom(rowType))
-			{
-				return rowType;
-			}
-			GameDebuger.Log("Static data: " + className.GetString() + " is no " + tableType.FullName);
+			return;
 		}
-		return tableType;
+		foreach (Type type in info.Type.Assembly.GetTypes())
+		{
+			if (type.IsSubclassOf(info.Type) && !type.IsAbstract && !type.IsGenericType)
+			{
+				if (info.PolymorphismOptions == null)
+				{
+					info.PolymorphismOptions = new JsonPolymorphismOptions
+					{
+						TypeDiscriminatorPropertyName = ROW_CLASS_KEY,
+						IgnoreUnrecognizedTypeDiscriminators = true,
+						UnknownDerivedTypeHandling = JsonUnknownDerivedTypeHandling.FallBackToBaseType
+					};
+				}
+				info.PolymorphismOptions.DerivedTypes.Add(new JsonDerivedType(type, type.FullName));
+			}
+		}
 	}
 
 	private static Type FindType(string fullName)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using cn.gecko.commons.data;
+using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
@@ -52,7 +53,9 @@ namespace Tests.App
             DataManager.getInstance().PreLoadDataCache();
 
             Assert.Equal(100, DataCache.getDtoByCls<ExpGrade>(1).needExp);
-            Assert.Equal(3, DataCache.getArrayByCls<ExpGrade>().Count);
+            // An object within a row is of the subclass its "$class" names.
+            SubmitCondition_13 talk = Assert.IsType<SubmitCondition_13>(DataCache.getDtoByCls<Mission>(1).submitConditions.submitConditionArray[0]);
+            Assert.Equal(100101, talk.npcId);
             Assert.Equal("0", DataCache.getDtoByCls<StaticConfig>(1244).value);
             Assert.Equal(0, AppUtils.GetStaticConfigValue(1244, 7));
             Assert.Equal(7, AppUtils.GetStaticConfigValue(999999, 7));

@@ -41,7 +41,7 @@ namespace Tests.Start
                 "tap AppManager/WorldLayer/npc_100101", "frames 100");
 
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"村长\"\n", screen);
-            Assert.Contains("\n" + Dialogue + "functionCellAnchor/FunctionCell(Clone)/Label label=\"杂货铺\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "functionCellAnchor/FunctionCell(Clone)/Label label=\"桃源杂货铺\"\n", screen);
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"初到桃源\"\n", screen);
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/StateLabel label=\"(可接)\"\n", screen);
         }

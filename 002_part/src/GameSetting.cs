@@ -37,6 +37,7 @@ public class GameSetting
 			data.collectDebugInfo = GetBool(json, "collectDebugInfo", data.collectDebugInfo);
 			data.channelTest = GetBool(json, "channelTest", data.channelTest);
 			data.httpPath = GetString(json, "httpPath", data.httpPath);
+			data.channel = GetString(json, "channel", data.channel);
 		}
 		Data = data;
 		Version.ClientMode = data.clientMode;

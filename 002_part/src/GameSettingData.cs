@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Plain settings holder; both string fields start empty, not null.
+/// Plain settings holder; the string fields start empty, not null.
 /// </summary>
 public class GameSettingData
 {
@@ -16,4 +16,5 @@ public class GameSettingData
 	public bool collectDebugInfo;
 	public bool channelTest;
 	public string httpPath = string.Empty;
+	public string channel = string.Empty;
 }

@@ -8,7 +8,7 @@ using com.obrevel.xy.services;
 /// </summary>
 public class ProxyBountyMissionsModule
 {
-    private const string NAME = "Prefabs/Module/BountyMissions/BountyMissionsPrefab";
+    private const string NAME = "Prefabs/Module/BountyMissionsPrefab/BountyMissionsPrefab";
 
     /// <summary>
     /// 取得悬赏任务数据后打开界面

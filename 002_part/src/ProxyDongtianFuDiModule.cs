@@ -7,6 +7,11 @@ public class ProxyDongtianFuDiModule
 {
     private const string NAME = "Prefabs/Module/DongTianFuDi/DongTianFuDiPrefab";
 
+    public static void Open()
+    {
+        ModuleManager.Instance.OpenFunModule(NAME, FunctionModuleConst.DEFAULT_FUNC_MODULE_DEPTH);
+    }
+
     public static void Close()
     {
         ModuleManager.Instance.CloseFunModule(NAME);

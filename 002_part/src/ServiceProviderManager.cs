@@ -7,8 +7,9 @@ using UnityEngine;
 /// <summary>
 /// The game's single door to the platform: the channel SDK (sign-in and payment) and the platform
 /// web server (version record, notices, pay and activity settings, the account's players on each
-/// server). A build without a channel SDK, as the desktop build, has no service provider: sign-in
-/// is the game's own account and no payment goes through.
+/// server). The setting channel (GameSetting) names the channel's adapter, its class name without
+/// "ServiceProvider" (Uucun: UucunServiceProvider). A build without a channel SDK, as the desktop
+/// build, has no service provider: sign-in is the game's own account and no payment goes through.
 /// </summary>
 public class ServiceProviderManager
 {
@@ -20,6 +21,10 @@ public class ServiceProviderManager
 	public static void Setup()
 	{
 		_provider = null;
+		if (GameSetting.Data.channel != string.Empty)
+		{
+			_provider = Activator.CreateInstance(Type.GetType(GameSetting.Data.channel + "ServiceProvider")) as IServiceProvider;
+		}
 	}
 
 	public static bool HasSP()

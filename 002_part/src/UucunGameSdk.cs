@@ -1,5 +1,10 @@
 using UnityEngine;
 
+/// <summary>
+/// The Uucun channel's SDK as a machine without it answers: the init finishes, a sign-in ends not
+/// signed in and a payment unpaid. Each answer goes, as the SDK's would, to the callback that
+/// UucunServiceProvider.Init put on "Main Camera" (UucunCallbackMessage).
+/// </summary>
 public class UucunGameSdk : BaseIGameSdk
 {
 	private const string SDK_JAVA_CLASS_STATIC = "com.obrevel.unity3d.uucun.UucunSdk";
@@ -11,12 +16,12 @@ public class UucunGameSdk : BaseIGameSdk
 
 	public override void initSDK(params object[] args)
 	{
-		callSdkApi("uucunInit", args);
+		answer("onFinishInit");
 	}
 
 	public override void login()
 	{
-		callSdkApi("uucunLogin");
+		answer("onLoginCancel");
 	}
 
 	public override void logout()
@@ -26,6 +31,15 @@ public class UucunGameSdk : BaseIGameSdk
 
 	public override void pay(params object[] args)
 	{
-		callSdkApi("uucunPay", args);
+		answer("onPayFail");
+	}
+
+	private void answer(string callbackType)
+	{
+		GameObject obj = GameObject.Find("Main Camera");
+		if (obj != null)
+		{
+			obj.SendMessage("OnUucunSdkCallback", "{\"callbackType\":\"" + callbackType + "\"}");
+		}
 	}
 }

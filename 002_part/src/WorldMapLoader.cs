@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Loads a map's scene under the world layer. The map's scene root is the object named
 /// "SceneLayer": loading a map replaces the active one, as loading a level replaces the last, and
-/// one frame later loadMapFinish(true) runs with the map ready.
+/// one frame later loadMapFinish(true) runs with the map ready. The map has its ground, the
+/// terrain's collider on the Terrain layer, that a tap in the world hits.
 /// </summary>
 public class WorldMapLoader : MonoBehaviour
 {
@@ -44,7 +45,10 @@ public class WorldMapLoader : MonoBehaviour
 		}
 		yield return null;
 		GameObject sceneLayer = new GameObject(SCENE_LAYER);
-		new GameObject("map_" + resId).transform.parent = sceneLayer.transform;
+		GameObject map = new GameObject("map_" + resId);
+		map.transform.parent = sceneLayer.transform;
+		map.layer = LayerMask.NameToLayer("Terrain");
+		map.AddComponent<TerrainCollider>();
 		_ready = true;
 		if (loadMapFinish != null)
 		{

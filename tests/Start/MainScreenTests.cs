@@ -31,15 +31,17 @@ namespace Tests.Start
             Assert.Contains("TabButton_Tab_Daily_AcceptAboutTask/UILabel label=\"可接\"\n", screen);
         }
 
-        // The daily panel's close gives the main screen back, whose mall button then opens the mall.
+        // The daily panel's close gives the main screen back, whose mall button then opens the mall with the server's goods.
         [Fact]
-        public void MallButtonOpensTheMallAfterTheDailyPanelIsClosed()
+        public void MallButtonOpensTheMallWithItsGoodsAfterTheDailyPanelIsClosed()
         {
-            string screen = World("click " + MainUI + "renwu", "frames 5", "click " + Panel + "closeBtn", "frames 5",
-                "click " + MainUI + "mallBtnObj");
+            string screen = World(new[] { "reply /shop/mall DataList items.0=PlayerBuyMallItemDto items.0.mallItemId=201 items.0.serverResidue=50" },
+                "click " + MainUI + "renwu", "frames 5", "click " + Panel + "closeBtn", "frames 5",
+                "click " + MainUI + "mallBtnObj", "frames 5");
 
             Assert.DoesNotContain(Panel, screen);
-            Assert.Contains("\n" + Camera + "SingleMallNavigatorPanel(Clone)/payBtnLbl label=\"充值\"\n", screen);
+            Assert.Contains("/mallItemsContainer/MallItem(Clone)/nameLal label=\"金疮药\"\n", screen);
+            Assert.Contains("/mallItemsContainer/MallItem(Clone)/newPriceLal label=\"30\"\n", screen);
         }
 
         // The online bonus is claimed (the server's next countdown shows), the guild-battle rank and the new-guy panel open.

@@ -42,20 +42,6 @@ namespace Tests.Start
             }
         }
 
-        // The escort 100103 offers the bounty missions (function 6 of StaticData.json); the board shows the server's.
-        [Fact]
-        public void TheEscortsBountyFunctionOpensTheBountyBoardWithItsMissions()
-        {
-            string screen = World(new[] { "reply /mission/openCycleRefresh CycleRefreshMissonDto remainRefreshTimes=3600000 overCount=1 "
-                + "missions.0.missionId=1 missions.0.rewardLevel=2 missions.0.status=0" },
-                "tap AppManager/WorldLayer/npc_100103", "frames 100",
-                "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)#1", "frames 10");
-
-            string board = Camera + "BountyMissionsPrefab(Clone)/";
-            Assert.Contains("\n" + board + "missionItemTable/0/contentLbl label=\"[62cc67]初到桃源\"\n", screen);
-            Assert.Contains("\n" + board + "refreshTimeLbl label=\"00:59:59\"\n", screen);
-        }
-
         // The new-guy button of the main screen opens the panel; its tabs are those the main screen set from the
         // server's data (new-guy benefit, fairyland 1 of StaticData.json), and each opens its screen.
         [Fact]

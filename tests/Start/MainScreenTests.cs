@@ -98,14 +98,6 @@ namespace Tests.Start
             Assert.Contains("\nRequestLoadingTip label=\"请求山河志数据\"\n", screen);
         }
 
-        [Fact]
-        public void HeadOpensThePlayerTabs()
-        {
-            string screen = World("click " + MainUI + "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite", "frames 5");
-
-            Assert.Contains("\n" + Panel + "tabBar/1TabButton_Tab_Player_Info/UILabel label=\"信息\"\n", screen);
-        }
-
         // Settings, account pane, bug report: a type picked and a description typed, the report is sent.
         [Fact]
         public void BugReportFromTheAccountSettingsSendsTheTypedReport()

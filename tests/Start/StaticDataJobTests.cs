@@ -3,7 +3,7 @@ using Xunit;
 namespace Tests.Start
 {
     // The jobs that read the shipped static data (002_part/Resources/Data/StaticData.json): grades, missions, guild
-    // positions, the shop, month cards and VIP levels, titles, the bounty board, the questions and the NPCs offering
+    // positions, the shop, month cards and VIP levels, titles, the pet draw, the bounty board, the questions and the NPCs offering
     // them, and the new player's intro on map 800. Each a session from start-up into the world on the shipped rows.
     public class StaticDataJobTests
     {
@@ -23,6 +23,21 @@ namespace Tests.Start
             Assert.Contains("/tipslbl label=\"[ffc554]获得角色经验：4810[-]\"\n", screen);
             Assert.Contains("\n" + Camera + "NewDongfuContainer/PlayerInfo/playerLvLbl label=\"13\"\n", screen);
             Assert.Contains("\n" + Camera + "NewDongfuContainer/PlayerInfo/EXPLabel label=\"10.00 %\"\n", screen);
+        }
+
+        // The cave's pet draw: PetCallPlatform 1, 2, 3 and 5 give the costs, PetDraw the memos, items 21064/21065 the tokens.
+        [Fact]
+        public void CavePetDrawShowsTheCostsOfEachDraw()
+        {
+            string screen = StartSession.World("", new[] { "reply /petDraw/enter PlayerPetDrawDto normalRemainFreeTimes=1" },
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10",
+                "click " + Camera + "NewDongfuContainer/PetDrawBtn", "frames 10");
+
+            string draw = "\n" + Camera + "PetDrawEx2Prefab(Clone)/";
+            Assert.Contains(draw + "Lv1Costlbl label=\"1000\"\n", screen);
+            Assert.Contains(draw + "superCostlbl label=\"980  元宝十连抽\"\n", screen);
+            Assert.Contains(draw + "normalMemoLabel label=\"消耗1000铜贝召唤一只妖灵\"\n", screen);
+            Assert.Contains(draw + "advanceItemLabel label=\"高级召唤符 [f23939]0[-]\"\n", screen);
         }
 
         // Mission 1 (初到桃源) of the village head 100101, with its submit condition.

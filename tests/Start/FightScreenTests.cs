@@ -36,6 +36,30 @@ namespace Tests.Start
             Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
         }
 
+        // The left panel's AI button opens the AI panel with one button per pet AI (GameAi 1 and 2); tapping one
+        // asks the server for that AI and clears the panel, so the next pet's AI button builds it anew.
+        [Fact]
+        public void AiPanelListsThePetAisAndTappingOneClearsItForTheNextPet()
+        {
+            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
+                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
+                + " AContingent.first.soldiers.2.id=s3 AContingent.first.soldiers.2.petId=1002 AContingent.first.soldiers.2.hp=80 AContingent.first.soldiers.2.maxHp=80"
+                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
+            string screen = World(new string[0], "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60",
+                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
+                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
+                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel0", "frames 3",
+                "click " + BattleUI + "Anchor-Left_Center/AIPanel/AIButton(Clone)#1", "frames 3",
+                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
+                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
+                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel0", "frames 3");
+
+            string panel = "\n" + BattleUI + "Anchor-Left_Center/";
+            Assert.Contains(panel + "UIRightPanel2 label=\"中妖\"\n", screen);
+            Assert.Contains(panel + "AIPanel/AIButton(Clone)\n" + BattleUI + "Anchor-Left_Center/AIPanel/AIButton(Clone)/Label label=\"自动攻击\"" + panel
+                + "AIPanel/AIButton(Clone)\n" + BattleUI + "Anchor-Left_Center/AIPanel/AIButton(Clone)/Label label=\"自动防御\"" + panel + "UIRightPanel1\n", screen);
+        }
+
         [Fact]
         public void CrossPvpStairPanelMarksTheLobbysStairAndSignupStartsTheSearch()
         {

@@ -11,4 +11,9 @@ public class ProxyAuthcodeModule
     {
         ModuleManager.Instance.OpenModule(NAME, FunctionModuleConst.DEFAULT_FUNC_MODULE_DEPTH);
     }
+
+    public static void Close()
+    {
+        ModuleManager.Instance.CloseModule(NAME);
+    }
 }

@@ -104,7 +104,7 @@ namespace Tests.Start
 
             Assert.Contains("\n" + MainUI + "Top/CenterBossBar/resurrectionLbl label=\"\"\n", screen);
             Assert.DoesNotContain("CenterBossBar/speedUpBtn", screen);
-            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"花费0元宝，使宠物的物理、法术伤害提升10%，最多可叠加10次，活动结束后消除\"\n", screen);
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"花费20元宝，使宠物的物理、法术伤害提升10%，最多可叠加10次，活动结束后消除\"\n", screen);
         }
 
         // A player outside the top hundred with the leapfrog challenge open: the first rank's reward slot shows its

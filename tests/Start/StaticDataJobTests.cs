@@ -4,7 +4,8 @@ namespace Tests.Start
 {
     // The jobs that read the shipped static data (002_part/Resources/Data/StaticData.json): grades, missions, guild
     // positions, the shop, month cards and VIP levels, titles, the pet draw, the bounty board, the questions and the NPCs offering
-    // them, and the new player's intro on map 800. Each a session from start-up into the world on the shipped rows.
+    // them, the new player's intro on map 800, the escort's rate and items, the exp reward, 穹途, the holy tree and the guild
+    // battle scene. Each a session from start-up into the world on the shipped rows.
     public class StaticDataJobTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -183,6 +184,77 @@ namespace Tests.Start
 
             Assert.Contains("\nSceneLayer/map_800\n", screen);
             Assert.Contains("\n" + Camera + "StoryAnchor/UnderSprite\n", screen);
+        }
+
+        // EscortTools 3 gives the next tool's rate; StaticConfig 1069 and 1066 name the refresh and insurance items.
+        [Fact]
+        public void EscortPanelShowsTheNextToolsRateAndTheRefreshAndInsuranceItems()
+        {
+            string screen = StartSession.World("", new[] { "reply /escort/getEscortDto EscortDto toolIds=2 lastEscortTimes=2 failAddRate=10" },
+                "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Functions, "frames 20");
+
+            string escort = "\n" + Camera + "EscortInfoPanel(Clone)/";
+            Assert.Contains(escort + "probabilityLbl label=\"30%+[00FF00]10%[-]\"\n", screen);
+            Assert.Contains(escort + "refreshLbl label=\"换货令\"\n", screen);
+            Assert.Contains(escort + "buyLbl label=\"保镖符\"\n", screen);
+        }
+
+        // GeneralItem 4: a cross PvP report giving player exp.
+        [Fact]
+        public void CrossPvpReportShowsAnExpReward()
+        {
+            string round = "proccess.gameVideoRounds.0.";
+            string screen = StartSession.World("", new string[0],
+                "send CrossPvpGameVideo id=x2 AContingent.playerId=p1 AContingent.nickname=Hero AContingent.grade=3 BContingent.playerId=p66 BContingent.nickname=Moqi"
+                    + " BContingent.grade=12 " + round + "count=1 " + round + "over=true " + round + "winId=p66 " + round + "actions.0=GameReport "
+                    + round + "actions.0.reports.0=CrossPlayerGameReport " + round + "actions.0.reports.0.playerDto.id=p1 "
+                    + round + "actions.0.reports.0.items.0.itemId=4 " + round + "actions.0.reports.0.items.0.itemCount=300", "frames 160");
+
+            string report = "\n" + Camera + "PvPGameReport(Clone)/";
+            Assert.Contains(report + "selfSliverLbl label=\"人物经验 [22ff00]+300[-] \\n\"\n", screen);
+            Assert.Contains(report + "rhsNamelbl label=\"Moqi\"\n", screen);
+        }
+
+        // The scholar's 穹途 (function type 12) lists mission 5001 (type 5) that the server offers.
+        [Fact]
+        public void ScholarsSkyRoadListsItsMission()
+        {
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /mission/enter PlayerMissionList acceptables.0.missionId=5001 acceptables.0.status=0 acceptables.0.completions.submitConditionArray.0.id=13",
+            }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20");
+
+            string list = "\n" + Camera + "DomeWayTaskListPrefab(Clone)/";
+            Assert.Contains(list + "taskListGrid/DomeWayTaskItem_2_1_5001/taskTitle label=\"[ffb90f]穹途初探[-]\"\n", screen);
+            Assert.Contains(list + "rewardExp label=\"200\"\n", screen);
+        }
+
+        // The holy tree 100204 of scene 1002 (function type 8) opens the guild's tree, GuildHolyTree 1.
+        [Fact]
+        public void HolyTreeOfTheVillageOutskirtsOpensTheGuildsTree()
+        {
+            string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
+                "reply /guild/holyTreeDto GuildHolyTreeDto guildId=g1 playerId=p1 treeGrade=1 currMaturity=30 fruitCount=2",
+            }, "tap AppManager/WorldLayer/npc_100204", "frames 150");
+
+            Assert.Contains("\n" + Camera + "GuildTreeModulePrefab(Clone)/ExpLal label=\"30/100\"\n", screen);
+        }
+
+        // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel.
+        [Fact]
+        public void GuildBattleSceneShowsItsPanel()
+        {
+            string screen = StartSession.World("guildId=gd3", new[] { "reply /guildBattle/hasActivity GuildBattleForecast sceneId=2101 remainTime=60" },
+                "reply /scene/enter GuildBattleSceneDto id=2101 state=2 remainTime=900 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2101"
+                    + " playerDtos.0.x=11 playerDtos.0.y=9",
+                "click " + MainUI + "guildBattleBtn", "frames 100");
+
+            Assert.Contains("\nSceneLayer/map_2101\n", screen);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightGuildBattle/leaveBtn\n", screen);
         }
     }
 }

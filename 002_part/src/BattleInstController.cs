@@ -98,7 +98,7 @@ public class BattleInstController : MonoBehaviour
         _actionIndex = 0;
         _playing = true;
         _battleController.OnRoundStart(_rounds[_roundIndex]);
-        PlayNextAction();
+        StartCoroutine(PlayNextActionLater());
     }
 
     private void PlayNextAction()

@@ -248,7 +248,7 @@ public class PlayerModel
             return;
         }
         SimpleXYPlayerDto dto = GetScenePlayer(playerId);
-        nameAndTitle.ChangeTitle(dto != null ? dto.title : (otType == 2 ? title : null));
+        nameAndTitle.ChangeTitle(otType == 2 ? title : (dto != null ? dto.title : null));
     }
 
     public List<GameObject> GetPlayerNamesMarkList()

@@ -2,13 +2,14 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// 界面控制器基类。生命周期：创建时 Init（一次）；每次显示时 ViewWillAppear，过渡
+/// 界面控制器基类。生命周期：创建时 Init（一次）；每次显示时（第一次在 Start，创建者已设好数据）ViewWillAppear，过渡
 /// （TransitionWhenAppear，默认无）结束后 ViewDidAppear；每次隐藏或销毁时 ViewWillDisappear、ViewDidDisappear。
 /// 子类重写这些方法时先调用基类方法。
 /// </summary>
 public class UIViewController : MonoBehaviour
 {
     private bool _inited = false;
+    private bool _started = false;
 
     void Awake()
     {
@@ -19,8 +20,18 @@ public class UIViewController : MonoBehaviour
         }
     }
 
+    void Start()
+    {
+        _started = true;
+        OnEnable();
+    }
+
     void OnEnable()
     {
+        if (!_started)
+        {
+            return;
+        }
         UIViewTransition transition = TransitionWhenAppear();
         ViewWillAppear(transition != null);
         if (transition == null)

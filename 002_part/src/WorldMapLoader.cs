@@ -5,7 +5,8 @@ using UnityEngine;
 /// Loads a map's scene under the world layer. The map's scene root is the object named
 /// "SceneLayer": loading a map replaces the active one, as loading a level replaces the last, and
 /// one frame later loadMapFinish(true) runs with the map ready. The map has its ground, the
-/// terrain's collider on the Terrain layer, that a tap in the world hits.
+/// terrain's collider on the Terrain layer, that a tap in the world hits. The load runs on the world
+/// layer, so it turns the layer on first (story mode may have left it off).
 /// </summary>
 public class WorldMapLoader : MonoBehaviour
 {
@@ -33,6 +34,7 @@ public class WorldMapLoader : MonoBehaviour
 	public void LoadMap(int resId)
 	{
 		_ready = false;
+		gameObject.SetActive(true);
 		StartCoroutine(Load(resId));
 	}
 

@@ -145,6 +145,7 @@ namespace Tests.UI
         public void ViewControllerInitsOnceAndAppearsEachTimeItIsShown()
         {
             LifeCycleProbe view = new GameObject("View").AddComponent<LifeCycleProbe>();
+            EngineHost.Frame();
             view.gameObject.SetActive(false);
             view.gameObject.SetActive(true);
             Assert.Equal(new[] { "Init", "WillAppear", "DidAppear", "WillDisappear", "DidDisappear", "WillAppear", "DidAppear" }, view.calls);

@@ -24,6 +24,11 @@ public class UucunGameSdk : BaseIGameSdk
 		answer("onLoginCancel");
 	}
 
+	public override void login_vew(int itemID)
+	{
+		answer("onLoginCancel");
+	}
+
 	public override void logout()
 	{
 		callSdkApi("uucunLogout");

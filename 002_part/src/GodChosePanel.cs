@@ -30,12 +30,18 @@ public class GodChosePanel : MonoBehaviour {
     private PetDto _currPet;
 
     /// <summary>
+    /// The pets the opener offers (null: every pet of the cage).
+    /// </summary>
+    private List<PetDto> _pets;
+
+    /// <summary>
     /// Static so the last page survives reopening, but it is used only while the list is unfiltered
     /// (same count as the cage).
     /// </summary>
     private static int CurrPage = 1;
-    public void Show(System.Action<PetDto, int> selectDelegate, PetDto currPet,int page)
+    public void Show(System.Action<PetDto, int> selectDelegate, PetDto currPet,int page, List<PetDto> pets = null)
     {
+        _pets = pets;
 		if(mPetCellPrefab == null)
 		{
 			mPetCellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabPetContent/PetCage/PetTextureCellPrefab") as GameObject;
@@ -190,13 +196,16 @@ public class GodChosePanel : MonoBehaviour {
         if (!hideGodCheckbox.isChecked)
         {
             _petList = PetCageModel.Instance.getGodsWithoutMaxLv(false);
-            Onpen(CurrPage);
         }
         else
         {
             _petList = PetCageModel.Instance.getGodsWithoutMaxLv(true);
-            Onpen(CurrPage);
         }
+        if (_pets != null)
+        {
+            _petList = _petList.FindAll(_pets.Contains);
+        }
+        Onpen(CurrPage);
     }
 
 

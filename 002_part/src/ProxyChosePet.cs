@@ -22,7 +22,7 @@ public class ProxyChosePet
         }
         GameObject module = ModuleManager.Instance.OpenModule(NAME, LayerManager.Layer_FourModule);
         GodChosePanel panel = module.GetComponentInChildren<GodChosePanel>();
-        panel.Show(selectDelegate, currPet, page);
+        panel.Show(selectDelegate, currPet, page, pets);
         panel.hideGodCheckbox.isChecked = hideLowerGod;
     }
 

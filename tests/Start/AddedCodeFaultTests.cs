@@ -3,8 +3,8 @@ using Xunit;
 namespace Tests.Start
 {
     // Jobs that went wrong in added code when run from the start: a new player's way into the world, a title worn
-    // from the title tab, the forge's chosen equipment across its sub-tabs and the command buttons of a battle's
-    // first round.
+    // from the title tab, the forge's chosen equipment across its sub-tabs, the pets the mix window offers and the
+    // command buttons of a battle's first round.
     public class AddedCodeFaultTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -62,6 +62,22 @@ namespace Tests.Start
 
             Assert.Contains("\n" + content + "BaptizeContainer(Clone)/_equipmentItemPos/ItemCell_101302\n", screen);
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"装备洗练后将变为绑定，继续洗练吗？\"\n", screen);
+        }
+
+        // The mix window's positive slot offers the yang (nature 1) and mixed (0) pets, not the yin (2) one.
+        [Fact]
+        public void MixChooserOffersOnlyThePetsOfTheSlotsNature()
+        {
+            string screen = StartSession.World("grade=30", new[]
+            {
+                "reply /pet/getPetCage PetCageDto capability=10 maxCapability=30 pets.0.id=y1 pets.0.petId=1002 pets.0.name=阳狐 pets.0.nature=1 pets.1.id=n1 pets.1.petId=1003 pets.1.name=阴熊 pets.1.nature=2 pets.2.id=m1 pets.2.petId=1001 pets.2.name=混灵 pets.2.nature=0",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10",
+                "click " + Camera + "NewDongfuContainer/lldtSprite", "frames 10",
+                "click " + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg", "frames 10");
+
+            Assert.Contains("阳狐", screen);
+            Assert.Contains("混灵", screen);
+            Assert.DoesNotContain("阴熊", screen);
         }
 
         // A video whose only round has no actions: the first pet is commanded at once, and its buttons stay shown.

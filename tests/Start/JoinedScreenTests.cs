@@ -105,16 +105,19 @@ namespace Tests.Start
         }
 
         // A channel build (the channel Uucun set, a sign-in of the channel, a phone): the channel's SDK answers the
-        // init, so the start goes on to the login, and the sign-in (not signed in) ends the wait in the login button.
+        // init, so the start goes on to the login, and the sign-in (not signed in) ends the wait in the login button;
+        // a second sign-in from the login button is answered as well. The session shows the screen before that tap
+        // and quits after it, so the screen holds the log that follows.
         [Fact]
         public void AChannelsSignInEndsInTheLoginButtonInsteadOfWaiting()
         {
             string screen = WithSetting("{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}",
-                () => StartSession.Run("frames 60"));
+                () => StartSession.Run("frames 60", "show", "click LoginManager/loginBtn/loginBtn_1", "frames 30", "quit"));
 
             Assert.Contains("\nLoginManager/loginBtn\n", screen);
             Assert.Contains("\nLoginManager/loadingLabel label=\"\"\n", screen);
             Assert.Contains("\nServiceProviderCallbackDelegate\n", screen);
+            Assert.Matches("> click LoginManager/loginBtn/loginBtn_1\n(.*\n)*ServiceProviderCallbackDelegate OnLoginCancle logined=False\n", screen);
         }
     }
 }

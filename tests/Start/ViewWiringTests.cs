@@ -1,14 +1,11 @@
-using System;
-using System.IO;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.Start
 {
     // Views whose wiring stopped a job: the escort container of the main screen, the head dialog, the forge's embed
-    // slots, the skill-understand and pet mix windows, the bug report's types, and a channel sign-in from the login
-    // button. Each a session from start-up; where the job leaves only a log line, the session shows the screen
-    // first and quits before StartSession's own show, so the screen holds the log that follows it.
+    // slots, the skill-understand and pet mix windows and the bug report's types. Each a session from start-up; where
+    // the job leaves only a log line, the session shows the screen first and quits before StartSession's own show, so
+    // the screen holds the log that follows it.
     public class ViewWiringTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -100,37 +97,6 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg/PetMixResultCell(Clone)/nameLabel label=\"青狐\"\n", pets);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
-        }
-
-        // A channel build (Uucun, a sign-in of the channel, a phone): after the start's sign-in ends not signed in,
-        // a second one from the login button is answered as well.
-        [Fact]
-        public void ASecondChannelSignInFromTheLoginButtonIsAnswered()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "xy-channel-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(EngineHost.DataFolder, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(folder, Path.GetRelativePath(EngineHost.DataFolder, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            File.WriteAllText(Path.Combine(folder, "ConfigFiles", "GameSetting.json"), "{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}");
-            string original = Environment.GetEnvironmentVariable("XY_DATA");
-            Environment.SetEnvironmentVariable("XY_DATA", folder);
-            string screen;
-            try
-            {
-                screen = StartSession.Run("frames 60", "show", "click LoginManager/loginBtn/loginBtn_1", "frames 30", "quit");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XY_DATA", original);
-                Directory.Delete(folder, true);
-            }
-
-            Assert.Contains("\nLoginManager/loginBtn/loginBtn_1\n", screen);
-            Assert.Contains("> click LoginManager/loginBtn/loginBtn_1\n", screen);
-            Assert.Contains("\nServiceProviderCallbackDelegate OnLoginCancle logined=False\n", screen);
         }
     }
 }

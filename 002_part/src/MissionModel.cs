@@ -331,7 +331,7 @@ public class MissionModel
 
     #region 穹途任务
     /// <summary>
-    /// 已接和可接的穹途任务（等级已够）；列表为空时 hasLeftMission 表示穹途任务已全部完成
+    /// 已接、可接和还没接过的穹途任务（等级已够）；列表为空时 hasLeftMission 表示穹途任务已全部完成
     /// </summary>
     public List<PlayerMissionDto> GetSkyRoadMissions(out bool hasLeftMission)
     {
@@ -351,7 +351,16 @@ public class MissionModel
             if (dto == null || dto.status != PlayerMissionStatusConst.OVER)
             {
                 hasLeftMission = false;
-                break;
+            }
+            // 还没接过、等级已够的穹途任务列为可接
+            if (dto == null && GetAcceptMissionMinGrade(mission) <= grade)
+            {
+                dto = new PlayerMissionDto();
+                dto.missionId = mission.id;
+                dto.mission = mission;
+                dto.status = PlayerMissionStatusConst.ACCEPTABLE;
+                dto.completions = mission.submitConditions;
+                list.Add(dto);
             }
         }
         return list;

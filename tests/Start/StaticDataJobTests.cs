@@ -215,14 +215,13 @@ namespace Tests.Start
             Assert.Contains(report + "rhsNamelbl label=\"Moqi\"\n", screen);
         }
 
-        // The scholar's 穹途 (function type 12) lists mission 5001 (type 5) that the server offers.
+        // The scholar's 穹途 (function type 12) lists mission 5001 (type 5, grade 1), which the player has no record of yet.
         [Fact]
         public void ScholarsSkyRoadListsItsMission()
         {
             string screen = StartSession.World("sceneId=1002", new[]
             {
                 "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
-                "reply /mission/enter PlayerMissionList acceptables.0.missionId=5001 acceptables.0.status=0 acceptables.0.completions.submitConditionArray.0.id=13",
             }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20");
 
             string list = "\n" + Camera + "DomeWayTaskListPrefab(Clone)/";

@@ -199,6 +199,23 @@ namespace Tests.Start
             Assert.Contains(escort + "buyLbl label=\"保镖符\"\n", screen);
         }
 
+        // EscortTools 4 and 5: a refresh from 人参 (paid in gold, as the player holds no 换货令) gives 雪莲, whose reward
+        // shows with 何首乌's rate.
+        [Fact]
+        public void EscortRefreshShowsTheNewToolsRewardAndTheNextToolsRate()
+        {
+            string escort = Camera + "EscortInfoPanel(Clone)/";
+            string screen = StartSession.World("", new[]
+            {
+                "reply /escort/getEscortDto EscortDto toolIds=3 lastEscortTimes=2",
+                "reply /escort/refershTools EscortDto toolIds=4 lastEscortTimes=2",
+            }, "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Functions, "frames 20",
+                "click " + escort + "BtnPanel/UseGoldCheckbox", "frames 2", "click " + escort + "BtnPanel/RefreshBtn", "frames 10");
+
+            Assert.Contains("\n" + escort + "moneyLbl label=\"2150\"\n", screen);
+            Assert.Contains("\n" + escort + "probabilityLbl label=\"5%\"\n", screen);
+        }
+
         // GeneralItem 4: a cross PvP report giving player exp.
         [Fact]
         public void CrossPvpReportShowsAnExpReward()
@@ -230,17 +247,21 @@ namespace Tests.Start
             Assert.Contains(list + "rewardExp label=\"200\"\n", screen);
         }
 
-        // The holy tree 100204 of scene 1002 (function type 8) opens the guild's tree, GuildHolyTree 1.
+        // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree
+        // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1.
         [Fact]
-        public void HolyTreeOfTheVillageOutskirtsOpensTheGuildsTree()
+        public void GuildStewardLeadsIntoTheTerritoryWhoseHolyTreeOpensTheGuildsTree()
         {
             string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons", new[]
             {
                 "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
-                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
+                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons guildSceneId=2001 players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
                 "reply /guild/holyTreeDto GuildHolyTreeDto guildId=g1 playerId=p1 treeGrade=1 currMaturity=30 fruitCount=2",
-            }, "tap AppManager/WorldLayer/npc_100204", "frames 150");
+            }, "tap AppManager/WorldLayer/npc_100201", "frames 100",
+                "reply /scene/enter SceneDto id=2001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2001 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Functions + "#0", "frames 150", "tap AppManager/WorldLayer/npc_200101", "frames 150");
 
+            Assert.Contains("\nSceneLayer/map_2001\n", screen);
             Assert.Contains("\n" + Camera + "GuildTreeModulePrefab(Clone)/ExpLal label=\"30/100\"\n", screen);
         }
 

@@ -247,7 +247,7 @@ namespace Tests.Start
         }
 
         // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree
-        // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1.
+        // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1, with the waterings of the player's Vip row.
         [Fact]
         public void GuildStewardLeadsIntoTheTerritoryWhoseHolyTreeOpensTheGuildsTree()
         {
@@ -262,6 +262,7 @@ namespace Tests.Start
 
             Assert.Contains("\nSceneLayer/map_2001\n", screen);
             Assert.Contains("\n" + Camera + "GuildTreeModulePrefab(Clone)/ExpLal label=\"30/100\"\n", screen);
+            Assert.Contains("\n" + Camera + "GuildTreeModulePrefab(Clone)/timeslbl label=\"次数：[1eff38]0/3[-]\"\n", screen);
         }
 
         // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel.

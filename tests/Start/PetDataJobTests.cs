@@ -46,7 +46,7 @@ namespace Tests.Start
         }
 
         // Smith (silver 750) with 阿青 q1 in his lineup; the backpack: 青铜剑 w1 (敏捷+18, 精神+7, 3 holes), two 洗炼石
-        // (23001) and a 力量宝石 (30101). The forge from the main screen's intensify button, its tab, and 青铜剑 chosen
+        // (23001) and two 力量宝石 (30101). The forge from the main screen's intensify button, its tab, and 青铜剑 chosen
         // through the picker that the given button opens.
         static string Forge(string tab, string chooser, params string[] lines)
         {
@@ -65,7 +65,7 @@ namespace Tests.Start
                 "reply /backpack/getBackpack BackpackDto capability=8 maxCapability=20 dtos.0.uniqueId=w1 dtos.0.index=0 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto"
                     + " dtos.0.extra.uniqueId=w1 dtos.0.extra.equipmentId=101302 dtos.0.extra.equipmentExtraDto.extraPropertyList.0.id=2 dtos.0.extra.equipmentExtraDto.extraPropertyList.0.effect=18"
                     + " dtos.0.extra.equipmentExtraDto.extraPropertyList.1.id=5 dtos.0.extra.equipmentExtraDto.extraPropertyList.1.effect=7 dtos.0.extra.equipmentExtraDto.holeCount=3"
-                    + " dtos.1.uniqueId=w2 dtos.1.index=1 dtos.1.itemId=23001 dtos.1.count=2 dtos.2.uniqueId=w3 dtos.2.index=2 dtos.2.itemId=30101 dtos.2.count=1",
+                    + " dtos.1.uniqueId=w2 dtos.1.index=1 dtos.1.itemId=23001 dtos.1.count=2 dtos.2.uniqueId=w3 dtos.2.index=2 dtos.2.itemId=30101 dtos.2.count=2",
             }, session.ToArray());
         }
 
@@ -120,7 +120,8 @@ namespace Tests.Start
             Assert.Contains("\n" + Cage + "paneContainer/PetTextureCellForFollow(Clone)/followSelect\n", screen);
         }
 
-        // Item 24101 (资质丹) is the reset's cost; the player holds one, so the roll is sent and its values shown.
+        // Item 24101 (资质丹) is the reset's cost; the player holds one, so the roll is sent and its values shown against
+        // the caps of pet 1001.
         [Fact]
         public void QualityResetShowsTheNewValues()
         {
@@ -133,6 +134,7 @@ namespace Tests.Start
             Assert.Contains(reset + "propsTipLabel label=\"每次洗点消耗资质丹 x 1\"\n", screen);
             Assert.Contains(reset + "varContent/power label=\"[5CD880]26[-]\"\n", screen);
             Assert.Contains(reset + "varContent/agility label=\"[5CD880]14[-]\"\n", screen);
+            Assert.Contains(reset + "tipInfo/power label=\"30\"\n", screen);
         }
 
         // Item 24103 is an exp item (logicId 42); StaticConfig 1245 (max pet grade 45) offers the add-exp button.
@@ -195,7 +197,8 @@ namespace Tests.Start
             Assert.Contains("\n" + baptize + "_baptizeSilverLabel label=\"[549686]需铜贝:[-] 200\"\n", screen);
         }
 
-        // Item 30101 is a gem (itemType 4): the embed tab lists it in the bag and it goes into the first hole.
+        // Item 30101 is a gem (itemType 4): the embed tab lists it in the bag and one goes into the first hole; the bag
+        // cell of the other, chosen, reaches its selection effect.
         [Fact]
         public void GemIsEmbeddedIntoTheBronzeSword()
         {
@@ -205,9 +208,11 @@ namespace Tests.Start
                     + " equipmentExtraDto.extraPropertyList.1.id=5 equipmentExtraDto.extraPropertyList.1.effect=7 equipmentExtraDto.holeCount=3"
                     + " equipmentExtraDto.embedGemList.0.gemId=30101 equipmentExtraDto.embedGemList.0.position=0",
                 "click " + embed + "_leftTableObj/0000000001", "frames 2",
-                "click " + embed + "_rightSlotGroupObj/EmbedSlot1", "frames 5");
+                "click " + embed + "_rightSlotGroupObj/EmbedSlot1", "frames 5",
+                "show", "click " + embed + "_leftTableObj/0000000001", "frames 2", "quit");
 
             Assert.Contains("\n" + embed + "_rightSlotGroupObj/EmbedSlot1/iconSprite sprite=30101\n", screen);
+            Assert.DoesNotContain("has no receiver", screen);
         }
     }
 }

@@ -37,15 +37,18 @@ namespace Tests.Start
         }
 
         // The head dialog from the player screen: the page controller is the dialog's own, so the first race is
-        // checked and the default face shown.
+        // checked and the default face shown; the race tabs are one group, so back from the second race the first
+        // is checked alone.
         [Fact]
         public void TheHeadDialogOpensOnTheFirstRaceWithTheDefaultFace()
         {
             string head = Camera + "ChangeHeadSpriteContainer(Clone)/";
             string screen = StartSession.World("", new string[0], "click " + MainUI + "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite", "frames 10",
-                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/PlayerInfoContentPane(Clone)/InfoPanel/changeHeadBtn", "frames 5");
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/PlayerInfoContentPane(Clone)/InfoPanel/changeHeadBtn", "frames 5",
+                "click " + head + "_raceCheckboxList1", "frames 5", "click " + head + "_raceCheckboxList0", "frames 5");
 
             Assert.Contains("\n" + head + "_raceCheckboxList0 checkbox=True\n", screen);
+            Assert.Contains("\n" + head + "_raceCheckboxList1 checkbox=False\n", screen);
             Assert.Contains("\n" + head + "_faceSprite sprite=head_girl\n", screen);
             Assert.DoesNotContain("_changeHeadSprite", screen);
         }

@@ -17,7 +17,7 @@ namespace Tests.Start
         const string Picker = Camera + "IntensifyItemSelectContainer(Clone)/TabContentPanel/IntensifyContainer(Clone)/";
 
         // The cage: 青狐 k1 (1002, Lv12, 3 skill points, 2 spent on 攻击, none on 防御) and 小灵 k3 (1001, Lv5). The
-        // backpack: 青铜剑 b1, a 资质丹 (24101) and two 妖灵经验果 (24103). The pet screen from the main screen.
+        // backpack: 青铜剑 b1, a 资质丹 (24101), two 妖灵经验果 (24103) and a 法术秘籍 (22003). The pet screen from the main screen.
         static string Pets(params string[] lines)
         {
             List<string> session = new List<string> { "click " + MainBtn + "petBtn", "frames 10" };
@@ -29,7 +29,8 @@ namespace Tests.Start
                     + " pets.1.id=k3 pets.1.petId=1001 pets.1.raceId=1 pets.1.name=小灵 pets.1.grade=5 pets.1.initPower=21 pets.1.initEndurance=17 pets.1.petSkillDto.trickId=1",
                 "reply /backpack/getBackpack BackpackDto capability=20 maxCapability=40 dtos.0.uniqueId=b1 dtos.0.index=0 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto"
                     + " dtos.0.extra.uniqueId=b1 dtos.0.extra.equipmentId=101302 dtos.0.extra.equipmentExtraDto.holeCount=1"
-                    + " dtos.1.uniqueId=b2 dtos.1.index=1 dtos.1.itemId=24101 dtos.1.count=1 dtos.2.uniqueId=b3 dtos.2.index=2 dtos.2.itemId=24103 dtos.2.count=2",
+                    + " dtos.1.uniqueId=b2 dtos.1.index=1 dtos.1.itemId=24101 dtos.1.count=1 dtos.2.uniqueId=b3 dtos.2.index=2 dtos.2.itemId=24103 dtos.2.count=2"
+                    + " dtos.3.uniqueId=b4 dtos.3.index=3 dtos.3.itemId=22003 dtos.3.count=1",
             }, session.ToArray());
         }
 
@@ -163,6 +164,21 @@ namespace Tests.Start
             Assert.Contains("/tipslbl label=\"[ffc554][ffffff]成功学习技能:[-][f8c460]防御[-]\"\n", screen);
             Assert.Contains("\n" + Content + "PetSkillInfo(Clone)/skillName label=\"[f8c460]铁壁[-]\"\n", screen);
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"重置技能系[f8c460]防御[-]需要花费50元宝，是否确认重置?\"\n", screen);
+        }
+
+        // Item 22003 is a skill book (subItemType 2, series 3 法术): the understand window lists it, and 领悟, once
+        // confirmed, teaches the pet the series of the server's answer.
+        [Fact]
+        public void SkillBookIsUnderstoodByThePet()
+        {
+            string screen = Pets(
+                "reply /pet/studySkill StudySkillBackDto studySkills.0.skillSeriesId=3",
+                "click " + Tabs + "TabBar(Clone)/4TabButton_Tab_Pet_Skill", "frames 5",
+                "click " + Content + "PetSkillInfo(Clone)/understandBtn", "frames 5",
+                "click " + Camera + "UnderstandPrefab(Clone)/underStandBtn", "frames 5",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 5");
+
+            Assert.Contains("/tipslbl label=\"[ffc554][ffffff]成功领悟技能[-][f8c460]【法术】[-][-]\"\n", screen);
         }
 
         // 青铜剑 fits 青狐's shape and PetGrade 12 opens its part, so wear-all puts it on.

@@ -196,7 +196,7 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "EuipmentExplainPanel(Clone)/_explainLbl label=\"青铜剑\\n", screen);
         }
 
-        // 101302 has 3 extra rows (extraCount); EquipmentRefreshLock 1 prices one lock at 2 洗炼石 and 200 silver.
+        // 101302 has 3 extra rows (extraCount); EquipmentRefreshLock 1 prices one lock at 200 silver and no 洗炼石.
         [Fact]
         public void BaptizeAnswerShowsWithItsCost()
         {
@@ -209,7 +209,7 @@ namespace Tests.Start
                 "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 10");
 
             Assert.Contains("\n" + baptize + "_leftGridObj/         2/_label label=\"[ff9700]智力+26  (最高26)[-]\"\n", screen);
-            Assert.Contains("\n" + baptize + "_baptizeItemLabel label=\"[549686]需洗炼石:[-] 2/[f1b74c]2[-]\"\n", screen);
+            Assert.Contains("\n" + baptize + "_baptizeItemLabel label=\"[549686]需洗炼石:[-] 2/[f1b74c]0[-]\"\n", screen);
             Assert.Contains("\n" + baptize + "_baptizeSilverLabel label=\"[549686]需铜贝:[-] 200\"\n", screen);
         }
 

@@ -11,16 +11,15 @@ namespace Tests.Start
         const string MainUI = Camera + "MainUIObject/";
         const string Tabs = Camera + "NewMainModulePrefab(Clone)/TabViewContainer/";
 
-        // The intro (1601013, the opening battle, 1601014) ends on map 1001 with story mode kept; the server's saved
-        // plot 1601020 plays there and, once closed, leaves the world with the main screen.
+        // The intro (1601013, the opening battle, 1601014) ends on map 1001 with story mode kept; entering 1001 plays
+        // plot 1601015, which leaves the world with the main screen.
         [Fact]
         public void NewPlayersIntroEndsInTheWorldWithTheMainScreen()
         {
-            string screen = StartSession.World("type=0 plotId=1601020", new[]
+            string screen = StartSession.World("type=0", new[]
             {
                 "reply /example/ready GameVideo id=intro1 AContingent.playerId=p1 AContingent.first.soldiers.0.id=h1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.hp=120 AContingent.first.soldiers.0.maxHp=120 BContingent.first.soldiers.0.id=e1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=40 BContingent.first.soldiers.0.maxHp=40 proccess.gameVideoRounds.0.count=1 proccess.gameVideoRounds.0.over=true proccess.gameVideoRounds.0.winId=p1",
-            }, "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 900",
-                "click " + Camera + "StoryNpcDialogue(Clone)/closeCollider", "frames 200");
+            }, "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 900");
 
             Assert.Contains("\nSceneLayer/map_1001\n", screen);
             Assert.Contains("\nAppManager/WorldLayer/hero\n", screen);

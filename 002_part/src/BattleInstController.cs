@@ -57,11 +57,7 @@ public class BattleInstController : MonoBehaviour
     /// </summary>
     public int GetCurrentRound()
     {
-        if (_roundIndex < 0 || _roundIndex >= _rounds.Count)
-        {
-            return _roundIndex < 0 ? 0 : _rounds[_rounds.Count - 1].count;
-        }
-        return _rounds[_roundIndex].count;
+        return _roundIndex < 0 ? 0 : _rounds[_roundIndex].count;
     }
 
     /// <summary>

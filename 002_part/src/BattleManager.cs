@@ -371,8 +371,8 @@ public class BattleManager
     }
 
     /// <summary>
-    /// Saves the pets' AI choices: in battle each changed pet's AI is sent as a command, outside
-    /// it the choice is kept for the team.
+    /// Saves the pets' AI choices: in battle, when the choice changed, every pet's AI is sent as a
+    /// command; outside it the choice is only kept (no request carries the team's AI).
     /// </summary>
     public void RequestTeamPetAi(string aiString)
     {

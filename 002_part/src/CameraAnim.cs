@@ -6,11 +6,8 @@ using UnityEngine;
 /// </summary>
 public class CameraAnim : MonoBehaviour
 {
-    public int currentAnimId;
-
     public void playAnim(int id)
     {
-        currentAnimId = id;
         Animation anim = GetComponent<Animation>();
         if (anim != null)
         {

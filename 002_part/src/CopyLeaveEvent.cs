@@ -1,10 +1,13 @@
 using UnityEngine;
+using cn.gecko.broadcast;
+using com.obrevel.xy.services;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
 
 /// <summary>
 /// The copy's top-right panel: how many monsters are left in the copy, and the button that leaves
-/// it for the scene a login would land in (sceneMap.loginSceneId).
+/// it, keeping the copy's progress (CopyService.pauseCopy), for the scene a login would land in
+/// (sceneMap.loginSceneId).
 /// </summary>
 public class CopyLeaveEvent : MonoBehaviour
 {
@@ -47,6 +50,6 @@ public class CopyLeaveEvent : MonoBehaviour
 		}
 		int sceneId = _dto.sceneMap.loginSceneId;
 		WindowManager.openConfirmWindow(I18nMessagesManager.gettext("提示"), I18nMessagesManager.gettext("确定离开副本吗？"),
-			() => { WorldManager.Instance.Enter(sceneId); });
+			() => { ServiceRequestAction.requestServer(CopyService.pauseCopy(), string.Empty, delegate(GeneralResponse e) { WorldManager.Instance.Enter(sceneId); }); });
 	}
 }

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using cn.gecko.broadcast;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.notice.dto;
 using com.obrevel.xy.modules.scene.dto;
-using com.obrevel.xy.services;
 
 /// <summary>
-/// A guild battle gate: keeps the players queued at its group; clicking it queues the player.
+/// A guild battle gate: keeps the players queued at its group; clicking it opens the gate's menu.
 /// </summary>
 public class GateUnit : GeneralUnit
 {
@@ -19,7 +17,7 @@ public class GateUnit : GeneralUnit
 	}
 
 	/// <summary>
-	/// The player joined the gate's queue; gives the number of players queued now.
+	/// The player joined the gate's queue; gives his action there for the action button: 3, guarding the gate.
 	/// </summary>
 	public int PlayerQueueIn(QueueInNotify notify)
 	{
@@ -27,7 +25,7 @@ public class GateUnit : GeneralUnit
 		{
 			_queue.Add(notify.playerInfo);
 		}
-		return _queue.Count;
+		return 3;
 	}
 
 	public void PlayerQueueOut(QueueOutNotify notify)
@@ -37,7 +35,9 @@ public class GateUnit : GeneralUnit
 
 	public override void Trigger()
 	{
-		ServiceRequestAction.requestServer(GuildBattleService.collect(_npc.id, 0), I18nMessagesManager.gettext("防守"),
-			delegate(GeneralResponse e) { GuildBattleModel.Instance.SetInAction(true); });
+		if (_stateDto != null)
+		{
+			ProxyGuildModule.OpenGuildBattleGateOpt(_stateDto);
+		}
 	}
 }

@@ -119,6 +119,6 @@ public class ItemBaseTipGroup
     /// </summary>
     protected void addRichText(string title, string titleColor, string value, string valueColor)
     {
-        addLine(string.Format("[{0}]{1}[-][{2}]{3}[-]", titleColor, title, valueColor, value));
+        addLine(title.createColorText(titleColor) + value.createColorText(valueColor));
     }
 }

@@ -15,7 +15,6 @@ public class PlayerBuffControl
         get { return instance; }
     }
 
-    private const int ESCORT_BUFF = 1001;
     private const string BUFF_MARK_PATH = "Prefabs/Module/PlayerBuffPrefab/PlayerBuffMark";
 
     public delegate void CallBackShowPlayerEscortContainer(PlayerBuffNotify notify, bool show);
@@ -47,7 +46,7 @@ public class PlayerBuffControl
         foreach (PlayerBuffNotify buff in buffs)
         {
             ShowPlayerUIBuffMark(buff);
-            if (buff.buffId == ESCORT_BUFF)
+            if (buff.buffId == (int)AllBuff.ESCORT)
             {
                 MissionGuidePathFinder.Instance.InEscortMark = true;
                 ShowPlayerEscortContainer(buff, true);
@@ -144,7 +143,7 @@ public class PlayerBuffControl
     public void DoWhenEscortFinish()
     {
         List<PlayerBuffNotify> buffs = PlayerModel.Instance.GetPlayer().buffs;
-        PlayerBuffNotify escort = buffs == null ? null : buffs.Find(b => b.buffId == ESCORT_BUFF);
+        PlayerBuffNotify escort = buffs == null ? null : buffs.Find(b => b.buffId == (int)AllBuff.ESCORT);
         if (escort != null)
         {
             ShowPlayerEscortContainer(escort, false);

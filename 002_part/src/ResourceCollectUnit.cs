@@ -30,7 +30,8 @@ public class ResourceCollectUnit : GeneralUnit
 	}
 
 	/// <summary>
-	/// The player took a seat here; gives the number of players here now.
+	/// The player took a seat here; gives his action there for the action button: 1 gathering (the
+	/// first one here), 2 guarding those before him.
 	/// </summary>
 	public int PlayerQueueIn(QueueInNotify notify)
 	{
@@ -38,7 +39,7 @@ public class ResourceCollectUnit : GeneralUnit
 		{
 			_queue.Add(notify.playerInfo);
 		}
-		return _queue.Count;
+		return IndexOf(notify.playerInfo.playerId) == 0 ? 1 : 2;
 	}
 
 	public void PlayerQueueOut(QueueOutNotify notify)

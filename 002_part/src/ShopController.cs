@@ -22,7 +22,7 @@ public class ShopController : MonoBehaviour
         Shop shop = DataCache.getDtoByCls<Shop>(shopId);
         shopNameLbl.text = shop == null ? string.Empty : shop.name;
 
-        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(ItemCellPath) as GameObject;
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(ItemCellPath);
         if (prefab == null)
         {
             GameDebuger.Log("Can't find " + ItemCellPath, true);

@@ -1,8 +1,8 @@
 namespace com.obrevel.xy.modules.player.data
 {
     /// <summary>
-    /// Ids of the XYProperty rows that the tips show as a percent of ten-thousandths. The numbers
-    /// are the row ids of the static data; no file tells the server's, so they are this data's own.
+    /// Ids of the XYProperty rows that the tips show as a percent of ten-thousandths. No file tells
+    /// the server's numbers, so they are this file's own; the shipped static data has no such row.
     /// </summary>
     public enum PropertyConstants
     {

@@ -32,11 +32,6 @@ public class GameServer
     private readonly Dictionary<string, GeneralResponse> _replies = new Dictionary<string, GeneralResponse>();
 
     /// <summary>
-    /// Every request received, in order.
-    /// </summary>
-    public readonly List<GeneralRequest> Requests = new List<GeneralRequest>();
-
-    /// <summary>
     /// Called on the connection's thread for each request received.
     /// </summary>
     public Action<GeneralRequest> OnRequest;
@@ -166,10 +161,6 @@ public class GameServer
                     break;
                 }
                 GeneralRequest request = (GeneralRequest)com.obrevel.xy.proto.ProtobufUtilsNet.parseTypedMessageFrom(body);
-                lock (Requests)
-                {
-                    Requests.Add(request);
-                }
                 if (OnRequest != null)
                 {
                     OnRequest(request);

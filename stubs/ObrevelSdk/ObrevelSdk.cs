@@ -1,13 +1,11 @@
+// Stand-in for the maker's native device bridge (an Android/iOS plug-in that this build cannot
+// have). It answers as a desktop machine without the device: the disk of the data folder is the
+// storage, the process's available memory is the free memory, a reachable network counts as
+// WIFI, and there is no application meta-data.
 using System;
 using System.IO;
 using UnityEngine;
 
-/// <summary>
-/// Stand-in for the maker's native device bridge (an Android/iOS plug-in that this build cannot
-/// have). It answers as a desktop machine without the device: the disk of the data folder is the
-/// storage, the process's available memory is the free memory, a reachable network counts as
-/// WIFI, and there is no application meta-data.
-/// </summary>
 public class ObrevelSdk
 {
 	public static bool hasExternalStorage()

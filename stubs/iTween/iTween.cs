@@ -2,7 +2,7 @@
 // Hash, MoveTo, MoveFrom, RotateTo and ScaleTo. A tween is a component on the moved object: after its delay it takes
 // the object's current value, and each frame (Time.deltaTime) moves it to the end value over time seconds, eased;
 // then it sends oncomplete (with oncompleteparams) to oncompletetarget, or to the object itself, and removes itself.
-// Keys (case does not matter): x, y, z, position, path, rotation, time, delay, easetype, looptype, islocal, looktarget,
+// Keys (case does not matter): x, y, z, path, rotation, time, delay, easetype, looptype, islocal, looktarget,
 // looktime, axis, onupdate, onupdatetarget, oncomplete, oncompletetarget, oncompleteparams.
 // A new tween of one kind on an object replaces the running one of that kind; paths are followed point to point.
 using System;
@@ -163,18 +163,12 @@ public class iTween : MonoBehaviour
 		}
 	}
 
-	// The end value: x, y and z (or position/rotation) replace those of the current value.
+	// The end value: x, y and z (or rotation) replace those of the current value.
 	private Vector3 TargetOf(Vector3 current)
 	{
-		object whole = _args[_kind == Kind.Rotate ? "rotation" : "position"];
-		if (whole is Vector3)
+		if (_kind == Kind.Rotate && _args["rotation"] is Vector3)
 		{
-			return (Vector3)whole;
-		}
-		if (whole is Transform)
-		{
-			Transform t = (Transform)whole;
-			return _kind == Kind.Rotate ? t.eulerAngles : t.position;
+			return (Vector3)_args["rotation"];
 		}
 		Vector3 end = current;
 		if (_args.ContainsKey("x"))

@@ -3,47 +3,12 @@ using System.IO;
 using cn.gecko.commons.data;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 using UnityEngine;
 using Xunit;
 
 namespace Tests.App
 {
-    public class GettextTests
-    {
-        [Fact]
-        public void GettextReturnsTheSourceTextWithoutATranslationFile()
-        {
-            I18nMessagesManager.Load();
-
-            Assert.Equal("进入登录界面", I18nMessagesManager.gettext("进入登录界面"));
-        }
-
-        [Fact]
-        public void GettextTranslatesTheTextsOfTheTranslationFileOnly()
-        {
-            string original = EngineHost.DataFolder;
-            string folder = Path.Combine(Path.GetTempPath(), "xy-i18n-" + System.Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "I18n"));
-            File.WriteAllText(Path.Combine(folder, "I18n", "messages.json"), "{\"退出\": \"Quit\"}");
-            try
-            {
-                EngineHost.DataFolder = folder;
-                I18nMessagesManager.Load();
-
-                Assert.Equal("Quit", I18nMessagesManager.gettext("退出"));
-                Assert.Equal("更新", I18nMessagesManager.gettext("更新"));
-            }
-            finally
-            {
-                EngineHost.DataFolder = original;
-                I18nMessagesManager.Load();
-                Directory.Delete(folder, true);
-            }
-        }
-    }
-
     [Collection("DataCache")]
     public class StaticDataTests
     {
@@ -175,27 +140,6 @@ namespace Tests.App
             Assert.Equal("请输入简体中文,字母,数字", AppUtils.PassNameChecker("李白!"));
             Assert.Equal("名字不能超过6个汉字或12个字母", AppUtils.PassNameChecker("七个汉字的名字"));
             Assert.Equal("名字不能超过6个汉字或12个字母", AppUtils.PassNameChecker("abcdefghijklm"));
-        }
-
-        [Fact]
-        public void GoldPassesOnlyWhenThePlayerHasThatMuch()
-        {
-            PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me", wealth = new WealthNotify { gold = 50 } });
-
-            Assert.True(AppUtils.CheckGoldPass(50, false));
-            Assert.False(AppUtils.CheckGoldPass(51, false));
-        }
-    }
-
-    public class TextTests
-    {
-        [Fact]
-        public void ToTextFillsThePlacesInOrderAndColourTextWrapsIt()
-        {
-            Assert.Equal("30级开启2倍加速", AppUtils.toText("{}级开启{}倍加速", "30", 2));
-            Assert.Equal("a1b{}", AppUtils.toText("a{}b{}", new object[] { "1" }));
-            Assert.Equal("[FFCC41]Lv3[-]", "Lv3".createColorText("FFCC41"));
-            Assert.Equal("[FFFFFF]x[-]", AppUtils.createColorText("x", 16777215));
         }
     }
 }

@@ -7,8 +7,7 @@ using com.obrevel.xy.modules.game.dto;
 
 namespace Tests.Battle
 {
-    // A battle plays a game video on the battle layer: its actions move the fighters' hp and mp,
-    // kill them, and the last round ends the battle back in the world.
+    // A video that comes while a battle plays waits for its end and is played then.
     [Collection("DataCache")]
     public class BattleVideoTests : IDisposable
     {
@@ -60,48 +59,6 @@ namespace Tests.Battle
         static BattleController Battle()
         {
             return GameObject.Find("BattleController").GetComponent<BattleController>();
-        }
-
-        [Fact]
-        public void VideoRoundsLowerHpAndMpKillTheTargetAndEndTheBattleInTheWorld()
-        {
-            PveGameVideo video = new PveGameVideo {
-                id = "g1", npcMonsterId = 100102, AContingent = Side("me", Soldier("a1", 1001, 100, 50)), BContingent = Side("", Soldier("b1", 1002, 80, 0)),
-                proccess = new GameVideoProcess { gameVideoRounds = new List<GameVideoRound> {
-                    Round(1, false, null, Hit("a1", "b1", new ActionState { id = "b1", hp = -30 }, new SkillFireMpState { id = "a1", mp = 10 })),
-                    Round(2, true, "me", Hit("a1", "b1", new ActionState { id = "b1", hp = -50, dead = true }), new GameReport()) } } };
-
-            BattleManager.Instance.ForcePlayBattle(video);
-            Assert.True(BattleManager.IsBattlePlaying());
-            Assert.Equal(UIManager.UI_MODES.BATTLE, UIManager.Instance.UIMode);
-            MonsterController mine = Battle().GetMonsterFromSoldierID("a1");
-            MonsterController enemy = Battle().GetMonsterFromSoldierID("b1");
-            Assert.Equal(MonsterController.MonsterSide.Player, mine.side);
-            Assert.Equal(MonsterController.MonsterSide.Enemy, enemy.side);
-            BattleEnemyPetPanel enemyPanel = GameObject.Find("BattleSceneUIPrefab(Clone)").GetComponentInChildren<BattleEnemyPetPanel>();
-            PetBloodCell myBar = Battle().petHealth[mine].GetComponent<PetBloodCell>();
-
-            // Round 1: the blow takes 30 hp from the enemy and the skill 10 mp from the attacker.
-            Tests.Story.StoryScene.RunUntil(() => enemy.GetHP() < 80);
-            Assert.Equal(1, Battle().GetCurrentRound());
-            Assert.Equal(50, enemy.GetHP());
-            Assert.Equal(40, mine.GetMP());
-            Assert.Equal("40/50", myBar.MPLabel.text);
-            Assert.Equal(50 * 112f / 80, enemyPanel.enemyPetHpBarSptires[0].transform.localScale.x);
-            Assert.False(enemy.IsDead());
-
-            // Round 2 kills it; the battle is won and, a moment later, over.
-            Tests.Story.StoryScene.RunUntil(() => enemy.IsDead());
-            Assert.Equal(2, Battle().GetCurrentRound());
-            Assert.Equal(0, enemy.GetHP());
-            Assert.False(enemyPanel.enemyPetHpBarSptires[0].gameObject.activeSelf);
-            Assert.Empty(results);
-
-            Tests.Story.StoryScene.RunUntil(() => results.Count > 0);
-            Assert.Equal(new[] { true }, results);
-            Assert.False(BattleManager.IsBattlePlaying());
-            Assert.Equal(UIManager.UI_MODES.WORLD, UIManager.Instance.UIMode);
-            Assert.Null(GameObject.Find("BattleController"));
         }
 
         [Fact]

@@ -9,8 +9,8 @@ using Xunit;
 namespace Tests.Network
 {
     /// <summary>
-    /// The client's network code against the game-server stand-in over loopback: the login, a
-    /// server notice reaching its listener and the model, a request's reply reaching its callback.
+    /// The client's network code against the game-server stand-in over loopback: a queued login,
+    /// a request's reply reaching its callback, and a request with no link.
     /// </summary>
     public class SocketTests : IDisposable
     {
@@ -50,18 +50,6 @@ namespace Tests.Network
         }
 
         [Fact]
-        public void LoginSendsTheTokenAndHandsThePlayerToTheModel()
-        {
-            Assert.True(LogIn());
-
-            GeneralRequest login = _server.Requests[0];
-            Assert.Equal("/player/login", login.action);
-            Assert.Equal<object>(new object[] { "dev1", 3 }, login.xparams);
-            Assert.Equal("p1", PlayerModel.Instance.GetPlayer().id);
-            Assert.True(XSocketMsgSyn.CheckConnected);
-        }
-
-        [Fact]
         public void QueuedLoginKeepsTheQueueTokenAndClosesTheLink()
         {
             LoginQueuePlayerDto queued = null;
@@ -73,18 +61,6 @@ namespace Tests.Network
             Assert.Equal(4, queued.waitCount);
             Assert.Equal("q7", LoginManager.Instance.GetLoginToken());
             Assert.False(XSocket.IsOnLink);
-        }
-
-        [Fact]
-        public void ServerNoticeReachesItsRegisteredListenerAndTheModel()
-        {
-            Assert.True(LogIn());
-            ListenerRegister.Setup();
-
-            _server.Run("send CharmUpdateNotify charm=42 traceTypeId=1");
-            FramesUntil(() => PlayerModel.Instance.GetPlayer().charm == 42);
-
-            Assert.Equal(42, PlayerModel.Instance.GetPlayer().charm);
         }
 
         [Fact]

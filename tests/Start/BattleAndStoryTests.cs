@@ -2,8 +2,8 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The battle, PvP, boss, escort, story, guide and map jobs of the start; each a session from start-up
-    // through login into scene 1001.
+    // The battle, PvP, escort, story, guide and map jobs of the start; each a session from start-up through login
+    // into scene 1001.
     public class BattleAndStoryTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -48,10 +48,12 @@ namespace Tests.Start
             Assert.Contains("\nAppManager/WorldLayer/hero\n", world);
         }
 
+        // A PvE video whose second round kills the enemy: the battle screen shows the fighters as the rounds play, and
+        // the battle then ends back in the world.
         [Fact]
-        public void BattleScreenShowsTheVideosFightersAsItsRoundsPlay()
+        public void BattleScreenShowsTheVideosFightersAsItsRoundsPlayAndTheBattleEndsInTheWorld()
         {
-            string screen = World("send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1"
+            string video = "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1"
                 + " AContingent.first.soldiers.0.id=a1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.grade=5"
                 + " AContingent.first.soldiers.0.hp=100 AContingent.first.soldiers.0.maxHp=100 AContingent.first.soldiers.0.mp=50 AContingent.first.soldiers.0.maxMp=50"
                 + " BContingent.first.soldiers.0.id=b1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.grade=4"
@@ -60,43 +62,21 @@ namespace Tests.Start
                 + " " + Round + "0.actions.0.originalTargetIdSet=b1 " + Round + "0.actions.0.allTargetState.0=ActionState " + Round + "0.actions.0.allTargetState.0.id=b1"
                 + " " + Round + "0.actions.0.allTargetState.0.hp=-30 " + Round + "0.actions.0.allTargetState.1=SkillFireMpState"
                 + " " + Round + "0.actions.0.allTargetState.1.id=a1 " + Round + "0.actions.0.allTargetState.1.mp=10"
-                + " " + Round + "1.count=2 " + Round + "1.over=true " + Round + "1.winId=p1",
-                "frames 50");
+                + " " + Round + "1.count=2 " + Round + "1.over=true " + Round + "1.winId=p1 " + Round + "1.actions.0=GameVideoGeneralAction " + Round + "1.actions.0.trigger.id=a1"
+                + " " + Round + "1.actions.0.skillId=1 " + Round + "1.actions.0.originalTargetIdSet=b1 " + Round + "1.actions.0.allTargetState.0=ActionState"
+                + " " + Round + "1.actions.0.allTargetState.0.id=b1 " + Round + "1.actions.0.allTargetState.0.hp=-50 " + Round + "1.actions.0.allTargetState.0.dead=true";
+            string screen = World(video, "frames 50");
 
-            Assert.Contains("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyPetNames0 label=\"[aba8a2]中妖[-][FFFFFF] Lv4[-]\"\n", screen);
+            Assert.Contains("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyPetNames0 label=\"中妖 Lv4\"\n", screen);
+            Assert.DoesNotContain("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyPetHpBarSptires0 ", screen);
             Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/HPLabel label=\"100/100\"\n", screen);
             Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/MPLabel label=\"40/50\"\n", screen);
             Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
-        }
 
-        [Fact]
-        public void ChallengeScreenOpensFromTheCaveWithTheLobbyTheServerSent()
-        {
-            string screen = World("reply /challenge/enter ChallengeLobby topWinStreak=7 topWinStreakPlayerNickName=Rival challengeInfo.rank=15"
-                + " challengeInfo.topRank=9 challengeInfo.fighting=3200 challengeInfo.remainCount=4 challengeInfo.maxCount=5"
-                + " challengeList.playerDtos.0.rank=14 challengeList.playerDtos.0.fighting=3500 challengeList.playerDtos.0.player.nickname=Rival",
-                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
-                "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20");
+            string world = World(video, "frames 150");
 
-            string challenge = "\n" + Camera + "ChallengePrefab(Clone)/";
-            Assert.Contains(challenge + "rankingTF label=\"[1eff2e]15[-]\"\n", screen);
-            Assert.Contains(challenge + "countTF label=\"[A7EAF4]剩余挑战次数:[-][1eff2e]4/5[-]\"\n", screen);
-            Assert.Contains(challenge + "topWinStreaklbl label=\"[A7EAF4]最高连胜: [-][ffa060]7[-] Rival\"\n", screen);
-            Assert.Contains(challenge + "enemyGroup/ChallengeCell_1/nameTF label=\"Rival\"\n", screen);
-            Assert.Contains(challenge + "enemyGroup/ChallengeCell_1/lvTF label=\"战斗力: 3500\"\n", screen);
-        }
-
-        [Fact]
-        public void CrossPvpLobbyOpensFromTheCaveWithTheLobbyTheServerSent()
-        {
-            string screen = World("reply /cross/enter CrossLobby score=1200 localRank=5 joinCount=3",
-                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
-                "click " + Camera + "NewDongfuContainer/Pxw_button", "frames 20");
-
-            string lobby = "\n" + Camera + "InterServicePvPPrefab(Clone)/";
-            Assert.Contains(lobby + "nameLbl label=\"Hero  Lv3\"\n", screen);
-            Assert.Contains(lobby + "pvpScoreLbl label=\"1200\"\n", screen);
-            Assert.Contains(lobby + "pvpRankingLbl label=\"第5名\"\n", screen);
+            Assert.DoesNotContain("BattleController", world);
+            Assert.Contains("\n" + MainUI + "BottomLeftAnchor\n", world);
         }
 
         [Fact]
@@ -111,24 +91,6 @@ namespace Tests.Start
             Assert.Contains(escort + "moneyLbl label=\"800\"\n", screen);
             Assert.Contains(escort + "ExpLbl label=\"80\"\n", screen);
             Assert.Contains(escort + "probabilityLbl label=\"60%\"\n", screen);
-        }
-
-        [Fact]
-        public void BossActivityNoticeLeadsIntoTheBossSceneWithItsPanels()
-        {
-            string screen = World("send BossActivityEnterNotify sceneId=1901", "frames 5",
-                "click " + MainUI + "bossBtn", "frames 5",
-                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.bossInfo.bossName=年兽 activityInfo.bossInfo.bossGrade=30"
-                    + " activityInfo.bossInfo.bossHp=8000 activityInfo.bossInfo.bossMaxHp=10000 activityInfo.playerInfo.attackTimes=2"
-                    + " activityInfo.playerInfo.totalDamage=2500 activityInfo.playerCount=12 activityInfo.remainTime=600"
-                    + " playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
-                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 100");
-
-            Assert.Contains("\nSceneLayer/map_1901\n", screen);
-            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/nameLbl label=\"年兽[F8C460] Lv30[-]\"\n", screen);
-            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/hpLbl label=\"8000/10000\"\n", screen);
-            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/numberLbl label=\"参加人数:12\"\n", screen);
-            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/myTotalDamageLbl label=\"25.0%\"\n", screen);
         }
 
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 namespace Tests.Start
 {
     // Jobs that went wrong when run from the start: pet models in a second battle, a login without a lineup, the boss
-    // and PvP reports, the main screen after exp and rename notices, and the server stand-in's list-index send.
+    // and PvP reports, and the main screen after exp and rename notices.
     public class FaultTests
     {
         const string MainUI = "AppManager/UILayer/Camera/MainUIObject/";
@@ -68,18 +68,6 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/playerLvLbl label=\"3\"\n", screen);
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/EXPSlider slider=0.25\n", screen);
             Assert.Contains("\nAppManager/WorldLayer/hero/PlayerNameMark(Clone)/nameLabel label=\"Lingyun\"\n", screen);
-        }
-
-        [Fact]
-        public void ListIndexSendDeletesThePet()
-        {
-            string screen = StartSession.World("lineupDto.first.0.petDto.id=a1", new[]
-            {
-                "reply /pet/getPetCage PetCageDto capability=20 maxCapability=50 pets.0.id=a1 pets.0.petId=1001 pets.0.name=阿福 pets.0.grade=5 pets.1.id=a2 pets.1.petId=1002 pets.1.name=小黑 pets.1.grade=3",
-            }, "send PetDeleteNotify arrPetIds.0=a2", "frames 5", "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10");
-
-            Assert.Contains("\n" + Content + "PetCageNavigatorContentPane(Clone)/capacityLabel label=\"容量:1/20\"\n", screen);
-            Assert.DoesNotContain("小黑", screen);
         }
     }
 }

@@ -70,6 +70,9 @@ namespace Tests.Start
                 "click " + Camera + "InterServicePvPPrefab(Clone)/signupBtn", "frames 5");
 
             string lobby = "\n" + Camera + "InterServicePvPPrefab(Clone)/";
+            Assert.Contains(lobby + "nameLbl label=\"Hero  Lv3\"\n", screen);
+            Assert.Contains(lobby + "pvpScoreLbl label=\"1200\"\n", screen);
+            Assert.Contains(lobby + "pvpRankingLbl label=\"第5名\"\n", screen);
             Assert.Contains(lobby + "stairPanel/stairGrid/StairCell(Clone)/lvLbl label=\"[1eff2e]2阶[-]\"\n", screen);
             Assert.Contains(lobby + "runTipsLbl label=\"点击按钮取消匹配\"\n", screen);
             Assert.DoesNotContain(lobby + "tipsGroup\n", screen);
@@ -87,34 +90,41 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "BottomLeftAnchor\n", screen);
         }
 
-        // In the boss scene: the relive button clears the revive wait the server set, and the add-power button asks
-        // to confirm the inspire.
+        // The boss notice leads into the boss scene, whose panels show the boss and the players' share; there the relive
+        // button clears the revive wait the server set, and the add-power button asks to confirm the inspire.
         [Fact]
         public void BossBarReliveClearsTheReviveWaitAndAddPowerAsksToConfirm()
         {
             string screen = World(new string[0], "send BossActivityEnterNotify sceneId=1901", "frames 5",
                 "click " + MainUI + "bossBtn", "frames 5",
-                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.bossInfo.bossName=年兽 activityInfo.bossInfo.bossHp=8000 activityInfo.bossInfo.bossMaxHp=10000"
-                    + " activityInfo.playerInfo.attackTimes=1 activityInfo.remainTime=600 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.bossInfo.bossName=年兽 activityInfo.bossInfo.bossGrade=30 activityInfo.bossInfo.bossHp=8000 activityInfo.bossInfo.bossMaxHp=10000"
+                    + " activityInfo.playerInfo.attackTimes=1 activityInfo.playerCount=12 activityInfo.remainTime=600 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
                 "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 100",
-                "send PlayerBossActivityInfoDto nickname=Hero reliveCd=30", "frames 3",
+                "send PlayerBossActivityInfoDto nickname=Hero reliveCd=30 totalDamage=2500", "frames 3",
                 "click " + MainUI + "Top/CenterBossBar/speedUpBtn", "frames 2",
                 "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 5",
                 "click " + MainUI + "TopLeftAnchor/TopLeftBoss/addPowerBtn", "frames 2");
 
+            Assert.Contains("\nSceneLayer/map_1901\n", screen);
+            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/nameLbl label=\"年兽[F8C460] Lv30[-]\"\n", screen);
+            Assert.Contains("\n" + MainUI + "Top/CenterBossBar/hpLbl label=\"8000/10000\"\n", screen);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/numberLbl label=\"参加人数:12\"\n", screen);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/myTotalDamageLbl label=\"25.00%\"\n", screen);
             Assert.Contains("\n" + MainUI + "Top/CenterBossBar/resurrectionLbl label=\"\"\n", screen);
             Assert.DoesNotContain("CenterBossBar/speedUpBtn", screen);
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"花费20元宝，使宠物的物理、法术伤害提升10%，最多可叠加10次，活动结束后消除\"\n", screen);
         }
 
-        // A player outside the top hundred with the leapfrog challenge open: the first rank's reward slot shows its
-        // awards, and the challenge button opens the leapfrog list the server gave.
+        // A player outside the top hundred with the leapfrog challenge open: the lobby shows the server's rank, count,
+        // best streak and opponents, the first rank's reward slot shows its awards, and the challenge button opens the
+        // leapfrog list the server gave.
         [Fact]
         public void ChallengeRankRewardSlotShowsItsAwardsAndLeapfrogListsTheServersOpponents()
         {
             string[] replies =
             {
-                "reply /challenge/enter ChallengeLobby challengeInfo.rank=150 challengeInfo.onOff=true challengeInfo.remainCount=4 challengeInfo.maxCount=5",
+                "reply /challenge/enter ChallengeLobby topWinStreak=7 topWinStreakPlayerNickName=Rival challengeInfo.rank=150 challengeInfo.onOff=true challengeInfo.remainCount=4 challengeInfo.maxCount=5"
+                    + " challengeList.playerDtos.0.rank=14 challengeList.playerDtos.0.fighting=3500 challengeList.playerDtos.0.player.nickname=Rival",
                 "reply /challenge/challengeList ChallengeList playerDtos.0.rank=3 playerDtos.0.fighting=9000 playerDtos.0.player.id=p3 playerDtos.0.player.nickname=Elite"
             };
             string screen = World(replies,
@@ -124,6 +134,10 @@ namespace Tests.Start
                 "click " + Camera + "ChallengePrefab(Clone)/challengeBtn", "frames 5");
 
             string challenge = "\n" + Camera + "ChallengePrefab(Clone)/";
+            Assert.Contains(challenge + "rankingTF label=\"[1eff2e]150[-]\"\n", screen);
+            Assert.Contains(challenge + "countTF label=\"[A7EAF4]剩余挑战次数:[-][1eff2e]4/5[-]\"\n", screen);
+            Assert.Contains(challenge + "topWinStreaklbl label=\"[A7EAF4]最高连胜: [-][ffa060]7[-] Rival\"\n", screen);
+            Assert.Contains(challenge + "enemyGroup/ChallengeCell_1/lvTF label=\"战斗力: 3500\"\n", screen);
             Assert.Contains(challenge + "rewardTipsGroup/rewardTips label=\"[f4d85b]昨日排名奖励:", screen);
             Assert.Contains(challenge + "leapfrogChallengePanel/leapfrogChallengeEnemyGroup/ChallengeCell_1/nameTF label=\"Elite\"\n", screen);
         }

@@ -98,7 +98,8 @@ namespace Tests.Start
             Assert.Contains("\nRequestLoadingTip label=\"请求山河志数据\"\n", screen);
         }
 
-        // Settings, account pane, bug report: a type picked and a description typed, the report is sent.
+        // Settings, its account pane as on a desktop (change account, no sign-in group), bug report: a type picked and a
+        // description typed, the report is sent.
         [Fact]
         public void BugReportFromTheAccountSettingsSendsTheTypedReport()
         {
@@ -111,6 +112,9 @@ namespace Tests.Start
                 "type " + report + "desInput 进入村外后人物卡住不能移动了",
                 "click " + report + "reportBtn");
 
+            Assert.Contains("\n" + Panel + "tabBar/1TabButton_Tab_Sys_Sound/UILabel label=\"声效\"\n", screen);
+            Assert.Contains("\n" + account + "changeAccountGroup\n", screen);
+            Assert.DoesNotContain("\n" + account + "accountGroup\n", screen);
             Assert.Contains("\n" + report + "desInput/desLabel label=\"进入村外后人物卡住不能移动了\"\n", screen);
             Assert.Contains("\nRequestLoadingTip label=\"正在提交\"\n", screen);
         }

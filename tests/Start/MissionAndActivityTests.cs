@@ -34,13 +34,15 @@ namespace Tests.Start
             Assert.Contains("\n" + guide + "mission_acceptable sprite=mission_acceptable\n", screen);
         }
 
+        // His words (年轻人,你来了) are two pages: a tap on the text turns to the second.
         [Fact]
         public void TappingTheVillageHeadOpensHisDialogueWithHisMissionAndShop()
         {
             string screen = World(new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1 acceptables.0.status=0" },
-                "tap AppManager/WorldLayer/npc_100101", "frames 100");
+                "tap AppManager/WorldLayer/npc_100101", "frames 100", "click " + Dialogue + "contentLabel", "frames 2");
 
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"村长\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "contentLabel label=\"你来了\"\n", screen);
             Assert.Contains("\n" + Dialogue + "functionCellAnchor/FunctionCell(Clone)/Label label=\"桃源杂货铺\"\n", screen);
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"初到桃源\"\n", screen);
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/StateLabel label=\"(可接)\"\n", screen);

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The player-state, pet, item, settings and role-name jobs of the start; each a session from start-up
+    // The player-state, pet, item and role-name jobs of the start; each a session from start-up
     // through login into the world, with the player's cage and backpack as the server sends them at login.
     public class PlayerTests
     {
@@ -63,18 +63,6 @@ namespace Tests.Start
             string packet = Content + "PacketNavigatorContentPane(Clone)/";
             Assert.Contains("\n" + packet + "capabilityLabel label=\"1/40\"\n", screen);
             Assert.Contains("\n" + packet + "paneContainer/ItemCell_10001/numlbl label=\"3\"\n", screen);
-        }
-
-        [Fact]
-        public void OptionsButtonOpensTheSettingsWithTheAccountPaneOfADesktop()
-        {
-            string screen = World("click " + MainUI + "OptionsBtn", "frames 10",
-                "click AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 10");
-
-            string account = "AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/contentPlanel/SystemAccountContentPanePrefab(Clone)/";
-            Assert.Contains("\nAppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/tabBar/1TabButton_Tab_Sys_Sound/UILabel label=\"声效\"\n", screen);
-            Assert.Contains("\n" + account + "changeAccountGroup\n", screen);
-            Assert.DoesNotContain("\n" + account + "accountGroup\n", screen);
         }
 
         [Fact]

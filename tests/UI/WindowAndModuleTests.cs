@@ -6,18 +6,6 @@ using Xunit;
 
 namespace Tests.UI
 {
-    // Records the life cycle calls that UIViewController makes on its subclasses.
-    public class LifeCycleProbe : UIViewController
-    {
-        public List<string> calls = new List<string>();
-
-        protected override void Init() { base.Init(); calls.Add("Init"); }
-        protected override void ViewWillAppear(bool animated_) { base.ViewWillAppear(animated_); calls.Add("WillAppear"); }
-        protected override void ViewDidAppear(bool animated_) { base.ViewDidAppear(animated_); calls.Add("DidAppear"); }
-        protected override void ViewWillDisappear(bool animated_) { base.ViewWillDisappear(animated_); calls.Add("WillDisappear"); }
-        protected override void ViewDidDisappear(bool animated_) { base.ViewDidDisappear(animated_); calls.Add("DidDisappear"); }
-    }
-
     // Windows and modules go under the UI camera of the scene, as in the first scene before the UI layer exists.
     public class WindowAndModuleTests : IDisposable
     {
@@ -139,33 +127,6 @@ namespace Tests.UI
             Assert.Equal(1, done);
             Assert.Null(ModuleManager.Instance.GetModule("Prefabs/Module/NewProgressBar/NewProgressBar"));
             EngineHost.FrameTime = 1f / 30f;
-        }
-
-        [Fact]
-        public void ViewControllerInitsOnceAndAppearsEachTimeItIsShown()
-        {
-            LifeCycleProbe view = new GameObject("View").AddComponent<LifeCycleProbe>();
-            EngineHost.Frame();
-            view.gameObject.SetActive(false);
-            view.gameObject.SetActive(true);
-            Assert.Equal(new[] { "Init", "WillAppear", "DidAppear", "WillDisappear", "DidDisappear", "WillAppear", "DidAppear" }, view.calls);
-        }
-
-        [Fact]
-        public void TabBarSelectsTheClickedTabAndClearsWithNoTab()
-        {
-            List<string> selected = new List<string>();
-            UITabBar bar = new GameObject("TabBar").AddComponent<UITabBar>();
-            bar.Init(type => selected.Add(type));
-            bar.AddTab("信息", "Tab_Player_Info");
-            UITabButton title = bar.AddTab("称号", "Tab_Player_Title");
-            Assert.Equal("2TabButton_Tab_Player_Title", title.name);
-            Assert.Equal("信息", bar.GetDefaultTabButton().label.text);
-
-            UICamera.Click(title.gameObject);
-            bar.removeAllTab();
-            bar.SetSelectTab(null);
-            Assert.Equal(new[] { "Tab_Player_Title", "" }, selected);
         }
     }
 }

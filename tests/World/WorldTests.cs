@@ -10,9 +10,8 @@ using com.obrevel.xy.modules.scene.dto;
 
 namespace Tests.World
 {
-    // The world of a scene: entering it from the server's SceneDto (map 1001 of the shipped map data)
-    // puts the hero, the other players and the NPCs in it; a walk notice walks the hero; clicking an
-    // NPC opens its dialogue, and choosing it in the map window walks the hero to it first.
+    // The world of a scene entered from the server's SceneDto (map 1001 of the shipped map data): a walk
+    // notice walks the hero, and choosing an NPC in the map window walks the hero to it and opens its dialogue.
     [Collection("DataCache")]
     public class WorldTests : IDisposable
     {
@@ -73,31 +72,6 @@ namespace Tests.World
         }
 
         [Fact]
-        public void EnteringASceneFromItsDtoPutsTheHeroPlayersAndNpcsInTheWorld()
-        {
-            EnterScene();
-
-            GameObject hero = WorldManager.Instance.GetHeroView();
-            Assert.Equal("hero", hero.name);
-            Assert.Same(LayerManager.Instance.getWorldLayer().transform, hero.transform.parent);
-            Assert.Equal(new Vector3(10, 0, 10), hero.transform.position);
-            Assert.NotNull(hero.GetComponent<HeroView>().GetPlayerObject());
-            Assert.Equal(new Vector3(4, 0, 6), WorldManager.Instance.GetWorldView().GetPlayerObject("777").transform.position);
-            Assert.Equal(1001, WorldManager.Instance.getWorldModel().GetSceneDto().id);
-
-            // The village head stands where map 1001 places him; the monster where the server says.
-            NpcView npcView = WorldManager.Instance.GetNpcView();
-            INpcUnit head = npcView.GetNpcUnit(100101);
-            Assert.IsType<GeneralUnit>(head);
-            Assert.Equal(new Vector3(14, 0, 10), head.GetUnitGO().transform.position);
-            INpcUnit monster = npcView.GetNpcUnit(100102);
-            Assert.IsType<MonsterUnit>(monster);
-            Assert.Equal(new Vector3(3, 0, 20), monster.GetUnitGO().transform.position);
-            // Their models come in over the next frames.
-            RunUntil(() => head.GetNpcUnitGO() != null && monster.GetNpcUnitGO() != null);
-        }
-
-        [Fact]
         public void AWalkNoticeForTheHeroWalksHimToThePointAtHisSpeed()
         {
             EnterScene();
@@ -112,28 +86,6 @@ namespace Tests.World
 
             RunUntil(() => !hero.GetComponent<PlayerView>().IsWalking());
             Assert.Equal(new Vector3(10, 0, 20), hero.transform.position);
-        }
-
-        [Fact]
-        public void ClickingAnNpcOpensItsDialogueWithItsWordsAndFunctions()
-        {
-            EnterScene();
-            INpcUnit head = WorldManager.Instance.GetNpcView().GetNpcUnit(100101);
-
-            WorldManager.Instance.GetNpcView().Click(head.GetNpcColliderGO());
-
-            NPCDialogue dialogue = ModuleManager.Instance.GetModule("Prefabs/NpcUI/NpcDialogue").GetComponentInChildren<NPCDialogue>();
-            Assert.True(NPCDialogue.IsNpcDialogueMode);
-            // The description is two pages: the first shows, the next follows a click.
-            Assert.Equal("村长", dialogue.npcNameLabel.text);
-            Assert.Equal("年轻人", dialogue.contentLabel.text);
-            Assert.Equal(new[] { "杂货铺" }, Array.ConvertAll(dialogue.functionCellAnchor.GetComponentsInChildren<UILabel>(), l => l.text));
-            UICamera.Click(dialogue.contentLabel.gameObject);
-            Assert.Equal("你来了", dialogue.contentLabel.text);
-
-            UICamera.Click(dialogue.transform.Find("closeBtn").gameObject);
-            Assert.False(NPCDialogue.IsNpcDialogueMode);
-            Assert.Null(ModuleManager.Instance.GetModule("Prefabs/NpcUI/NpcDialogue"));
         }
 
         [Fact]

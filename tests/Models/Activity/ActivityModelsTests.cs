@@ -138,27 +138,28 @@ namespace Tests.Models.Activity
         {
             TowerModel model = TowerModel.Instance;
             int changes = 0;
-            model.OnTowerDtoChanged = delegate { changes++; };
+            TowerDto tower = null;
+            model.OnTowerDtoChanged = delegate(TowerDto dto) { tower = dto; changes++; };
 
             new TowerNotifyListener().process(new TowerNotify { remainCount = 2 });
-            Assert.Equal(2, model.GetTowerDto().remainCount);
+            Assert.Equal(2, tower.remainCount);
             Assert.True(TowerUIInfoModel.Instance.showTipMark);
 
             new TowerLevelUpdateNotifyListener().process(new TowerLevelUpdateNotify { newLevel = 7 });
-            Assert.Equal(7, model.GetTowerDto().towerId);
+            Assert.Equal(7, tower.towerId);
 
             model.goldExec = true;
             // goldExec true is not passed on by the listener.
             new TowerStateUpdateNotifyListener().process(new TowerStateUpdateNotify { goldExec = true, towerId = 9 });
-            Assert.Equal(7, model.GetTowerDto().towerId);
+            Assert.Equal(7, tower.towerId);
             new TowerStateUpdateNotifyListener().process(new TowerStateUpdateNotify { goldExec = false, towerId = 9 });
             Assert.False(model.goldExec);
-            Assert.Equal(9, model.GetTowerDto().towerId);
+            Assert.Equal(9, tower.towerId);
 
-            model.GetTowerDto().autoGameRemainms = 5000;
+            tower.autoGameRemainms = 5000;
             new TowerAutoGameStopNotifyListener().process(new TowerAutoGameStopNotify { currLevel = 8 });
-            Assert.Equal(8, model.GetTowerDto().towerId);
-            Assert.Equal(0, model.GetTowerDto().autoGameRemainms);
+            Assert.Equal(8, tower.towerId);
+            Assert.Equal(0, tower.autoGameRemainms);
 
             new TowerNotifyListener().process(new TowerNotify { remainCount = 0 });
             Assert.False(TowerUIInfoModel.Instance.showTipMark);

@@ -24,11 +24,6 @@ public class TowerModel
     /// </summary>
     public bool goldExec;
 
-    public TowerDto GetTowerDto()
-    {
-        return _towerDto;
-    }
-
     /// <summary>
     /// 洞府/日常的延维塔按钮：取数据后打开入口界面
     /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -97,6 +98,31 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy/Remainder/RemainPetCountLbl label=\"1\"\n", screen);
             Assert.Contains("\n" + HangUp + "/HangUpSprite sprite=guaji\n", screen);
             Assert.Contains(" label=\"该副本已通关\"\n", screen);
+        }
+
+        // Leaving the copy asks the server to keep its progress first: once it agrees the hero is back in the village,
+        // while a refusal keeps him in the copy.
+        [Fact]
+        public void LeavingTheCopyKeepsItsProgressBeforeTheHeroReturns()
+        {
+            string[] enter =
+            {
+                "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2",
+                "reply /copy/challenge SceneDto id=1101 personalNpcStates.0.npcId=110101 personalNpcStates.0.x=14 personalNpcStates.0.y=14"
+                    + " playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1101 playerDtos.0.x=10 playerDtos.0.y=10",
+            };
+            string[] leave =
+            {
+                "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + CopyView + "ChallengeBtn", "frames 100",
+                "click " + MainUI + "TopRightCopyAnchor/TopRightCopy/leaveBtn", "frames 3",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 60",
+            };
+            string left = World(enter, leave);
+            string refused = World(new List<string>(enter) { "reply /copy/pauseCopy ErrorResponse errorCode=9" }.ToArray(), leave);
+
+            Assert.DoesNotContain("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy\n", left);
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy\n", refused);
         }
 
         [Fact]

@@ -47,6 +47,10 @@ public class PetMixController : MonoBehaviour
 
     private PetMixResultCell PutPet(PetMixResultCell cell, GameObject slot, PetDto petDto)
     {
+        if (petDto == null)
+        {
+            return cell;
+        }
         if (cell == null)
         {
             GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(RESULT_CELL_PATH) as GameObject;

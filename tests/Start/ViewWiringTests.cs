@@ -76,7 +76,8 @@ namespace Tests.Start
         }
 
         // The understand window is left by its close button; the mix window puts the chosen pet into its positive
-        // slot; the bug report's type cells show the types that are sent.
+        // slot and keeps it when the chooser is opened again and closed without a pick; the bug report's type cells
+        // show the types that are sent.
         [Fact]
         public void TheUnderstandMixAndBugReportWindowsAreWired()
         {
@@ -91,7 +92,9 @@ namespace Tests.Start
                 "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10",
                 "click " + Camera + "NewDongfuContainer/lldtSprite", "frames 10",
                 "click " + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg", "frames 10",
-                "click " + Camera + "PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab(Clone)#0", "frames 10");
+                "click " + Camera + "PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab(Clone)#0", "frames 10",
+                "click " + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg", "frames 10",
+                "click " + Camera + "PetChosePanel(Clone)/closeBtn", "frames 10");
             string report = StartSession.World("", new string[0], "click " + MainUI + "OptionsBtn", "frames 10",
                 "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 5",
                 "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/SystemAccountContentPanePrefab(Clone)/btnGrid/reportBtn", "frames 5");

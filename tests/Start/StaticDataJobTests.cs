@@ -265,17 +265,25 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "GuildTreeModulePrefab(Clone)/timeslbl label=\"次数：[1eff38]0/3[-]\"\n", screen);
         }
 
-        // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel.
+        // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel. Its gate 210102
+        // (NpcGate) opens the gate's menu with its name, whose guarding sends the queue request; its resource point 210104
+        // (NpcResourceCollect) opens the seats' menu.
         [Fact]
-        public void GuildBattleSceneShowsItsPanel()
+        public void GuildBattleSceneShowsItsPanelAndItsGateAndResourcePointOpenTheirMenus()
         {
             string screen = StartSession.World("guildId=gd3", new[] { "reply /guildBattle/hasActivity GuildBattleForecast sceneId=2101 remainTime=60" },
                 "reply /scene/enter GuildBattleSceneDto id=2101 state=2 remainTime=900 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2101"
-                    + " playerDtos.0.x=11 playerDtos.0.y=9",
-                "click " + MainUI + "guildBattleBtn", "frames 100");
+                    + " playerDtos.0.x=11 playerDtos.0.y=9 commonNpcStates.0=GateNpcStateDto commonNpcStates.0.npcId=210102 commonNpcStates.0.x=14"
+                    + " commonNpcStates.0.y=12 commonNpcStates.1=ResourceNpcStateDto commonNpcStates.1.npcId=210104 commonNpcStates.1.x=7 commonNpcStates.1.y=12"
+                    + " commonNpcStates.1.seats.0.npcId=210104",
+                "click " + MainUI + "guildBattleBtn", "frames 100", "tap AppManager/WorldLayer/npc_210104", "frames 120",
+                "tap AppManager/WorldLayer/npc_210102", "frames 120", "show", "click " + Camera + "GuildBattleGateOptPanel(Clone)/guardBtn", "frames 5", "quit");
 
             Assert.Contains("\nSceneLayer/map_2101\n", screen);
             Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightGuildBattle/leaveBtn\n", screen);
+            Assert.Contains("\n" + Camera + "GuildBattleResourceCollectOptPanel(Clone)/btnList0/btnSprite sprite=CollectionBtn\n", screen);
+            Assert.Contains("\n" + Camera + "GuildBattleGateOptPanel(Clone)/namelbl label=\"东关\"\n", screen);
+            Assert.Contains("\nrequest /guildBattle/collect\n", screen);
         }
     }
 }

@@ -100,6 +100,29 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "QuestionPrefab(Clone)/B_AnswerLabel label=\"西山\"\n", screen);
         }
 
+        // The other NPC kinds of scene 1002, with mission 3 (采药, gathering at the herb 100204) under way: the herb
+        // (NpcCollection) and the wandering Taoist 100205 (NpcRandom), listed by the scene's npc states, and the maze door
+        // 100206 (NpcMaze) each send the talk request when tapped.
+        [Fact]
+        public void HerbWandererAndMazeDoorOfTheVillageOutskirtsSendTheirRequests()
+        {
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10"
+                    + " commonNpcStates.0.npcId=100204 commonNpcStates.0.x=6 commonNpcStates.0.y=14 commonNpcStates.1.npcId=100205 commonNpcStates.1.x=12 commonNpcStates.1.y=6",
+                "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=3 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions",
+            }, "show", "tap AppManager/WorldLayer/npc_100204", "frames 150", "tap AppManager/WorldLayer/npc_100205", "frames 150",
+                "tap AppManager/WorldLayer/npc_100206", "frames 150", "quit");
+
+            Assert.Contains("\n" + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/mission_npc_name label=\"采药\"\n", screen);
+            string[] taps = screen.Split("> tap AppManager/WorldLayer/npc_");
+            Assert.Equal(4, taps.Length);
+            for (int i = 1; i < taps.Length; i++)
+            {
+                Assert.Contains("\nrequest /scene/talk\n", taps[i]);
+            }
+        }
+
         // Shop 1 of the village head's function 1: the goods on sale (ShopItem 1, 2), their items (10002, 10003);
         // the silver spent is tipped (TraceType 301).
         [Fact]

@@ -100,9 +100,10 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "QuestionPrefab(Clone)/B_AnswerLabel label=\"西山\"\n", screen);
         }
 
-        // The other NPC kinds of scene 1002, with mission 3 (采药, gathering at the herb 100204) under way: the herb
-        // (NpcCollection) and the wandering Taoist 100205 (NpcRandom), listed by the scene's npc states, and the maze door
-        // 100206 (NpcMaze) each send the talk request when tapped.
+        // The other NPC kinds of scene 1002, with mission 3 (采药, gathering at the herb 100204) and the main mission 2
+        // (山妖作乱, NpcMonster 100102) under way: the mission window's 已接 tab shows both goals; the herb (NpcCollection)
+        // and the wandering Taoist 100205 (NpcRandom), listed by the scene's npc states, and the maze door 100206
+        // (NpcMaze) each send the talk request when tapped.
         [Fact]
         public void HerbWandererAndMazeDoorOfTheVillageOutskirtsSendTheirRequests()
         {
@@ -110,11 +111,16 @@ namespace Tests.Start
             {
                 "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10"
                     + " commonNpcStates.0.npcId=100204 commonNpcStates.0.x=6 commonNpcStates.0.y=14 commonNpcStates.1.npcId=100205 commonNpcStates.1.x=12 commonNpcStates.1.y=6",
-                "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=3 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions",
-            }, "show", "tap AppManager/WorldLayer/npc_100204", "frames 150", "tap AppManager/WorldLayer/npc_100205", "frames 150",
+                "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=3 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions"
+                    + " acceptedmissions.1.missionId=2 acceptedmissions.1.status=1 acceptedmissions.1.completions=SubmitConditions",
+            }, "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/2TabButton_Tab_Daily_AcceptedTask",
+                "frames 10", "show", "click " + Camera + "SingleDailyMissionPanel(Clone)/closeBtn", "frames 10",
+                "tap AppManager/WorldLayer/npc_100204", "frames 150", "tap AppManager/WorldLayer/npc_100205", "frames 150",
                 "tap AppManager/WorldLayer/npc_100206", "frames 150", "quit");
 
-            Assert.Contains("\n" + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/mission_npc_name label=\"采药\"\n", screen);
+            string item = "/taskPanel/PlayerAcceptedItem(Clone)/missionDescriptionLbl label=";
+            Assert.Contains(item + "\"到村外(东土)采集灵草 0/3\"\n", screen);
+            Assert.Contains(item + "\"到桃源村(东土)击杀山妖 0/1\"\n", screen);
             string[] taps = screen.Split("> tap AppManager/WorldLayer/npc_");
             Assert.Equal(4, taps.Length);
             for (int i = 1; i < taps.Length; i++)

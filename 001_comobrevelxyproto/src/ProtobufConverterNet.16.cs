@@ -272,6 +272,11 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.position = source.position;
+			target.first = source.first;
+			if (source.id != null) {
+				target.petDto = new global::com.obrevel.xy.modules.pet.dto.PetDto();
+				target.petDto.id = source.id;
+			}
 			target.aiId = source.aiId;
 		}
 
@@ -281,6 +286,10 @@ namespace com.obrevel.xy.proto {
 			if (target == null)
 				throw new System.ArgumentNullException("target == null");
 			target.position = source.position;
+			target.first = source.first;
+			if (source.petDto != null && source.petDto.id != null) {
+				target.id = source.petDto.id;
+			}
 			target.aiId = source.aiId;
 		}
 

@@ -620,8 +620,8 @@ public class PlayerModel
     }
 
     /// <summary>
-    /// A pet the server put in the lineup goes to the first row while that row (three places)
-    /// has its position free, else to the bench; each row stays in position order.
+    /// A pet the server put in the lineup goes to the row it names (first row or bench); each row
+    /// stays in position order.
     /// </summary>
     public void addLineupPet(LineupPetDto lineupPet)
     {
@@ -634,8 +634,7 @@ public class PlayerModel
         {
             lineup.bench = new List<LineupPetDto>();
         }
-        bool firstFree = lineup.first.Count < 3 && lineup.first.Find(p => p.position == lineupPet.position) == null;
-        List<LineupPetDto> row = firstFree ? lineup.first : lineup.bench;
+        List<LineupPetDto> row = lineupPet.first ? lineup.first : lineup.bench;
         int index = row.FindIndex(p => p.position > lineupPet.position);
         row.Insert(index < 0 ? row.Count : index, lineupPet);
     }

@@ -25,5 +25,19 @@ namespace Tests.Start
             Assert.Contains("\n" + Panel + "unusedGrid/Unused_PetFace/UILabel label=\"[aba8a2]青狐 [FFFFFF]Lv13[-]\"\n", screen);
             Assert.DoesNotContain("灰鼠", screen);
         }
+
+        // A pet that the server's notice puts into the first row (PetAddNotify's lineupPets give its id and row) takes its
+        // place there: 山猫 (c7, intimacy 5) shows in the third place.
+        [Fact]
+        public void APetAddedIntoTheLineupShowsInItsPlace()
+        {
+            string screen = StartSession.World("lineupDto.first.0.petDto.id=L1 lineupDto.first.0.position=0",
+                new[] { "reply /pet/getPetCage PetCageDto capability=10 maxCapability=30 pets.0.id=L1 pets.0.petId=1002 pets.0.raceId=2 pets.0.name=青狐 pets.0.grade=13" },
+                "send PetAddNotify pets.0.id=c7 pets.0.petId=1001 pets.0.raceId=1 pets.0.name=山猫 pets.0.grade=1 pets.0.intimate=5 lineupPets.0.petDto.id=c7 lineupPets.0.position=2 lineupPets.0.first=true", "frames 10",
+                "click AppManager/UILayer/Camera/MainUIObject/BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click " + Tabs + "TabBar(Clone)/6TabButton_Tab_Pet_Team", "frames 10");
+
+            Assert.Contains("\n" + Panel + "FirstTeamPanel/FirstPetFacePanel/FPetFace2/_petLoveLabel label=\"5\"\n", screen);
+        }
     }
 }

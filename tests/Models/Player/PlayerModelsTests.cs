@@ -53,12 +53,13 @@ namespace Tests.Models.Player
                 traceTypeId = 303,
                 lineupPets = new List<LineupPetDto> { LineupPet("b", 0), LineupPet("c", 1) },
             };
+            notify.lineupPets[1].first = true;
 
             new PetAddNotifyListener().process(notify);
 
             Assert.Equal(new[] { "a", "b", "c" }, PetCageModel.Instance.getPets().ConvertAll(p => p.id));
             LineupDto lineup = PlayerModel.Instance.getLineupDto();
-            // Position 0 of the first row is taken by "a", so "b" goes to the bench.
+            // "c" is sent for the first row and goes after "a"; "b" is sent for the bench.
             Assert.Equal(new[] { "a", "c" }, lineup.first.ConvertAll(p => p.petDto.id));
             Assert.Equal(new[] { "b" }, lineup.bench.ConvertAll(p => p.petDto.id));
             Assert.Same(c, lineup.first[1].petDto);

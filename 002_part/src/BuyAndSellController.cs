@@ -25,14 +25,17 @@ public class BuyAndSellController : MonoBehaviour
     private int _unitPrice;
     private string _priceName = string.Empty;
 
+    private MallItemCell _mallCell;
     private PlayerBuyMallItemDto _mallItem;
     private ShopItem _shopItem;
+    private ShopItemCell _shopCell;
     private int _shopId;
     private int _randomIndex;
     private PackItemDto _packItem;
 
     public void BuyItem(MallItemCell itemCell)
     {
+        _mallCell = itemCell;
         _mallItem = itemCell.getData();
         MallItem mallItem = _mallItem.mallItem;
         int left = mallItem.eachCount > 0 ? mallItem.eachCount - _mallItem.mallItemCount : MaxOverlay(mallItem.item);
@@ -47,6 +50,7 @@ public class BuyAndSellController : MonoBehaviour
 
     public void BuyRandomItem(ShopItemCell item, int shopId, int randomIndex, int remainBuyTimes)
     {
+        _shopCell = item;
         _shopItem = item.getData();
         _shopId = shopId;
         _randomIndex = randomIndex;
@@ -162,6 +166,14 @@ public class BuyAndSellController : MonoBehaviour
         ServiceRequestAction.requestServer(request, titleLabel.text,
             delegate(GeneralResponse e)
             {
+                if (_mode == Mode.BuyMall)
+                {
+                    _mallCell.subCount(_count);
+                }
+                else if (_mode == Mode.BuyRandom)
+                {
+                    _shopCell.subRandomItemCount(_count);
+                }
                 ProxyShopModule.CloseBuyOrSell();
             },
             delegate(ErrorResponse e)

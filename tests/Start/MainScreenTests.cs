@@ -132,5 +132,21 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/adContentlbl label=\"充值送好礼\"\n", screen);
             Assert.Contains("\nRequestLoadingTip label=\"请求购买月卡\"\n", screen);
         }
+
+        // A limited mall item (202 传送符, 5 a person, 2 bought): one bought, then the 2 left (the window's max): the
+        // item is at its limit and its cell hides.
+        [Fact]
+        public void MallLimitedItemHidesOnceItsLimitIsBought()
+        {
+            string items = Camera + "SingleMallNavigatorPanel(Clone)/contentView/MallNavigatorContentPane(Clone)/mallItemsContainer";
+            string buy = Camera + "BuyAndSellPrefab(Clone)/";
+            string screen = World(new[] { "reply /shop/mall DataList items.0=PlayerBuyMallItemDto items.0.mallItemId=202 items.0.mallItemCount=2 items.0.serverResidue=-1", "reply /shop/buyMallItem SuccessResponse" },
+                "click " + MainUI + "mallBtnObj", "frames 10",
+                "click " + items + "/MallItem(Clone)/buyButton", "frames 5", "click " + buy + "okBtn", "frames 10",
+                "click " + items + "/MallItem(Clone)/buyButton", "frames 5", "click " + buy + "maxBtn", "click " + buy + "okBtn", "frames 10");
+
+            Assert.Contains("\n" + items + "\n", screen);
+            Assert.DoesNotContain("传送符", screen);
+        }
     }
 }

@@ -13,6 +13,12 @@ public class BossActivityBeginNotifyListener : BaseDtoListener
 
 	public override void process(object message)
 	{
+		BossActivityBeginNotify notify = message as BossActivityBeginNotify;
+		if (BossModel.Instance.activityInfo != null)
+		{
+			BossModel.Instance.activityInfo.status = 2;
+			BossModel.Instance.activityInfo.remainTime = notify.remainTime;
+		}
 		if (BossModel.Instance.OnBossActivityBegin != null)
 		{
 			BossModel.Instance.OnBossActivityBegin();

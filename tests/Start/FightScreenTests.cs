@@ -141,5 +141,18 @@ namespace Tests.Start
             Assert.Contains(challenge + "rewardTipsGroup/rewardTips label=\"[f4d85b]昨日排名奖励:", screen);
             Assert.Contains(challenge + "leapfrogChallengePanel/leapfrogChallengeEnemyGroup/ChallengeCell_1/nameTF label=\"Elite\"\n", screen);
         }
+
+        // In the boss scene before the fight (status 1, no time: "准备开始"), the begin notice starts the fight's countdown.
+        [Fact]
+        public void BossBeginNoticeStartsTheFightsCountdown()
+        {
+            string screen = World(new string[0], "send BossActivityEnterNotify sceneId=1901", "frames 5",
+                "click " + MainUI + "bossBtn", "frames 5",
+                "reply /scene/enter BossActivitySceneDto id=1901 activityInfo.status=1 activityInfo.bossInfo.bossMaxHp=10000 playerDtos.0.id=p1 playerDtos.0.sceneId=1901 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 100",
+                "send BossActivityBeginNotify remainTime=600", "frames 100");
+
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightBoss/expirelbl label=\"00:09:5", screen);
+        }
     }
 }

@@ -370,7 +370,8 @@ public class MissionModel
     {
         for (int i = 0; i < from.Count; i++)
         {
-            if (from[i].mission != null && from[i].mission.type == MissionTypeConst.PATHS
+            // 穹途任务（5）和穹途的24小时任务（7）
+            if (from[i].mission != null && (from[i].mission.type == MissionTypeConst.PATHS || from[i].mission.type == 7)
                 && GetAcceptMissionMinGrade(from[i].mission) <= grade)
             {
                 to.Add(from[i]);

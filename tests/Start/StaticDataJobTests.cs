@@ -275,6 +275,23 @@ namespace Tests.Start
             Assert.Contains(list + "rewardExp label=\"200\"\n", screen);
         }
 
+        // Mission 7001 (穹途一日, type 7), accepted: on the scholar's 穹途 board in progress, its give-up greyed (no tap).
+        [Fact]
+        public void ScholarsSkyRoadListsAnAcceptedDayMissionThatCannotBeGivenUp()
+        {
+            string board = Camera + "DomeWayTaskListPrefab(Clone)/";
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+            }, "send PlayerMissionDto missionId=7001 status=1 completions=SubmitConditions", "frames 5",
+                "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20", "show",
+                "click " + board + "Btn_giveUp", "frames 5", "quit");
+
+            Assert.Contains("\n" + board + "taskListGrid/DomeWayTaskItem_1_1_7001/status_mark label=\"[daa520]进行中[-]\"\n", screen);
+            Assert.Contains("\n" + board + "Btn_giveUp sprite=\n", screen);
+            Assert.DoesNotContain("request /mission/drop", screen);
+        }
+
         // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree
         // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1, with the waterings of the player's Vip row;
         // a silver watering (GuildHolyTreeGrowth 2) shows its rewards, and picking the fruit is sent and shows its own.

@@ -15,10 +15,11 @@ public class IllustrationModel
     private Dictionary<int, List<int>> _newPets = new Dictionary<int, List<int>>();
 
     /// <summary>
-    /// A new game starts with no pet marked new.
+    /// A new game starts with no pet met, owned or marked new.
     /// </summary>
     public void Start()
     {
+        _status.Clear();
         _newPets.Clear();
     }
 

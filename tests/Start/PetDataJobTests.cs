@@ -110,6 +110,29 @@ namespace Tests.Start
             Assert.Contains(book + "PetHandBookInfoContent/_pageInfoLabel label=\"1 / 1\"\n", screen);
         }
 
+        // Hero owns pet 1003 (大妖); after the settings' account switch, Mei's handbook shows it unmet and not owned.
+        [Fact]
+        public void HandbookOfTheNextPlayerStartsEmpty()
+        {
+            string account = Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/SystemAccountContentPanePrefab(Clone)/";
+            string screen = StartSession.World("", new string[0],
+                "send PetIllustrationNotify id=1003 status=1", "frames 5",
+                "click " + Camera + "MainUIObject/OptionsBtn", "frames 10",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 5",
+                "click " + account + "changeAccountGroup/changeAccountBtn", "frames 5",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 120",
+                "reply /player/login XYPlayerDto id=p2 nickname=Mei grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p2",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p2 playerDtos.0.nickname=Mei playerDtos.0.sceneId=1001",
+                "click LoginManager/serverPanel/serverListController/startBtn", "frames 150",
+                "click " + MainBtn + "DongfuBtn", "frames 10",
+                "click " + Camera + "NewDongfuContainer/tujSprite", "frames 10",
+                "click " + Camera + "PetHandBookContainer(Clone)/Race_3", "frames 10");
+
+            string pet = "\n" + Camera + "PetHandBookContainer(Clone)/PetHandBookInfoContent/_grid/1/";
+            Assert.Contains(pet + "nameLabel label=\"???\"\n", screen);
+            Assert.DoesNotContain(pet + "ownedMark\n", screen);
+        }
+
         // Pet 1001 has a followScale, so 小灵 may follow and its cell is marked.
         [Fact]
         public void ChosenPetFollowsAndIsMarked()

@@ -371,6 +371,78 @@ namespace com.obrevel.xy.proto {
 			}
 		}
 
+		public void AreaMapDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.AreaMapDto target, AreaMapDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentAreaMapDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentAreaMapDto);
+			}
+			List<global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto> __scenes = new List<global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto>();
+			target.scenes = __scenes;
+			if (source.scenes != null) {
+				foreach (AreaMapSceneDto __scenes_element in source.scenes) {
+					global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto __scenes_value = new global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto();
+					AreaMapSceneDtoConverter_fillFrom(__scenes_value, __scenes_element);
+					__scenes.Add(__scenes_value);
+				}
+			}
+			target.showTransmit = source.showTransmit;
+			target.transmitCd = source.transmitCd;
+			target.areaMapId = source.areaMapId;
+			target.sceneId = source.sceneId;
+			target.transimitTimes = source.transimitTimes;
+		}
+
+		public void AreaMapDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.AreaMapDto source, AreaMapDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentAreaMapDto == null) {
+				target.parentAreaMapDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentAreaMapDto);
+			if (source.scenes != null) {
+				foreach (global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto __scenes_element in source.scenes) {
+					AreaMapSceneDto __scenes_value = new AreaMapSceneDto();
+					AreaMapSceneDtoConverter_fillInto(__scenes_element, __scenes_value);
+					target.scenes.Add(__scenes_value);
+				}
+			}
+			target.showTransmit = source.showTransmit;
+			target.transmitCd = source.transmitCd;
+			target.areaMapId = source.areaMapId;
+			target.sceneId = source.sceneId;
+			target.transimitTimes = source.transimitTimes;
+		}
+
+		public void AreaMapSceneDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto target, AreaMapSceneDto source) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (source.parentAreaMapSceneDto != null) {
+				GeneralResponseConverter_fillFrom(target, source.parentAreaMapSceneDto);
+			}
+			target.sceneId = source.sceneId;
+			target.explored = source.explored;
+		}
+
+		public void AreaMapSceneDtoConverter_fillInto(global::com.obrevel.xy.modules.scene.dto.AreaMapSceneDto source, AreaMapSceneDto target) {
+			if (source == null)
+				throw new System.ArgumentNullException("source == null");
+			if (target == null)
+				throw new System.ArgumentNullException("target == null");
+			if (target.parentAreaMapSceneDto == null) {
+				target.parentAreaMapSceneDto = new GeneralResponse();
+			}
+			GeneralResponseConverter_fillInto(source, target.parentAreaMapSceneDto);
+			target.sceneId = source.sceneId;
+			target.explored = source.explored;
+		}
+
 		public void AuthcodeTypeConverter_fillFrom(global::com.obrevel.xy.modules.player.data.authcode.AuthcodeType target, AuthcodeType source) {
 			if (source == null)
 				throw new System.ArgumentNullException("source == null");

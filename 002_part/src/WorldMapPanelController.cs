@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
+using com.obrevel.xy.services;
+using cn.gecko.broadcast;
 
 /// <summary>
 /// The map window's world and area tabs: the world map lists the provinces (the player's own one
@@ -44,22 +46,28 @@ public class WorldMapPanelController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The scenes of the province with that id; 0 is the province of the player's scene.
+	/// The scenes of the province with that id; 0 is the province of the player's scene. The server's
+	/// area map, asked for with the same id, tells which scenes are open and explored and whether the
+	/// player can teleport.
 	/// </summary>
 	public void OpenAreaMap(int id)
 	{
 		Distory();
 		areaGrid.gameObject.SetActive(false);
 		sceneGrid.gameObject.SetActive(true);
+		ServiceRequestAction.requestServer(SceneService.areaMap(id), string.Empty, delegate(GeneralResponse e)
+		{
+			ShowAreaMap(id, e as AreaMapDto);
+		});
+	}
+
+	private void ShowAreaMap(int id, AreaMapDto areaMapDto)
+	{
 		SceneDto current = WorldManager.Instance.getWorldModel().GetSceneDto();
 		if (id == 0)
 		{
 			id = current.sceneMap.provinceMapId;
 		}
-		AreaMapDto areaMapDto = new AreaMapDto();
-		areaMapDto.areaMapId = id;
-		areaMapDto.sceneId = current.id;
-		areaMapDto.scenes = new List<AreaMapSceneDto>();
 		GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(SCENE_CELL_PATH);
 		List<SceneMap> scenes = DataCache.getArrayByCls<SceneMap>();
 		if (scenes != null)
@@ -70,13 +78,10 @@ public class WorldMapPanelController : MonoBehaviour
 				{
 					continue;
 				}
-				AreaMapSceneDto sceneDto = new AreaMapSceneDto();
-				sceneDto.sceneId = scene.id;
-				sceneDto.explored = true;
-				areaMapDto.scenes.Add(sceneDto);
 				SceneButtonCell cell = NGUITools.AddChild(sceneGrid.gameObject, prefab).GetComponent<SceneButtonCell>();
 				cell.SceneId = scene.id;
-				cell.SetData(sceneDto, scene.id == current.id, true, areaMapDto);
+				cell.SetData(areaMapDto.scenes.Find(delegate(AreaMapSceneDto s) { return s.sceneId == scene.id; }),
+					scene.id == current.id, areaMapDto.showTransmit, areaMapDto);
 			}
 		}
 		sceneGrid.Reposition();

@@ -121,18 +121,30 @@ namespace Tests.Start
         [Fact]
         public void MapWindowListsTheScenesAndItsTeleportLeadsIntoTheNextScene()
         {
+            // The area map as the server answers it: 1101 unexplored; the first time without 遁地 learned.
+            const string AreaMap = "reply /scene/areaMap AreaMapDto areaMapId=1 sceneId=1002 scenes.0.sceneId=1001 scenes.0.explored=true"
+                + " scenes.1.sceneId=1002 scenes.1.explored=true scenes.2.sceneId=1101 showTransmit=";
+            string win = Camera + "MapAndScenesWin(Clone)/";
             string screen = World("reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                AreaMap + "false", "click " + MainUI + "ScenesName", "frames 10",
+                "click " + win + "CurrSceneButton", "frames 10",
+                "click " + win + "CurrScenesPanel/npcGrid/NPCButtonCell(Clone)#3", "frames 300",
                 "click " + MainUI + "ScenesName", "frames 10",
-                "click " + Camera + "MapAndScenesWin(Clone)/CurrSceneButton", "frames 10",
-                "click " + Camera + "MapAndScenesWin(Clone)/CurrScenesPanel/npcGrid/NPCButtonCell(Clone)#3", "frames 300",
-                "click " + MainUI + "ScenesName", "frames 10",
-                "click " + Camera + "MapAndScenesWin(Clone)/AreaMapButton", "frames 10");
+                "click " + win + "AreaMapButton", "frames 10",
+                "click " + win + "WorldMapPanel/sceneGrid/SceneButton#0", "frames 10",
+                AreaMap + "true", "click " + win + "closeBtn", "frames 10", "click " + MainUI + "ScenesName", "frames 10",
+                "click " + win + "WorldMapPanel/sceneGrid/SceneButton#0", "frames 10", "show",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 10", "quit");
 
             Assert.Contains("\nSceneLayer/map_1002\n", screen);
             Assert.DoesNotContain("map_1001", screen);
-            string scenes = "\n" + Camera + "MapAndScenesWin(Clone)/WorldMapPanel/sceneGrid/SceneButton/Sprite sprite=";
+            string scenes = "\n" + win + "WorldMapPanel/sceneGrid/SceneButton/Sprite sprite=";
             Assert.Contains(scenes + "1001\n", screen);
             Assert.Contains(scenes + "1002\n", screen);
+            Assert.DoesNotContain(scenes + "1101\n", screen);
+            Assert.Contains("/tipslbl label=\"[ffc554]当前还没学会遁地术[-]\"\n", screen);
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/okButton/okLabel label=\"遁地\"\n", screen);
+            Assert.Contains("\nrequest /scene/transmit\n", screen);
         }
     }
 }

@@ -21,6 +21,12 @@ namespace com.obrevel.xy.services {
             return req;
         }
 
+        public static GeneralRequest areaMap(int areaMapId) {
+            GeneralRequest req = new GeneralRequest() { action = "/scene/areaMap",
+                xparams = new List<object>() { areaMapId } };
+            return req;
+        }
+
         public static GeneralRequest plot(int plotId) {
             GeneralRequest req = new GeneralRequest() { action = "/scene/plot",
                 xparams = new List<object>() { plotId } };

@@ -30,6 +30,7 @@ public class BattleController : MonoBehaviour
     private List<MonsterController> _monsters = new List<MonsterController>();
     private List<MonsterController> _dieMonsters = new List<MonsterController>();
     private GameReport _gameReport;
+    private DrawAction _drawAction;
     private bool _plotBattle;
     private bool _over;
 
@@ -137,9 +138,9 @@ public class BattleController : MonoBehaviour
             }
         }
         CharacterPortrait portrait = _battleUI.GetComponentInChildren<CharacterPortrait>();
-        if (portrait != null && !_plotBattle && PlayerModel.Instance.GetPlayer() != null)
+        if (portrait != null && PlayerModel.Instance.GetPlayer() != null)
         {
-            portrait.InitHero(PlayerModel.Instance.GetPlayer().gender == 1 ? "boy" : "girl", _battleUI, this);
+            portrait.InitHero(_plotBattle ? "plot" : PlayerModel.Instance.GetPlayer().gender == 1 ? "boy" : "girl", _battleUI, this);
             battlePortraitManager.heroPortrait = portrait;
         }
         PetHealthControl.InitHealthBar();
@@ -319,6 +320,11 @@ public class BattleController : MonoBehaviour
         _gameReport = report;
     }
 
+    public void SetDrawAction(DrawAction action)
+    {
+        _drawAction = action;
+    }
+
     /// <summary>
     /// The last round was played: the winners cheer, and the result is reported a moment later.
     /// </summary>
@@ -351,7 +357,22 @@ public class BattleController : MonoBehaviour
         Invoke("ReportResult", RESULT_DELAY);
     }
 
+    /// <summary>
+    /// With a draw of premiums the premiums view opens first; closing it reports the result.
+    /// </summary>
     private void ReportResult()
+    {
+        if (_drawAction != null)
+        {
+            ProxyMainPremiusView.Open(_drawAction, FinishBattle);
+        }
+        else
+        {
+            FinishBattle();
+        }
+    }
+
+    private void FinishBattle()
     {
         BattleManager.Instance.OnBattleFinish(_result, _gameReport);
     }

@@ -10,8 +10,9 @@ using com.obrevel.xy.modules.player.data;
 /// <summary>
 /// Plays the video's rounds action by action. A skill action (or a pet catch) is played by a
 /// BaseBattleInstPlayer with the skill's configured sequences; any other action's states are
-/// applied at once, and the battle's result (GameReport) is kept. After the last action of a
-/// round the battle controller is told whether the battle is over or waits for the next round.
+/// applied at once, and the battle's result (GameReport) and draw of premiums (DrawAction) are
+/// kept. After the last action of a round the battle controller is told whether the battle is
+/// over or waits for the next round.
 /// </summary>
 public class BattleInstController : MonoBehaviour
 {
@@ -154,6 +155,10 @@ public class BattleInstController : MonoBehaviour
         if (action is GameReport)
         {
             _battleController.SetGameReport(action as GameReport);
+        }
+        else if (action is DrawAction)
+        {
+            _battleController.SetDrawAction(action as DrawAction);
         }
         else if (action.allTargetState != null)
         {

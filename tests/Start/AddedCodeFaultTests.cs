@@ -3,8 +3,8 @@ using Xunit;
 namespace Tests.Start
 {
     // Jobs that went wrong in added code when run from the start: a new player's way into the world, a title worn
-    // from the title tab, the forge's chosen equipment across its sub-tabs, the pets the mix window offers and the
-    // command buttons of a battle's first round.
+    // from the title tab, the forge's chosen equipment across its sub-tabs, the pets the mix window offers, the
+    // command buttons of a battle's first round, a battle's draw of premiums and the opening battle's portrait.
     public class AddedCodeFaultTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -91,6 +91,34 @@ namespace Tests.Start
             Assert.Contains("\n" + left + "UIRightPanel0\n", screen);
             Assert.Contains("\n" + left + "UIRightPanel1\n", screen);
             Assert.Contains("\n" + left + "UIRightPanel2 label=\"大妖\"\n", screen);
+        }
+
+        // A won video whose round holds a draw (灵草 x3): the premiums stay shown past the result's delay with the
+        // battle waiting behind them, and closing them ends the battle.
+        [Fact]
+        public void DrawOfABattleShowsItsPremiumsAndTheirCloseEndsTheBattle()
+        {
+            string video = "send PveGameVideo id=d1 npcMonsterId=100102 AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150 BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1001 BContingent.first.soldiers.0.maxHp=70 proccess.gameVideoRounds.0.count=1 proccess.gameVideoRounds.0.over=true proccess.gameVideoRounds.0.winId=p1 proccess.gameVideoRounds.0.actions.0=DrawAction proccess.gameVideoRounds.0.actions.0.items.0.itemId=10004 proccess.gameVideoRounds.0.actions.0.items.0.itemCount=3";
+            string premiums = Camera + "PremiumsView(Clone)/";
+            string open = StartSession.World("", new string[0], video, "frames 200");
+            string closed = StartSession.World("", new string[0], video, "frames 200", "click " + premiums + "closeBtn", "frames 30");
+
+            Assert.Contains("\n" + premiums + "itemsLabel label=\"灵草 x3\"\n", open);
+            Assert.Contains("\nBattleSceneUIPrefab(Clone)\n", open);
+            Assert.DoesNotContain("PremiumsView", closed);
+            Assert.DoesNotContain("BattleSceneUIPrefab", closed);
+        }
+
+        // The new player's opening story battle shows the plot model in the battle screen's portrait.
+        [Fact]
+        public void OpeningStoryBattleShowsThePlotPortrait()
+        {
+            string screen = StartSession.World("type=0", new[]
+            {
+                "reply /example/ready GameVideo id=intro1 AContingent.playerId=p1 AContingent.first.soldiers.0.id=h1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.hp=120 AContingent.first.soldiers.0.maxHp=120 BContingent.first.soldiers.0.id=e1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=40 BContingent.first.soldiers.0.maxHp=40 proccess.gameVideoRounds.0.count=1 proccess.gameVideoRounds.0.over=true proccess.gameVideoRounds.0.winId=p1",
+            }, "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 300");
+
+            Assert.Contains("\nBattleSceneUIPrefab(Clone)/CharacterPortrait/plot_111\n", screen);
         }
     }
 }

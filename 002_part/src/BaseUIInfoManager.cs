@@ -45,14 +45,14 @@ public class BaseUIInfoManager
     }
 
     /// <summary>
-    /// 依次取各提示模型的数据，前一个完成后再取下一个
+    /// 依次取各提示模型的数据，前一个完成后再取下一个；妖灵技能在本地判断、不回调，所以放在最后
     /// </summary>
     public void JugdeDailyMark()
     {
         _loadingList = new List<BaseUIInfo>();
         _loadingList.Add(TowerUIInfoModel.Instance);
-        _loadingList.Add(PetLineupSkillUIInfoModel.Instance);
         _loadingList.Add(PetDrawExUIInfoModel.Instance);
+        _loadingList.Add(PetLineupSkillUIInfoModel.Instance);
         LoadNext();
     }
 

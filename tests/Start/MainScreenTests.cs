@@ -148,5 +148,14 @@ namespace Tests.Start
             Assert.Contains("\n" + items + "\n", screen);
             Assert.DoesNotContain("传送符", screen);
         }
+
+        // The login's tip models are asked one after another; the server's free draw lights the pet-draw mark.
+        [Fact]
+        public void FreeDrawAtLoginShowsThePetDrawTipMark()
+        {
+            string screen = World(new[] { "reply /petDraw/enter PlayerPetDrawDto normalRemainFreeTimes=1" }, "frames 5");
+
+            Assert.Contains("\n" + MainUI + "lymTipMark\n", screen);
+        }
     }
 }

@@ -52,6 +52,11 @@ public class MyTabBar : MonoBehaviour
         }
         message.target = gameObject;
         message.functionName = "OnItemClick";
+        UICheckbox checkbox = item.GetComponent<UICheckbox>();
+        if (checkbox != null)
+        {
+            checkbox.radioButtonRoot = transform;
+        }
         _types.Add(type);
         _items.Add(item);
         UIGrid grid = GetComponent<UIGrid>();

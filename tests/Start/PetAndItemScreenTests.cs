@@ -3,8 +3,9 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The pet tabs, the packet's use and sell, the forge's equipment picker, the pet cage's dismissal and the got-a-pet
-    // window, each a session from start-up through login into the world with the cage and backpack the server sends.
+    // The main window's function tabs, the pet tabs, the packet's use and sell, the forge's equipment picker, the pet
+    // cage's dismissal and the got-a-pet window, each a session from start-up through login into the world with the
+    // cage and backpack the server sends.
     public class PetAndItemScreenTests
     {
         const string MainBtn = "AppManager/UILayer/Camera/MainUIObject/BottomLeftAnchor/MainBtn/";
@@ -65,6 +66,18 @@ namespace Tests.Start
             Assert.Contains("\n" + equipment + "petNameLal label=\"[aba8a2]赤熊[-]\"\n", screen);
             Assert.Contains("\n" + equipment + "petLVLal label=\"Lv 8\"\n", screen);
             Assert.Contains("\n" + equipment + "OneKeyChangeBtn\n", screen);
+        }
+
+        [Fact]
+        public void FunctionTabsKeepOnlyTheCurrentOneChecked()
+        {
+            string screen = World("", "click " + MainBtn + "petBtn", "frames 10",
+                "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+                "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10");
+
+            Assert.Contains("\n" + Tabs + "TabBarGroup/TabBar/Packet(Clone) checkbox=True\n", screen);
+            Assert.Contains("\n" + Tabs + "TabBarGroup/TabBar/Pet(Clone) checkbox=False\n", screen);
+            Assert.DoesNotContain(Tabs + "TabBarGroup/TabBar/Packet(Clone)/radioButtonRoot\n", screen);
         }
 
         [Fact]

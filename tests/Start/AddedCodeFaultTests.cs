@@ -4,7 +4,8 @@ namespace Tests.Start
 {
     // Jobs that went wrong in added code when run from the start: a new player's way into the world, a title worn
     // from the title tab, the forge's chosen equipment across its sub-tabs, the pets the mix window offers, the
-    // command buttons of a battle's first round, a battle's draw of premiums and the opening battle's portrait.
+    // command buttons of a battle's first round, a battle's draw of premiums, the opening battle's portrait and the
+    // copy window's item tip.
     public class AddedCodeFaultTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -119,6 +120,18 @@ namespace Tests.Start
             }, "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 300");
 
             Assert.Contains("\nBattleSceneUIPrefab(Clone)/CharacterPortrait/plot_111\n", screen);
+        }
+
+        // The copy window opens without its item tip, which shows only on a click of a drop item.
+        [Fact]
+        public void CopyWindowOpensWithItsItemTipHidden()
+        {
+            string copy = Camera + "PlayerCopyContent(Clone)/";
+            string screen = StartSession.World("", new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100");
+
+            Assert.Contains("\n" + copy + "CopyNameLbl label=\"桃源秘境\"\n", screen);
+            Assert.DoesNotContain(copy + "showItemTipController", screen);
         }
     }
 }

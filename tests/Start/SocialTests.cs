@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -42,6 +43,26 @@ namespace Tests.Start
             Assert.Contains("\nAppManager/UILayer/Camera/ChatPanelPrefab(Clone)\n", screen);
             Assert.DoesNotContain("\n" + MainUI + "BottomRightAnchor/openingChatPanelButton\n", screen);
             Assert.DoesNotContain("latestMessageBoard/messageLabels0", screen);
+        }
+
+        [Fact]
+        public void ChatPanelListsTheTalkHeardBeforeItOpensAndDropsTheOldestPastForty()
+        {
+            List<string> lines = new List<string>();
+            for (int i = 0; i < 41; i++)
+            {
+                if (i == 2)
+                {
+                    lines.AddRange(new[] { "frames 170", "click " + MainUI + "BottomRightAnchor/openingChatPanelButton", "frames 3" });
+                }
+                lines.Add("send ChannelTalk channelType=1 sayerId=p2 sayerName=Bob message={\"content\":[{\"type\":1,\"text\":\"m" + i + "\"}]}");
+            }
+            lines.Add("frames 30");
+            string screen = World(lines.ToArray());
+
+            Assert.Contains("/ChatPanelPrefab(Clone)/messageTable/UIChatLabel label=\"m1\"\n", screen);
+            Assert.Contains("/ChatPanelPrefab(Clone)/messageTable/UIChatLabel label=\"m40\"\n", screen);
+            Assert.DoesNotContain("label=\"m0\"", screen);
         }
 
         [Fact]

@@ -104,5 +104,18 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
         }
+
+        // The mission window's 已接 tab with mission 1 (初到桃源, talk to the village head) under way: its track button
+        // closes the window and walks the hero to the village head, whose dialogue opens on arrival.
+        [Fact]
+        public void TrackingAnAcceptedMissionWalksTheHeroToItsNpc()
+        {
+            string screen = StartSession.World("", new[] { "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=1 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions" },
+                "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/2TabButton_Tab_Daily_AcceptedTask", "frames 10",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/PlayerMissionWorkInfo(Clone)/taskPanel/PlayerAcceptedItem(Clone)/trackBtn", "frames 300");
+
+            Assert.DoesNotContain("SingleDailyMissionPanel", screen);
+            Assert.Contains("\n" + Camera + "NpcDialogue(Clone)/npcNameLabel label=\"村长\"\n", screen);
+        }
     }
 }

@@ -104,5 +104,23 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
         }
+
+        // The daily panel with 问途 done (2/2) and 召唤妖灵 at 1/3: the claim of 问途 asks the server for its reward;
+        // the go-to of 召唤妖灵 closes the panel and opens the pet draw.
+        [Fact]
+        public void TheDailyItemsClaimAndGoToAreWired()
+        {
+            string table = Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/DailyMissionContainer(Clone)/missionTable/";
+            string[] daily = { "reply /active/info PlayerActiveDto activeEvents.0.activeEventId=3 activeEvents.0.count=2 activeEvents.0.finish=true activeEvents.1.activeEventId=4 activeEvents.1.count=1",
+                "reply /petDraw/enter PlayerPetDrawDto normalRemainFreeTimes=1" };
+            string claimed = StartSession.World("", daily, "click " + MainUI + "renwu", "frames 10", "show",
+                "click " + table + "0finished0000000003/GetRewardBtn", "frames 5", "quit");
+            string goneTo = StartSession.World("", daily, "click " + MainUI + "renwu", "frames 10",
+                "click " + table + "1started0000000004/trackBtn", "frames 10");
+
+            Assert.Contains("\nrequest /active/receive\n", claimed);
+            Assert.Contains("\n" + Camera + "PetDrawEx2Prefab(Clone)/lv1Countlbl label=\"[549686]剩余免费次数:[-]1\"\n", goneTo);
+            Assert.DoesNotContain("SingleDailyMissionPanel", goneTo);
+        }
     }
 }

@@ -3,9 +3,9 @@ using Xunit;
 namespace Tests.Start
 {
     // Views whose wiring stopped a job: the escort container of the main screen, the head dialog, the forge's embed
-    // slots, the skill-understand and pet mix windows and the bug report's types. Each a session from start-up; where
-    // the job leaves only a log line, the session shows the screen first and quits before StartSession's own show, so
-    // the screen holds the log that follows it.
+    // slots, the skill-understand and pet mix windows, the bug report's types and the help buttons. Each a session
+    // from start-up; where the job leaves only a log line, the session shows the screen first and quits before
+    // StartSession's own show, so the screen holds the log that follows it.
     public class ViewWiringTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -103,6 +103,26 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg/PetMixResultCell(Clone)/nameLabel label=\"青狐\"\n", pets);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
+        }
+
+        // The pet screen's property, equipment and trick tabs: each help button opens the help window with its row's
+        // title (the windows stay open, one over the other).
+        [Fact]
+        public void ThePetTabsHelpButtonsOpenTheirHelp()
+        {
+            string tabs = Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/";
+            string screen = StartSession.World("lineupDto.first.0.petDto.id=q1 lineupDto.first.0.petDto.petId=1002 lineupDto.first.0.position=1", new[]
+            {
+                "reply /pet/getPetCage PetCageDto capability=12 maxCapability=40 pets.0.id=q1 pets.0.petId=1002 pets.0.raceId=2 pets.0.name=青狐 pets.0.grade=12 pets.0.petSkillDto.trickId=1",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click " + tabs + "2TabButton_Tab_Pet_Attribute", "frames 5", "click " + Content + "PetPropertyNavigatorContentPane(Clone)/helpBtn", "frames 5",
+                "click " + tabs + "3TabButton_Tab_Pet_Equipment", "frames 5", "click " + Content + "PetEquipmentInfoContent(Clone)/helpBtn", "frames 5",
+                "click " + tabs + "5TabButton_Tab_Pet_Trick", "frames 5", "click " + Content + "PetTrickContent(Clone)/helpBtn", "frames 5");
+
+            string title = "\n" + Camera + "ConfirmWindowScrollView(Clone)/titleLabel label=";
+            Assert.Contains(title + "\"妖灵属性\"\n", screen);
+            Assert.Contains(title + "\"妖灵装备\"\n", screen);
+            Assert.Contains(title + "\"妖灵特技\"\n", screen);
         }
     }
 }

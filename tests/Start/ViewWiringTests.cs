@@ -104,5 +104,26 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
         }
+
+        // A backpack of 33 stacks in 40 slots has two pages of 32: the right arrow shows the 33rd stack on page 2,
+        // and the left arrow goes back to page 1.
+        [Fact]
+        public void TheBackpackArrowsTurnToTheNextPageAndBack()
+        {
+            string pack = "reply /backpack/getBackpack BackpackDto capability=40 maxCapability=40";
+            for (int i = 0; i < 33; i++)
+                pack += " dtos." + i + ".uniqueId=u" + i + " dtos." + i + ".index=" + i + " dtos." + i + ".itemId=10001 dtos." + i + ".count=" + (i + 1);
+            string pane = Content + "PacketNavigatorContentPane(Clone)/";
+            string[] next = { "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+                "click " + pane + "btnRight", "frames 5" };
+            string second = StartSession.World("", new[] { pack }, next);
+            string first = StartSession.World("", new[] { pack }, next[0], next[1], next[2], next[3], next[4], next[5], "click " + pane + "btnLeft", "frames 5");
+
+            Assert.Contains("\n" + pane + "pagelbl label=\"2/2\"\n", second);
+            Assert.Contains("\n" + pane + "paneContainer/ItemCell_10001/numlbl label=\"33\"\n", second);
+            Assert.Contains("\n" + pane + "pagelbl label=\"1/2\"\n", first);
+            Assert.Contains("\n" + pane + "paneContainer/ItemCell_10001/numlbl label=\"32\"\n", first);
+        }
     }
 }

@@ -104,5 +104,42 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
         }
+
+        // Closing: the cave's close brings back the main screen (the lobby opened from it stays), the cross ranking,
+        // the pet formula and the chat item info close; an activity reward cell's icon shows its tips, which close on
+        // a tap (cell 52), while cell 51's stay shown.
+        [Fact]
+        public void TheCaveFormulaItemInfoAndRankingCloseAndRewardTipsShowAndHide()
+        {
+            string cells = Camera + "OperationsPrefab(Clone)/contentLocator/SinglePayPrefab(Clone)/itemGroup/";
+            string screen = StartSession.World("", new[]
+            {
+                "reply /pet/getPetCage PetCageDto capability=12 maxCapability=40 pets.0.id=q1 pets.0.petId=1002 pets.0.name=青狐 pets.0.grade=12 pets.0.parentPetId=1001,1003 pets.0.petSkillDto.trickId=1",
+                "reply /cross/enter CrossLobby score=1320 localRank=12 joinCount=7 stairId=2",
+                "reply /cross/scoreRank CrossPlayerScoreRankList rankList.0.rank=1 rankList.0.playerDto.id=p9 rankList.0.playerDto.nickname=Moqi rankList.0.score=1500",
+                "reply /activity/enter ActivityListDto activities.0.id=51 activities.0.logicId=5 activities.0.rewardItemDto.0.itemId=10001 activities.0.rewardItemDto.0.itemCount=2 activities.1.id=52 activities.1.logicId=5 activities.1.rewardItemDto.0.itemId=10002 activities.1.rewardItemDto.0.itemCount=1",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10", "click " + Camera + "NewDongfuContainer/Pxw_button", "frames 20",
+                "click " + Camera + "InterServicePvPPrefab(Clone)/rankingBtn", "frames 10",
+                "click " + Camera + "InterServicePvPPrefab(Clone)/crossPvpRankingController/closeBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/closeBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click " + Content + "PetCageNavigatorContentPane(Clone)/paneContainer/PetTextureCellForFollow(Clone)#0/PetTextureCellPrefab(Clone)", "frames 5",
+                "click " + Content + "PetCageNavigatorContentPane(Clone)/formulaButton", "frames 5",
+                "click " + Camera + "FormulaContainer(Clone)/closeBtn", "frames 5", "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/CloseBtn", "frames 10",
+                "send ChannelShowProp propId=10001 ct.channelType=1 ct.sayerId=g5 ct.sayerName=Gus", "frames 3",
+                "click " + MainUI + "BottomRightAnchor/latestMessageBoard/messageLabels0", "frames 5",
+                "click " + Camera + "ShowPropInfoPrefab(Clone)/closeBtn", "frames 5",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "click " + MainUI + "activityBtn", "frames 10",
+                "click " + cells + "51/itemSprite", "click " + cells + "52/itemSprite", "click " + cells + "52/rewardTipsGroup", "frames 2");
+
+            Assert.Contains("\n" + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn\n", screen);
+            Assert.DoesNotContain("NewDongfuContainer", screen);
+            Assert.Contains("\n" + Camera + "InterServicePvPPrefab(Clone)/rankingBtn\n", screen);
+            Assert.DoesNotContain("crossPvpRankingController", screen);
+            Assert.DoesNotContain("FormulaContainer", screen);
+            Assert.DoesNotContain("ShowPropInfoPrefab", screen);
+            Assert.Contains("\n" + cells + "51/rewardTipsGroup/rewardTipslbl label=\"回春丹", screen);
+            Assert.DoesNotContain("52/rewardTipsGroup", screen);
+        }
     }
 }

@@ -104,5 +104,35 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList0/typeLabel label=\"游戏BUG\"\n", report);
             Assert.Contains("\n" + Camera + "BugReportWindow(Clone)/cellList3/typeLabel label=\"其他问题\"\n", report);
         }
+
+        // A tap on the escort status walks the hero to the escort's NPC, who talks; the single-pay activity's
+        // button opens the pay window; ticking 99 in the present window sends 99 roses; a tap on the copy window's
+        // background hides the item tip that a drop item showed.
+        [Fact]
+        public void TheEscortStatusPayButtonPresentBoxesAndCopyBackgroundAreWired()
+        {
+            string escort = Escort("send PlayerBuffNotify buffId=1001 opType=1 effect=1200 remainTime=900", "frames 5",
+                "click " + MainUI + "TopRightAnchor/GuideTable/escortContainer", "frames 150");
+            string pay = StartSession.World("", new[]
+            {
+                "reply /activity/enter ActivityListDto activities.0.id=71 activities.0.logicId=5 activities.0.subject=充值满30元",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "page payconfig {\"id\":3,\"adContent\":\"超值礼包\",\"body\":\"6:60:0:icon1:gold60:6\"}",
+            }, "click " + MainUI + "activityBtn", "frames 10", "click " + Camera + "OperationsPrefab(Clone)/contentLocator/SinglePayPrefab(Clone)/payBtn", "frames 10");
+            string present = StartSession.World("", new[] { "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p5 friendRelations.0.player.nickname=Eli friendRelations.0.shortLineupDto.first=",
+                "reply /friend/donate GeneralResponse" }, "click " + MainUI + "SocialBtn", "frames 5",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)", "frames 3",
+                "click " + Camera + "FriendInfoWinPrefab(Clone)/donateButton", "frames 5", "click " + Camera + "PresentModulePrefab(Clone)/checkboxList1",
+                "click " + Camera + "PresentModulePrefab(Clone)/goldCheckbox", "click " + Camera + "PresentModulePrefab(Clone)/donateBtn", "frames 5");
+            string copy = StartSession.World("", new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2" }, "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + Camera + "PlayerCopyContent(Clone)/DropOutPanel/ShowItemPrefab(Clone)#1", "frames 2", "click " + Camera + "PlayerCopyContent(Clone)/bgBoxCollider", "frames 2");
+
+            Assert.Contains("\n" + Camera + "NpcDialogue(Clone)/npcNameLabel label=\"驿站掌柜\"\n", escort);
+            Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/adContentlbl label=\"超值礼包\"\n", pay);
+            Assert.DoesNotContain("OperationsPrefab", pay);
+            Assert.Contains("送给Eli99朵玫瑰", present);
+            Assert.Contains("\n" + Camera + "PlayerCopyContent(Clone)/DropOutPanel/ShowItemPrefab(Clone)/itemIcon sprite=10002\n", copy);
+            Assert.DoesNotContain("showItemTipController", copy);
+        }
     }
 }

@@ -135,6 +135,7 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "PetDrawEx2Prefab(Clone)/lv1Countlbl label=\"[549686]剩余免费次数:[-]1\"\n", goneTo);
             Assert.DoesNotContain("SingleDailyMissionPanel", goneTo);
         }
+
         // The pet screen's property, equipment and trick tabs: each help button opens the help window with its row's
         // title (the windows stay open, one over the other).
         [Fact]
@@ -154,6 +155,7 @@ namespace Tests.Start
             Assert.Contains(title + "\"妖灵装备\"\n", screen);
             Assert.Contains(title + "\"妖灵特技\"\n", screen);
         }
+
         // A backpack of 33 stacks in 40 slots has two pages of 32: the right arrow shows the 33rd stack on page 2,
         // and the left arrow goes back to page 1.
         [Fact]
@@ -174,6 +176,7 @@ namespace Tests.Start
             Assert.Contains("\n" + pane + "pagelbl label=\"1/2\"\n", first);
             Assert.Contains("\n" + pane + "paneContainer/ItemCell_10001/numlbl label=\"32\"\n", first);
         }
+
         // Closing: the cave's close brings back the main screen (the lobby opened from it stays), the cross ranking,
         // the pet formula and the chat item info close; an activity reward cell's icon shows its tips, which close on
         // a tap (cell 52), while cell 51's stay shown.
@@ -209,6 +212,36 @@ namespace Tests.Start
             Assert.DoesNotContain("ShowPropInfoPrefab", screen);
             Assert.Contains("\n" + cells + "51/rewardTipsGroup/rewardTipslbl label=\"回春丹", screen);
             Assert.DoesNotContain("52/rewardTipsGroup", screen);
+        }
+
+        // A tap on the escort status walks the hero to the escort's NPC, who talks; the single-pay activity's
+        // button opens the pay window; ticking 99 in the present window sends 99 roses; a tap on the copy window's
+        // background hides the item tip that a drop item showed.
+        [Fact]
+        public void TheEscortStatusPayButtonPresentBoxesAndCopyBackgroundAreWired()
+        {
+            string escort = Escort("send PlayerBuffNotify buffId=1001 opType=1 effect=1200 remainTime=900", "frames 5",
+                "click " + MainUI + "TopRightAnchor/GuideTable/escortContainer", "frames 150");
+            string pay = StartSession.World("", new[]
+            {
+                "reply /activity/enter ActivityListDto activities.0.id=71 activities.0.logicId=5 activities.0.subject=充值满30元",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "page payconfig {\"id\":3,\"adContent\":\"超值礼包\",\"body\":\"6:60:0:icon1:gold60:6\"}",
+            }, "click " + MainUI + "activityBtn", "frames 10", "click " + Camera + "OperationsPrefab(Clone)/contentLocator/SinglePayPrefab(Clone)/payBtn", "frames 10");
+            string present = StartSession.World("", new[] { "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p5 friendRelations.0.player.nickname=Eli friendRelations.0.shortLineupDto.first=",
+                "reply /friend/donate GeneralResponse" }, "click " + MainUI + "SocialBtn", "frames 5",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)", "frames 3",
+                "click " + Camera + "FriendInfoWinPrefab(Clone)/donateButton", "frames 5", "click " + Camera + "PresentModulePrefab(Clone)/checkboxList1",
+                "click " + Camera + "PresentModulePrefab(Clone)/goldCheckbox", "click " + Camera + "PresentModulePrefab(Clone)/donateBtn", "frames 5");
+            string copy = StartSession.World("", new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2" }, "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + Camera + "PlayerCopyContent(Clone)/DropOutPanel/ShowItemPrefab(Clone)#1", "frames 2", "click " + Camera + "PlayerCopyContent(Clone)/bgBoxCollider", "frames 2");
+
+            Assert.Contains("\n" + Camera + "NpcDialogue(Clone)/npcNameLabel label=\"驿站掌柜\"\n", escort);
+            Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/adContentlbl label=\"超值礼包\"\n", pay);
+            Assert.DoesNotContain("OperationsPrefab", pay);
+            Assert.Contains("送给Eli99朵玫瑰", present);
+            Assert.Contains("\n" + Camera + "PlayerCopyContent(Clone)/DropOutPanel/ShowItemPrefab(Clone)/itemIcon sprite=10002\n", copy);
+            Assert.DoesNotContain("showItemTipController", copy);
         }
     }
 }

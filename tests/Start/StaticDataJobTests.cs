@@ -13,6 +13,60 @@ namespace Tests.Start
         const string Dialogue = Camera + "NpcDialogue(Clone)/";
         const string Functions = Dialogue + "functionCellAnchor/FunctionCell(Clone)";
 
+        // StaticConfig 1323 and item 21301 (玫瑰): a rose's use in the backpack turns to the friends tab, and the present
+        // window shows the amounts that the 120 roses held cover in plain colour and gives 9 without the gold box.
+        [Fact]
+        public void RosesInTheBackpackTurnToTheFriendsAndAreGiven()
+        {
+            string tab = Camera + "NewMainModulePrefab(Clone)/TabViewContainer/";
+            string packet = tab + "ContentLocator/PacketNavigatorContentPane(Clone)/";
+            string present = "\n" + Camera + "PresentModulePrefab(Clone)/";
+            string screen = StartSession.World("", new[]
+            {
+                "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p5 friendRelations.0.player.nickname=Eli friendRelations.0.shortLineupDto.first=",
+                "reply /friend/donate GeneralResponse",
+                "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=21301 dtos.0.count=120",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10", "click " + tab + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+                "click " + packet + "paneContainer/ItemCell_21301", "frames 5", "click " + packet + "useBtn", "frames 10",
+                "click " + tab + "ContentLocator/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)", "frames 3",
+                "click " + Camera + "FriendInfoWinPrefab(Clone)/donateButton", "frames 5", "show",
+                "click " + Camera + "PresentModulePrefab(Clone)/donateBtn", "frames 5", "quit");
+
+            Assert.Contains("\n" + tab + "TabBar(Clone)/1TabButton_Tab_Mail_Friend\n", screen);
+            Assert.Contains(present + "checkboxList0/Label label=\"9\"\n", screen);
+            Assert.Contains(present + "checkboxList1/Label label=\"99\"\n", screen);
+            Assert.Contains(present + "checkboxList2/Label label=\"[FF0000]999[-]\"\n", screen);
+            Assert.Contains("\nrequest /friend/donate\n", screen);
+        }
+
+        // StaticConfig 1026 (a guild costs 10000 silver) and 1435 (one ally at most): the guild-create window of the steward
+        // 100201 shows the cost and refuses a player with 2000; a guild with no ally finds Tigers and asks it for an alliance.
+        [Fact]
+        public void GuildCreationCostsSilverAndAGuildWithoutAllyAsksForOne()
+        {
+            string create = Camera + "GuildCreateModulePrefab(Clone)/";
+            string created = StartSession.World("grade=35 sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+            }, "tap AppManager/WorldLayer/npc_100201", "frames 150", "click " + Functions + "#0", "frames 20",
+                "type " + create + "nameInput Dragons", "click " + create + "createBtn", "frames 5");
+            string diplomacy = Camera + "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/GuildDiplomacyPanel(Clone)/";
+            string cell = diplomacy + "findAllyGuildContent/guildGroup/GuildDiplomacyCell(Clone)/btn";
+            string allied = StartSession.World("guildId=g1 guildName=Dragons", new[]
+            {
+                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons bossId=p1 players.0.playerId=p1 players.0.nickName=Hero players.0.position=4",
+                "reply /guild/guildList GuildListDto pageCount=1 pageIndex=1 list.0.guildId=g7 list.0.guildName=Tigers list.0.capacity=50",
+                "reply /guild/ally GeneralResponse",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn", "frames 5",
+                "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/5TabButton_Tab_Guild_Diplomacy", "frames 5",
+                "click " + diplomacy + "findAllyGuildButton", "frames 5", "show", "click " + cell, "frames 5", "quit");
+
+            Assert.Contains("\n" + create + "conditionLabel label=\"[ff3b3b]铜贝 x10000[-]\"\n", created);
+            Assert.Contains(" label=\"铜贝不足\"\n", created);
+            Assert.Contains("\n" + cell + "/Label label=\"请求结盟\"\n", allied);
+            Assert.Contains("\nrequest /guild/ally\n", allied);
+        }
+
         // ExpGrade 12 and 13 (7800 and 9100 exp), TraceType 502.
         [Fact]
         public void GradeTwelvePlayerLogsInAndLevelsUp()

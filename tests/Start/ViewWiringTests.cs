@@ -243,5 +243,25 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "PlayerCopyContent(Clone)/DropOutPanel/ShowItemPrefab(Clone)/itemIcon sprite=10002\n", copy);
             Assert.DoesNotContain("showItemTipController", copy);
         }
+
+        // The sign board's box at entry, an activity reward cell (item 10002) and the backpack's cell (回春丹, 10001)
+        // show their item's icon on the sprite that the cell draws, with no separate icon child.
+        [Fact]
+        public void TheSignBoardActivityAndBackpackCellsShowTheItemsIcon()
+        {
+            string screen = StartSession.World("", new[]
+            {
+                "reply /checkIn/myCheckIn PlayerCheckInDto accumulateCount=1 receiveDaily=false",
+                "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=7",
+                "reply /activity/enter ActivityListDto activities.0.id=71 activities.0.logicId=5 activities.0.rewardItemDto.0.itemId=10002 activities.0.rewardItemDto.0.itemCount=3",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+            }, "click " + MainUI + "activityBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10",
+                "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10");
+
+            Assert.Contains("\n" + Camera + "SignBoardPrefab(Clone)/accumulateTable/002_accumulateBoxPrefab/iconSprite sprite=10001\n", screen);
+            Assert.Contains("\n" + Camera + "OperationsPrefab(Clone)/contentLocator/SinglePayPrefab(Clone)/itemGroup/71/itemSprite sprite=10002\n", screen);
+            Assert.Contains("\n" + Content + "PacketNavigatorContentPane(Clone)/paneContainer/ItemCell_10001/itemIcon sprite=10001\n", screen);
+            Assert.DoesNotContain("iconAtlasSprite", screen);
+        }
     }
 }

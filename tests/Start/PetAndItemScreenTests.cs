@@ -102,7 +102,7 @@ namespace Tests.Start
         [Fact]
         public void BaptizeItemSlotOpensThePickerWithTheBagEquipment()
         {
-            string screen = World("dtos.0.uniqueId=e1 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=1 dtos.0.extra=EquipmentDto dtos.0.extra.uniqueId=e1 dtos.0.extra.equipmentId=10001",
+            string screen = World("dtos.0.uniqueId=e1 dtos.0.index=0 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto dtos.0.extra.uniqueId=e1 dtos.0.extra.equipmentId=101302",
                 "click " + MainBtn + "petBtn", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Intensify(Clone)", "frames 5",
                 "click " + Tabs + "TabBar(Clone)/3TabButton_Fun_Intensify_Pet_Xilian", "frames 5",
@@ -111,7 +111,7 @@ namespace Tests.Start
             string picker = "AppManager/UILayer/Camera/IntensifyItemSelectContainer(Clone)/";
             Assert.Contains("\n" + Content + "BaptizeContainer(Clone)/_xiLianButton/Label label=\"选择\\n装备\"\n", screen);
             Assert.Contains("\n" + picker + "_tabBar/2TabButton_Tab_Intensify_Pet_c2/UILabel label=\"赤熊\"\n", screen);
-            Assert.Contains("\n" + picker + "TabContentPanel/IntensifyContainer(Clone)/EquipPanel/CheckboxGroup/DraggablePanel/Table/0000010001 checkbox=False\n", screen);
+            Assert.Contains("\n" + picker + "TabContentPanel/IntensifyContainer(Clone)/EquipPanel/CheckboxGroup/DraggablePanel/Table/0000101302 checkbox=False\n", screen);
         }
 
         [Fact]
@@ -138,6 +138,24 @@ namespace Tests.Start
             Assert.Contains("\n" + window + "petNameLbl label=\"[aba8a2]小妖[-]\"\n", screen);
             Assert.Contains("\n" + window + "cellParent/PetTextureCellPrefab(Clone)\n", screen);
             Assert.Contains("\n" + window + "closeBtn\n", screen);
+        }
+
+        // 回春丹 (10001) is a prop: its info reads 道具, its use button 使用, and a use sends /backpack/apply (the
+        // server's refusal is tipped) instead of opening the pet equipment.
+        [Fact]
+        public void HuichundanReadsAsAPropAndItsUseSendsApply()
+        {
+            string packet = Content + "PacketNavigatorContentPane(Clone)/";
+            string screen = World("dtos.0.uniqueId=w2 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=3",
+                "reply /backpack/apply ErrorResponse errorCode=9 message=apply-refused",
+                "click " + MainBtn + "petBtn", "frames 10",
+                "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+                "click " + packet + "paneContainer/ItemCell_10001", "frames 5",
+                "click " + packet + "useBtn", "frames 5");
+
+            Assert.Contains("\n" + packet + "itemInfoLabel label=\"回春丹\\n\\n[FFFFFF]类型：[-][FED36A]道具[-]\\n", screen);
+            Assert.Contains("\n" + packet + "useBtnlbl label=\"使用\"\n", screen);
+            Assert.Contains(" label=\"apply-refused\"\n", screen);
         }
     }
 }

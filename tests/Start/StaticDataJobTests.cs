@@ -337,5 +337,23 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "GuildBattleGateOptPanel(Clone)/namelbl label=\"东关\"\n", screen);
             Assert.Contains("\nrequest /guildBattle/collect\n", screen);
         }
+
+        // StaticConfig 1101 and 1102 price a talent reset after the free one; 1388 prices the bounty board's refresh.
+        [Fact]
+        public void SecondTalentResetAndBountyRefreshAskTheirPrices()
+        {
+            string talent = StartSession.World("grade=10", new[] { "reply /talent/enter PlayerTalentDto count=1 talents.0.id=1 talents.0.gradeId=11" },
+                "click AppManager/GuideUIAnchor/GuideOpenTalentButton(Clone)", "frames 10",
+                "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/TalentContainer(Clone)/resetBtn", "frames 5");
+            string bounty = StartSession.World("", new[]
+            {
+                "reply /mission/enter PlayerMissionList cycleRefreshMissions.overCount=2 cycleRefreshMissions.missions.0.missionId=4001",
+                "reply /mission/openCycleRefresh CycleRefreshMissonDto overCount=2 missions.0.missionId=4001 missions.0.orderId=1",
+            }, "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Functions + "#1", "frames 20",
+                "click " + Camera + "BountyMissionsPrefab(Clone)/refreshBtn", "frames 5");
+
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"要重置把天赋等级全部归0重新分配吗？\\n（需50元宝）\"\n", talent);
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"刷新任务需要消耗10元宝\"\n", bounty);
+        }
     }
 }

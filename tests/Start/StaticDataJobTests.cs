@@ -355,5 +355,27 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"要重置把天赋等级全部归0重新分配吗？\\n（需50元宝）\"\n", talent);
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"刷新任务需要消耗10元宝\"\n", bounty);
         }
+
+        // VIP1's copy purchases and free teleports price an extra copy challenge (StaticConfig 1035 + 1036) and a teleport
+        // past the free ones (1434 silver); ActiveEvent 5, the guild task, goes outside the territory to NPC 1293.
+        [Fact]
+        public void VipCopyPriceTeleportSilverAndGuildTaskGoToReadTheirRows()
+        {
+            string copy = StartSession.World("vip.vipId=1", new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=0" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100", "click " + Camera + "PlayerCopyContent(Clone)/ChallengeBtn", "frames 5");
+            string teleport = StartSession.World("vip.vipId=1 wealth.silver=500", new string[0],
+                "reply /scene/areaMap AreaMapDto areaMapId=1 sceneId=1001 showTransmit=true transimitTimes=3"
+                    + " scenes.0.sceneId=1001 scenes.0.explored=true scenes.1.sceneId=1002 scenes.1.explored=true",
+                "click " + MainUI + "ScenesName", "frames 10", "click " + Camera + "MapAndScenesWin(Clone)/WorldMapPanel/sceneGrid/SceneButton#1", "frames 10",
+                "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 10");
+            string guild = StartSession.World("guildId=g1 guildName=Dragons", new[] { "reply /active/info PlayerActiveDto activeEvents.0.activeEventId=5 activeEvents.0.count=1" },
+                "click " + MainUI + "dailyBtn", "frames 5",
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/DailyMissionContainer(Clone)/missionTable/1started0000000005/trackBtn", "frames 300");
+
+            Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"可花费30元宝增加1次挑战机会\"\n", copy);
+            Assert.Contains("\n" + Camera + "BuySilverPrefab(Clone)\n", teleport);
+            Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会总管\"\n", guild);
+        }
     }
 }

@@ -244,6 +244,20 @@ namespace Tests.Start
             Assert.DoesNotContain("showItemTipController", copy);
         }
 
+        // With a first-pay activity on, the pay button opens the first-pay window; its close button closes it with no
+        // claim sent, so that a tap on the window then finds none.
+        [Fact]
+        public void TheFirstPayWindowClosesOnItsCloseButton()
+        {
+            string window = Camera + "FirstPayModulePrefab(Clone)";
+            string screen = StartSession.World("", new[] { "reply /activity/enter ActivityListDto activities.0.id=11 activities.0.logicId=1" },
+                "click " + MainUI + "payBtn", "frames 10", "show", "click " + window + "/closeBtn", "frames 5", "click " + window, "quit");
+
+            Assert.Contains("\n" + window + "/closeBtn\n", screen);
+            Assert.Contains("\nno active object " + window + "\n", screen);
+            Assert.DoesNotContain("request /activity/reward", screen);
+        }
+
         // The sign board's box at entry, an activity reward cell (item 10002) and the backpack's cell (回春丹, 10001)
         // show their item's icon on the sprite that the cell draws, with no separate icon child.
         [Fact]

@@ -140,22 +140,23 @@ namespace Tests.Start
             Assert.Contains("\n" + window + "closeBtn\n", screen);
         }
 
-        // 回春丹 (10001) is a prop: its info reads 道具, its use button 使用, and a use sends /backpack/apply (the
-        // server's refusal is tipped) instead of opening the pet equipment.
+        // 回春丹 (10001) and 灵草 (10004, the herb of mission 3) are props: a use of 回春丹 sends /backpack/apply (the
+        // server's refusal is tipped) instead of opening the pet equipment; 灵草 then reads 道具 and has no use button.
         [Fact]
-        public void HuichundanReadsAsAPropAndItsUseSendsApply()
+        public void HuichundanUseSendsApplyAndLingcaoReadsAsAPropWithoutUse()
         {
             string packet = Content + "PacketNavigatorContentPane(Clone)/";
-            string screen = World("dtos.0.uniqueId=w2 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=3",
+            string screen = World("dtos.0.uniqueId=w2 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=3 dtos.1.uniqueId=w3 dtos.1.index=1 dtos.1.itemId=10004 dtos.1.count=2",
                 "reply /backpack/apply ErrorResponse errorCode=9 message=apply-refused",
                 "click " + MainBtn + "petBtn", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + packet + "paneContainer/ItemCell_10001", "frames 5",
-                "click " + packet + "useBtn", "frames 5");
+                "click " + packet + "useBtn", "frames 5",
+                "click " + packet + "paneContainer/ItemCell_10004", "frames 5");
 
-            Assert.Contains("\n" + packet + "itemInfoLabel label=\"回春丹\\n\\n[FFFFFF]类型：[-][FED36A]道具[-]\\n", screen);
-            Assert.Contains("\n" + packet + "useBtnlbl label=\"使用\"\n", screen);
             Assert.Contains(" label=\"apply-refused\"\n", screen);
+            Assert.Contains("\n" + packet + "itemInfoLabel label=\"灵草\\n\\n[FFFFFF]类型：[-][FED36A]道具[-]\\n", screen);
+            Assert.DoesNotContain("\n" + packet + "useBtn\n", screen);
         }
     }
 }

@@ -49,6 +49,37 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/StateLabel label=\"(可接)\"\n", screen);
         }
 
+        // Guild task 3001 (CycleMission of type 2) of the guild-task NPC 200102 (帮会执事, an NpcCycleMission in the territory
+        // 2001): there the daily row 帮会任务's go-to walks to him, whose talk lists the guild task the server holds; followed
+        // from the mission guide once submittable, it leads outside the territory to the steward (StaticConfig 1293 = 100201)
+        // and inside it to him.
+        [Fact]
+        public void GuildTaskLeadsToTheGuildTaskNpcInTheTerritoryAndToTheStewardOutside()
+        {
+            string guild = "guildId=g1 guildName=Dragons";
+            string territory = "reply /scene/enter SceneDto id=2001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2001 playerDtos.0.x=10 playerDtos.0.y=10";
+            string submittable = "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=3001 acceptedmissions.0.status=2";
+            string guide = "click " + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor";
+            string goTo = StartSession.World(guild, new[]
+                {
+                    "reply /active/info PlayerActiveDto activeEvents.0.activeEventId=5 activeEvents.0.count=1",
+                    territory, "reply /scene/talk NpcTalkDto acceptables.0.missionId=3001",
+                },
+                "click " + MainUI + "dailyBtn", "frames 5",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/DailyMissionContainer(Clone)/missionTable/1started0000000005/trackBtn", "frames 200");
+            string outside = StartSession.World(guild, new[] { submittable },
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                guide, "frames 300");
+            string inside = StartSession.World(guild, new[] { submittable, territory, "reply /scene/talk NpcTalkDto acceptedmissions.0.missionId=3001 acceptedmissions.0.status=2" },
+                guide, "frames 200");
+
+            Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会执事\"\n", goTo);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"领取任务\"\n", goTo);
+            Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会总管\"\n", outside);
+            Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会执事\"\n", inside);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"帮会采药\"\n", inside);
+        }
+
         [Fact]
         public void TowerNoticeOfChallengesLeftMarksTheDongfuButton()
         {

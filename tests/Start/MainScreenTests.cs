@@ -3,9 +3,9 @@ using Xunit;
 namespace Tests.Start
 {
     // The main screen's buttons and the screens they open (daily panel, mall, online bonus, guild-battle rank, new-guy
-    // panel, pay welfare, mission guide, player info, settings and bug report, VIP, pay and month card) and the story's
-    // skip, each a session from start-up into scene 1001. A request that shows a waiting tip is seen in that tip when
-    // the screen is shown before its reply comes in.
+    // panel, pay welfare, mission guide, player info, settings and bug report, VIP, pay and month card, the bar's close
+    // and open) and the story's skip, each a session from start-up into scene 1001 (1002 for the guild's steward). A
+    // request that shows a waiting tip is seen in that tip when the screen is shown before its reply comes in.
     public class MainScreenTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -156,6 +156,23 @@ namespace Tests.Start
             string screen = World(new[] { "reply /petDraw/enter PlayerPetDrawDto normalRemainFreeTimes=1" }, "frames 5");
 
             Assert.Contains("\n" + MainUI + "lymTipMark\n", screen);
+        }
+
+        // A guild created at the steward 100201 (1002): the bar's close button shows its open button, whose tap opens the
+        // bar again with the guild button, and that opens the guild.
+        [Fact]
+        public void BarClosedAndOpenedAfterGuildCreationShowsTheGuildButton()
+        {
+            string bar = MainUI + "BottomLeftAnchor/MainBtn/";
+            string create = Camera + "GuildCreateModulePrefab(Clone)/";
+            string screen = StartSession.World("grade=35 sceneId=1002 wealth.silver=12500", new[] {
+                    "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                    "reply /guild/createNewGuild GuildDto guildId=g9 guildName=Phoenix bossId=p1 players.0.playerId=p1 players.0.position=4" },
+                "tap AppManager/WorldLayer/npc_100201", "frames 150", "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)#0",
+                "frames 20", "type " + create + "nameInput Phoenix", "click " + create + "createBtn", "frames 5",
+                "click " + bar + "closeBtn", "frames 3", "click " + bar + "openBtn", "frames 3", "click " + bar + "guildBtn", "frames 10");
+
+            Assert.Contains("\n" + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/GuildInfoPanel(Clone)\n", screen);
         }
     }
 }

@@ -158,8 +158,9 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "lymTipMark\n", screen);
         }
 
-        // A guild created at the steward 100201 (1002): the bar's close button shows its open button, whose tap opens the
-        // bar again with the guild button, and that opens the guild.
+        // A guild created at the steward 100201 (1002): the bar's close button hides its buttons (a tap on the pet button
+        // then opens nothing) and shows its open button, whose tap opens the bar again with the guild button, and that
+        // opens the guild.
         [Fact]
         public void BarClosedAndOpenedAfterGuildCreationShowsTheGuildButton()
         {
@@ -170,7 +171,7 @@ namespace Tests.Start
                     "reply /guild/createNewGuild GuildDto guildId=g9 guildName=Phoenix bossId=p1 players.0.playerId=p1 players.0.position=4" },
                 "tap AppManager/WorldLayer/npc_100201", "frames 150", "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)#0",
                 "frames 20", "type " + create + "nameInput Phoenix", "click " + create + "createBtn", "frames 5",
-                "click " + bar + "closeBtn", "frames 3", "click " + bar + "openBtn", "frames 3", "click " + bar + "guildBtn", "frames 10");
+                "click " + bar + "closeBtn", "frames 3", "click " + bar + "OpenGroup/BtnGroup/petBtn", "frames 10", "click " + bar + "openBtn", "frames 3", "click " + bar + "OpenGroup/BtnGroup/guildBtn", "frames 10");
 
             Assert.Contains("\n" + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/GuildInfoPanel(Clone)\n", screen);
         }

@@ -153,7 +153,7 @@ namespace Tests.Start
         public void GuildScreenRankTabShowsTheGuildsTheServerGave()
         {
             string screen = World(new string[] { "reply /guild/guildList GuildListDto pageCount=1 pageIndex=1 list.0.guildName=Dragons list.0.rank=1 list.0.grade=2 list.0.bossNickName=Hero list.0.capacity=30 list.0.players.0.playerId=p1" },
-                "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/guildBtn",
                 "frames 5",
                 "click " + MainModule + "TabBar(Clone)/3TabButton_Tab_Guild_Rank",
                 "frames 5");

@@ -26,7 +26,7 @@ namespace Tests.Start
                 "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p5 friendRelations.0.player.nickname=Eli friendRelations.0.shortLineupDto.first=",
                 "reply /friend/donate GeneralResponse",
                 "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=21301 dtos.0.count=120",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/petBtn", "frames 10", "click " + tab + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10", "click " + tab + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + packet + "paneContainer/ItemCell_21301", "frames 5", "click " + packet + "useBtn", "frames 10",
                 "click " + tab + "ContentLocator/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)", "frames 3",
                 "click " + Camera + "FriendInfoWinPrefab(Clone)/donateButton", "frames 5", "show",
@@ -57,7 +57,7 @@ namespace Tests.Start
                 "reply /guild/enter GuildDto guildId=g1 guildName=Dragons bossId=p1 players.0.playerId=p1 players.0.nickName=Hero players.0.position=4",
                 "reply /guild/guildList GuildListDto pageCount=1 pageIndex=1 list.0.guildId=g7 list.0.guildName=Tigers list.0.capacity=50",
                 "reply /guild/ally GeneralResponse",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn", "frames 5",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/guildBtn", "frames 5",
                 "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/5TabButton_Tab_Guild_Diplomacy", "frames 5",
                 "click " + diplomacy + "findAllyGuildButton", "frames 5", "show", "click " + cell, "frames 5", "quit");
 
@@ -119,7 +119,7 @@ namespace Tests.Start
             {
                 "reply /guild/enter GuildDto guildId=g1 guildName=Dragons grade=3 rank=2 bossId=p1 bossNickName=Hero capacity=40"
                     + " players.0.playerId=p1 players.0.nickName=Hero players.0.grade=3 players.0.position=4",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/guildBtn", "frames 5");
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/guildBtn", "frames 5");
 
             string tabs = "\n" + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/";
             Assert.Contains(tabs + "1TabButton_Tab_Guild_Info\n", screen);

@@ -156,7 +156,7 @@ namespace Tests.Start
 
             Assert.Contains(" label=\"apply-refused\"\n", screen);
             Assert.Contains("\n" + packet + "itemInfoLabel label=\"灵草\\n\\n[FFFFFF]类型：[-][FED36A]道具[-]\\n", screen);
-            Assert.DoesNotContain("\n" + packet + "useBtn\n", screen);
+            Assert.DoesNotContain("\n" + packet + "useBtn", screen);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"领取任务\"\n", goTo);
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会总管\"\n", outside);
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会执事\"\n", inside);
-            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"帮会采药\"\n", inside);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"帮会斗阵\"\n", inside);
         }
 
         [Fact]

@@ -567,8 +567,7 @@ public class GuideManager
 		}
 		else
 		{
-			// The deactivate branch finds and destroys GuideNewMail, not GuideChallengeAwards.
-			GuideNewMail guide = _guideRoot.GetComponent<GuideNewMail>();
+			GuideChallengeAwards guide = _guideRoot.GetComponent<GuideChallengeAwards>();
 			if (guide != null)
 			{
 				guide.DestroyIt();

@@ -86,5 +86,19 @@ namespace Tests.Start
             Assert.Contains("\n" + MainModule + "ContentLocator/PlayerTitleContentPane(Clone)/titlePane\n", screen);
             Assert.DoesNotContain("TalentContainer(Clone)", screen);
         }
+
+        [Fact]
+        public void LogonNotifyWithoutRewardRemovesTheAwardsIconOnly()
+        {
+            string screen = StartSession.World("", new string[0],
+                "send LogonNotify challengeRankReward=true",
+                "send MailNotify type=2",
+                "frames 5",
+                "send LogonNotify",
+                "frames 5");
+
+            Assert.Contains("\n" + Icons + "GuideNewMailButton(Clone)", screen);
+            Assert.DoesNotContain(Icons + "GuideChallengeAwardsButton", screen);
+        }
     }
 }

@@ -277,5 +277,25 @@ namespace Tests.Start
             Assert.Contains("\n" + Content + "PacketNavigatorContentPane(Clone)/paneContainer/ItemCell_10001/itemIcon sprite=10001\n", screen);
             Assert.DoesNotContain("iconAtlasSprite", screen);
         }
+
+        // The top-left function group: 传送符 (1021322) accepted at the village head points at 1_Teleport, whose tap
+        // opens the map as the scene name does; in copy 1 the run button, where the hang-up guide points,
+        // starts hang-up as the main screen's hang-up button does.
+        [Fact]
+        public void TheTopLeftTeleportOpensTheMapAndTheRunButtonStartsHangUp()
+        {
+            string group = MainUI + "TopLeftAnchor/TopLeftFunctionGroup/";
+            string teleport = StartSession.World("grade=24", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1021322 acceptables.0.status=0" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 20", "reply /mission/accept PlayerMissionDto missionId=1021322 status=1",
+                "click " + Camera + "NpcDialogue(Clone)/missionCellAnchor/MissionCell(Clone)/Button", "frames 30", "show",
+                "click " + group + "1_Teleport", "frames 5", "quit");
+            string hangUp = StartSession.World("vip.vipId=2 gameOnHookDto.lastAutoGameTimes=1", new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2",
+                "reply /copy/challenge SceneDto id=1101 personalNpcStates.0.npcId=110101 personalNpcStates.0.x=15 personalNpcStates.0.y=13 playerDtos.0.id=p1 playerDtos.0.sceneId=1101 playerDtos.0.x=8 playerDtos.0.y=12" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100", "click " + Camera + "PlayerCopyContent(Clone)/ChallengeBtn", "frames 30", "click " + group + "2_runButton", "frames 10");
+
+            Assert.Contains("\n" + Camera + "GuideAnchor/GuideTipPrefab(Clone)/tipLabelGO/tipLabel label=\"打开寻路界面\"\n", teleport);
+            Assert.Contains("\nrequest /scene/areaMap\n", teleport);
+            Assert.Contains("\n" + MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp/HangUpSprite sprite=guajistop\n", hangUp);
+        }
     }
 }

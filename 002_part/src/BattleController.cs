@@ -309,10 +309,6 @@ public class BattleController : MonoBehaviour
         {
             _roundLabel.text = string.Format(I18nMessagesManager.gettext("第{0}回合"), round.count);
         }
-        if (_plotBattle)
-        {
-            GuideManager.Instance.ActiveBattleGuideRound(round.count);
-        }
     }
 
     public void SetGameReport(GameReport report)
@@ -426,6 +422,10 @@ public class BattleController : MonoBehaviour
         ChooseNextPet();
         UpdateCommandTime();
         InvokeRepeating("CommandTick", 1f, 1f);
+        if (_plotBattle)
+        {
+            GuideManager.Instance.ActiveBattleGuideRound(GetCurrentRound());
+        }
     }
 
     private void CommandTick()

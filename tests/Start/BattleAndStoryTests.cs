@@ -146,5 +146,20 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/okButton/okLabel label=\"遁地\"\n", screen);
             Assert.Contains("\nrequest /scene/transmit\n", screen);
         }
+
+        // The opening battle's round 1 plays 中妖's strike before its command phase: the round-1 tip waits for the
+        // battle button of that phase.
+        [Fact]
+        public void OpeningBattlesRoundOneTipShowsAtTheBattleButtonAfterTheRoundsAction()
+        {
+            string screen = StartSession.World("type=0", new[]
+            {
+                "reply /example/ready GameVideo id=intro1 AContingent.playerId=p1 AContingent.first.soldiers.0.id=h1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=160 AContingent.first.soldiers.0.maxHp=160 BContingent.first.soldiers.0.id=e1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=90 BContingent.first.soldiers.0.maxHp=90 "
+                    + Round + "0.count=1 " + Round + "0.actions.0=GameVideoGeneralAction " + Round + "0.actions.0.trigger.id=e1 " + Round + "0.actions.0.skillId=1 " + Round + "0.actions.0.originalTargetIdSet=h1 " + Round + "0.actions.0.allTargetState.0=ActionState " + Round + "0.actions.0.allTargetState.0.id=h1 " + Round + "0.actions.0.allTargetState.0.hp=-25",
+            }, "frames 150", "type AppManager/SetRolePanel(Clone)/nameInput 莉莉", "click AppManager/SetRolePanel(Clone)/createButton", "frames 320");
+
+            Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/HPLabel label=\"135/160\"\n", screen);
+            Assert.Contains("\n" + Camera + "GuideAnchor/GuideTipPrefab(Clone)/tipLabelGO/tipLabel label=\"点击开战本回合自动托管\"\n", screen);
+        }
     }
 }

@@ -51,7 +51,7 @@ namespace Tests.Start
             {
                 "reply /pet/getPetCage PetCageDto capability=10 maxCapability=20 pets.0.id=c1 pets.0.petId=1002 pets.0.name=阿青 pets.0.grade=9 pets.0.petSkillDto.trickId=1",
                 "reply /backpack/getBackpack BackpackDto capability=8 maxCapability=20 dtos.0.uniqueId=w1 dtos.0.index=0 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto dtos.0.extra.uniqueId=w1 dtos.0.extra.equipmentId=101302 dtos.0.extra.equipmentExtraDto.extraPropertyList.0.id=2 dtos.0.extra.equipmentExtraDto.extraPropertyList.0.effect=18 dtos.0.extra.equipmentExtraDto.holeCount=2 dtos.1.uniqueId=s1 dtos.1.index=1 dtos.1.itemId=23001 dtos.1.count=2",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/intensifyBtn", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/2/2_Intensify", "frames 10",
                 "click " + Tabs + "TabBar(Clone)/3TabButton_Fun_Intensify_Pet_Xilian", "frames 5",
                 "click " + content + "BaptizeContainer(Clone)/_xiLianButton", "frames 5",
                 "click " + picker + "EquipPanel/CheckboxGroup/DraggablePanel/Table/0000101302", "frames 5",

@@ -26,7 +26,7 @@ namespace Tests.Start
             string screen = StartSession.World("", new[]
             {
                 "reply /pet/getPetCage PetCageDto capability=30 maxCapability=30 pets.0.id=c1 pets.0.petId=1002 pets.0.name=青狐 pets.0.grade=12 pets.1.id=c2 pets.1.petId=1003 pets.1.name=赤熊 pets.1.grade=8 pets.2.id=c3 pets.2.petId=1001 pets.2.name=小灵 pets.2.grade=20",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10");
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10");
 
             Assert.Contains("\n" + Content + "PetCageNavigatorContentPane(Clone)/capacityLabel label=\"容量:3/30\"\n", screen);
             Assert.Contains("/PetTextureCellPrefab(Clone)/petName label=\"[aba8a2]青狐[-][FFFFFF]Lv12[-]\"\n", screen);

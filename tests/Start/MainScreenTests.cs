@@ -171,9 +171,26 @@ namespace Tests.Start
                     "reply /guild/createNewGuild GuildDto guildId=g9 guildName=Phoenix bossId=p1 players.0.playerId=p1 players.0.position=4" },
                 "tap AppManager/WorldLayer/npc_100201", "frames 150", "click " + Camera + "NpcDialogue(Clone)/functionCellAnchor/FunctionCell(Clone)#0",
                 "frames 20", "type " + create + "nameInput Phoenix", "click " + create + "createBtn", "frames 5",
-                "click " + bar + "closeBtn", "frames 3", "click " + bar + "OpenGroup/BtnGroup/petBtn", "frames 10", "click " + bar + "openBtn", "frames 3", "click " + bar + "OpenGroup/BtnGroup/guildBtn", "frames 10");
+                "click " + bar + "closeBtn", "frames 3", "click " + bar + "OpenGroup/BtnGroup/3/3_Pet", "frames 10", "click " + bar + "Button", "frames 3", "click " + bar + "OpenGroup/BtnGroup/guildBtn", "frames 10");
 
             Assert.Contains("\n" + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/GuildInfoPanel(Clone)\n", screen);
+        }
+
+        // 妖灵图鉴 1011422 accepted with the bar closed: its guide points at the bar's open button (BottomLeftAnchor/MainBtn/Button),
+        // whose tap opens the bar, hides that button and moves the tip to the handbook button (OpenGroup/BtnGroup/2/Illustrations).
+        [Fact]
+        public void HandbookGuideOnAClosedBarLeadsThroughItsOpenButtonToTheHandbookButton()
+        {
+            string bar = MainUI + "BottomLeftAnchor/MainBtn/";
+            string screen = StartSession.World("grade=24", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1011422 acceptables.0.status=0" },
+                "click " + bar + "closeBtn", "frames 3", "tap AppManager/WorldLayer/npc_100101", "frames 20",
+                "reply /mission/accept PlayerMissionDto missionId=1011422 status=1",
+                "click " + Camera + "NpcDialogue(Clone)/missionCellAnchor/MissionCell(Clone)/Button", "frames 5",
+                "send PlayerMissionDto missionId=1011422 status=1", "frames 30", "click " + bar + "Button", "frames 5");
+
+            Assert.DoesNotContain("\n" + bar + "Button\n", screen);
+            Assert.Contains("\n" + bar + "OpenGroup/BtnGroup/2/Illustrations\n", screen);
+            Assert.Contains("/tipLabel label=\"查看妖灵图鉴\"\n", screen);
         }
     }
 }

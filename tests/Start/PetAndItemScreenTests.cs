@@ -26,7 +26,7 @@ namespace Tests.Start
         // The cage from the main screen's pet button, its second pet (赤熊) chosen, then the given pet tab.
         static string PetTab(string tab, params string[] lines)
         {
-            List<string> session = new List<string> { "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+            List<string> session = new List<string> { "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Cage + "paneContainer/PetTextureCellForFollow(Clone)#1/PetTextureCellPrefab(Clone)", "frames 5",
                 "click " + Tabs + "TabBar(Clone)/" + tab, "frames 5" };
             session.AddRange(lines);
@@ -71,7 +71,7 @@ namespace Tests.Start
         [Fact]
         public void FunctionTabsKeepOnlyTheCurrentOneChecked()
         {
-            string screen = World("", "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+            string screen = World("", "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10");
 
@@ -87,7 +87,7 @@ namespace Tests.Start
             string screen = World("dtos.0.uniqueId=w1 dtos.0.index=0 dtos.0.itemId=19901 dtos.0.count=4",
                 "reply /backpack/apply ErrorResponse errorCode=9 message=apply-refused",
                 "reply /backpack/sold ErrorResponse errorCode=9 message=sold-refused",
-                "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+                "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + packet + "paneContainer/ItemCell_19901", "frames 5",
                 "click " + packet + "useBtn", "frames 5",
@@ -103,7 +103,7 @@ namespace Tests.Start
         public void BaptizeItemSlotOpensThePickerWithTheBagEquipment()
         {
             string screen = World("dtos.0.uniqueId=e1 dtos.0.index=0 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto dtos.0.extra.uniqueId=e1 dtos.0.extra.equipmentId=101302",
-                "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+                "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Intensify(Clone)", "frames 5",
                 "click " + Tabs + "TabBar(Clone)/3TabButton_Fun_Intensify_Pet_Xilian", "frames 5",
                 "click " + Content + "BaptizeContainer(Clone)/_equipmentItemPos/ItemCell", "frames 5");
@@ -119,7 +119,7 @@ namespace Tests.Start
         {
             string screen = World("",
                 "reply /pet/drop GeneralResponse",
-                "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+                "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Cage + "paneContainer/PetTextureCellForFollow(Clone)#0/PetTextureCellPrefab(Clone)", "frames 5",
                 "click " + Cage + "sellButton", "frames 5",
                 "click " + Cage + "sellPane/okBtn", "frames 5");
@@ -148,7 +148,7 @@ namespace Tests.Start
             string packet = Content + "PacketNavigatorContentPane(Clone)/";
             string screen = World("dtos.0.uniqueId=w2 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=3 dtos.1.uniqueId=w3 dtos.1.index=1 dtos.1.itemId=10004 dtos.1.count=2",
                 "reply /backpack/apply ErrorResponse errorCode=9 message=apply-refused",
-                "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10",
+                "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Tabs + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + packet + "paneContainer/ItemCell_10001", "frames 5",
                 "click " + packet + "useBtn", "frames 5",

@@ -20,7 +20,7 @@ namespace Tests.Start
         // backpack: 青铜剑 b1, a 资质丹 (24101), two 妖灵经验果 (24103) and a 法术秘籍 (22003). The pet screen from the main screen.
         static string Pets(params string[] lines)
         {
-            List<string> session = new List<string> { "click " + MainBtn + "OpenGroup/BtnGroup/petBtn", "frames 10" };
+            List<string> session = new List<string> { "click " + MainBtn + "OpenGroup/BtnGroup/3/3_Pet", "frames 10" };
             session.AddRange(lines);
             return StartSession.World("lineupDto.first.0.petDto.id=k1", new[]
             {
@@ -53,7 +53,7 @@ namespace Tests.Start
         {
             List<string> session = new List<string>
             {
-                "click " + MainBtn + "OpenGroup/BtnGroup/intensifyBtn", "frames 10",
+                "click " + MainBtn + "OpenGroup/BtnGroup/2/2_Intensify", "frames 10",
                 "click " + Tabs + "TabBar(Clone)/" + tab, "frames 5",
                 "click " + chooser, "frames 5",
                 "click " + Picker + "EquipPanel/CheckboxGroup/DraggablePanel/Table/0000101302", "frames 5",

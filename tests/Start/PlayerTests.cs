@@ -36,7 +36,7 @@ namespace Tests.Start
         [Fact]
         public void PetButtonOpensTheCageWithThePetsOfTheServer()
         {
-            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10");
+            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10");
 
             string cage = Content + "PetCageNavigatorContentPane(Clone)/";
             Assert.Contains("\n" + cage + "capacityLabel label=\"容量:1/20\"\n", screen);
@@ -48,7 +48,7 @@ namespace Tests.Start
         public void PetAddNoticePutsThePetInTheCage()
         {
             string screen = World("send PetAddNotify pets.0.id=a2 pets.0.petId=1002 pets.0.name=小黑 pets.0.grade=3", "frames 5",
-                "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10");
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10");
 
             Assert.Contains("\n" + Content + "PetCageNavigatorContentPane(Clone)/capacityLabel label=\"容量:2/20\"\n", screen);
             Assert.Contains("/PetTextureCellPrefab(Clone)/petName label=\"[aba8a2]小黑[-][FFFFFF]Lv3[-]\"\n", screen);
@@ -57,7 +57,7 @@ namespace Tests.Start
         [Fact]
         public void PacketTabShowsTheBackpackOfTheServer()
         {
-            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+            string screen = World("click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click AppManager/UILayer/Camera/NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10");
 
             string packet = Content + "PacketNavigatorContentPane(Clone)/";

@@ -26,7 +26,7 @@ namespace Tests.Start
                 "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p5 friendRelations.0.player.nickname=Eli friendRelations.0.shortLineupDto.first=",
                 "reply /friend/donate GeneralResponse",
                 "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=21301 dtos.0.count=120",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10", "click " + tab + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10", "click " + tab + "TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + packet + "paneContainer/ItemCell_21301", "frames 5", "click " + packet + "useBtn", "frames 10",
                 "click " + tab + "ContentLocator/FriendContentPanePrefab(Clone)/friendPane/FriendCellPrefab(Clone)", "frames 3",
                 "click " + Camera + "FriendInfoWinPrefab(Clone)/donateButton", "frames 5", "show",

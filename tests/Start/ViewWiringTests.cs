@@ -63,7 +63,7 @@ namespace Tests.Start
             string screen = StartSession.World("lineupDto.first.0.petDto.id=q1 lineupDto.first.0.petDto.petId=1002 lineupDto.first.0.position=1", new[]
             {
                 "reply /backpack/getBackpack BackpackDto capability=8 maxCapability=20 dtos.0.uniqueId=w1 dtos.0.itemId=101302 dtos.0.count=1 dtos.0.extra=EquipmentDto dtos.0.extra.uniqueId=w1 dtos.0.extra.equipmentId=101302 dtos.0.extra.equipmentExtraDto.holeCount=2 dtos.0.extra.equipmentExtraDto.embedGemList.0.gemId=10002 dtos.0.extra.equipmentExtraDto.embedGemList.0.position=0",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/intensifyBtn", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/2/2_Intensify", "frames 10",
                 "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian", "frames 5",
                 "click " + Content + "EmbedContainer(Clone)/_equipmentItemPos/ItemCell", "frames 5",
                 "click " + picker + "EquipPanel/CheckboxGroup/DraggablePanel/Table/0000101302", "frames 5",
@@ -84,7 +84,7 @@ namespace Tests.Start
             string pets = StartSession.World("lineupDto.first.0.petDto.id=q1 lineupDto.first.0.petDto.petId=1002 lineupDto.first.0.position=1", new[]
             {
                 "reply /pet/getPetCage PetCageDto capability=12 maxCapability=40 pets.0.id=q1 pets.0.petId=1002 pets.0.name=青狐 pets.0.grade=12 pets.0.petSkillDto.trickId=1 pets.0.petSkillDto.skillSeriesDtos.0.skillSeriesId=1",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/4TabButton_Tab_Pet_Skill", "frames 5",
                 "click " + Content + "PetSkillInfo(Clone)/understandBtn", "frames 5",
                 "click " + Camera + "UnderstandPrefab(Clone)/closeBtn", "frames 5",
@@ -145,7 +145,7 @@ namespace Tests.Start
             string screen = StartSession.World("lineupDto.first.0.petDto.id=q1 lineupDto.first.0.petDto.petId=1002 lineupDto.first.0.position=1", new[]
             {
                 "reply /pet/getPetCage PetCageDto capability=12 maxCapability=40 pets.0.id=q1 pets.0.petId=1002 pets.0.raceId=2 pets.0.name=青狐 pets.0.grade=12 pets.0.petSkillDto.trickId=1",
-            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + tabs + "2TabButton_Tab_Pet_Attribute", "frames 5", "click " + Content + "PetPropertyNavigatorContentPane(Clone)/helpBtn", "frames 5",
                 "click " + tabs + "3TabButton_Tab_Pet_Equipment", "frames 5", "click " + Content + "PetEquipmentInfoContent(Clone)/helpBtn", "frames 5",
                 "click " + tabs + "5TabButton_Tab_Pet_Trick", "frames 5", "click " + Content + "PetTrickContent(Clone)/helpBtn", "frames 5");
@@ -165,7 +165,7 @@ namespace Tests.Start
             for (int i = 0; i < 33; i++)
                 pack += " dtos." + i + ".uniqueId=u" + i + " dtos." + i + ".index=" + i + " dtos." + i + ".itemId=10001 dtos." + i + ".count=" + (i + 1);
             string pane = Content + "PacketNavigatorContentPane(Clone)/";
-            string[] next = { "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+            string[] next = { "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10",
                 "click " + pane + "btnRight", "frames 5" };
             string second = StartSession.World("", new[] { pack }, next);
@@ -193,7 +193,7 @@ namespace Tests.Start
             }, "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 10", "click " + Camera + "NewDongfuContainer/Pxw_button", "frames 20",
                 "click " + Camera + "InterServicePvPPrefab(Clone)/rankingBtn", "frames 10",
                 "click " + Camera + "InterServicePvPPrefab(Clone)/crossPvpRankingController/closeBtn", "frames 5",
-                "click " + Camera + "NewDongfuContainer/closeBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+                "click " + Camera + "NewDongfuContainer/closeBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Content + "PetCageNavigatorContentPane(Clone)/paneContainer/PetTextureCellForFollow(Clone)#0/PetTextureCellPrefab(Clone)", "frames 5",
                 "click " + Content + "PetCageNavigatorContentPane(Clone)/formulaButton", "frames 5",
                 "click " + Camera + "FormulaContainer(Clone)/closeBtn", "frames 5", "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/CloseBtn", "frames 10",
@@ -269,7 +269,7 @@ namespace Tests.Start
                 "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=10001 dtos.0.count=7",
                 "reply /activity/enter ActivityListDto activities.0.id=71 activities.0.logicId=5 activities.0.rewardItemDto.0.itemId=10002 activities.0.rewardItemDto.0.itemCount=3",
                 "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
-            }, "click " + MainUI + "activityBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/petBtn", "frames 10",
+            }, "click " + MainUI + "activityBtn", "frames 10", "click " + MainUI + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/3_Pet", "frames 10",
                 "click " + Camera + "NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/TabBar/Packet(Clone)", "frames 10");
 
             Assert.Contains("\n" + Camera + "SignBoardPrefab(Clone)/accumulateTable/002_accumulateBoxPrefab/iconSprite sprite=10001\n", screen);

@@ -203,5 +203,17 @@ namespace Tests.Start
             Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/giftlbl label=\"30\"\n", screen);
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
         }
+
+        // The village head's dialogue points at the cell of 寻路 (1011304, NPCDialogue.AddMissionCell) and lists the
+        // mission in progress 延维塔 (1021608) after it.
+        [Fact]
+        public void VillageHeadsDialoguePointsAtThePathMissionsCellAndListsTheMissionsAfterIt()
+        {
+            string screen = World(new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1011304 acceptables.0.status=0 acceptedmissions.0.missionId=1021608 acceptedmissions.0.status=1" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100");
+
+            Assert.Contains("\n" + Camera + "GuideAnchor/GuideTipPrefab(Clone)/tipLabelGO/tipLabel label=\"点击提交任务\"\n", screen);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"延维塔\"\n", screen);
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Tests.Start
             string panel = Camera + "SingleDailyMissionPanel(Clone)/";
             string screen = StartSession.World("titleId=1 titleIds.0=1 titleIds.1=2 titleIds.2=4", new string[0],
                 "click " + MainUI + "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite", "frames 10",
-                "click " + panel + "tabBar/2TabButton_Tab_Player_Title", "frames 5",
+                "click " + panel + "TabPanel/TabBar/2TabButton_Tab_Player_Title", "frames 5",
                 "click " + panel + "contentPlanel/PlayerTitleContentPane(Clone)/titlePane/TitleCellPrefab(Clone)#3", "frames 5",
                 "click " + Camera + "ConfirmWindowScrollView(Clone)/okButton", "frames 10",
                 "click " + panel + "closeBtn", "frames 10");

@@ -106,13 +106,13 @@ namespace Tests.Start
             string account = Panel + "contentPlanel/SystemAccountContentPanePrefab(Clone)/";
             string report = Camera + "BugReportWindow(Clone)/";
             string screen = World("click " + MainUI + "OptionsBtn", "frames 10",
-                "click " + Panel + "tabBar/4TabButton_Tab_Sys_Account", "frames 5",
+                "click " + Panel + "TabPanel/TabBar/4TabButton_Tab_Sys_Account", "frames 5",
                 "click " + account + "btnGrid/reportBtn", "frames 5",
                 "click " + report + "cellList1",
                 "type " + report + "desInput 进入村外后人物卡住不能移动了",
                 "click " + report + "reportBtn");
 
-            Assert.Contains("\n" + Panel + "tabBar/1TabButton_Tab_Sys_Sound/UILabel label=\"声效\"\n", screen);
+            Assert.Contains("\n" + Panel + "TabPanel/TabBar/1TabButton_Tab_Sys_Sound/UILabel label=\"声效\"\n", screen);
             Assert.Contains("\n" + account + "changeAccountGroup\n", screen);
             Assert.DoesNotContain("\n" + account + "accountGroup\n", screen);
             Assert.Contains("\n" + report + "desInput/desLabel label=\"进入村外后人物卡住不能移动了\"\n", screen);

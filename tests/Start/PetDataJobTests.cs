@@ -118,7 +118,7 @@ namespace Tests.Start
             string screen = StartSession.World("", new string[0],
                 "send PetIllustrationNotify id=1003 status=1", "frames 5",
                 "click " + Camera + "MainUIObject/OptionsBtn", "frames 10",
-                "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 5",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/4TabButton_Tab_Sys_Account", "frames 5",
                 "click " + account + "changeAccountGroup/changeAccountBtn", "frames 5",
                 "click " + Camera + "ConfirmWindow(Clone)/okButton", "frames 120",
                 "reply /player/login XYPlayerDto id=p2 nickname=Mei grade=3 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000 vip.playerId=p2",

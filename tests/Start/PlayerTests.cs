@@ -74,5 +74,20 @@ namespace Tests.Start
             Assert.Contains("\nAppManager/SetRolePanel(Clone)/heroNameLabel label=\"少年\"\n", screen);
             Assert.Contains("\nAppManager/SetRolePanel(Clone)/errorLabel label=\"请输入简体中文,字母,数字\"\n", screen);
         }
+
+        // Mission 1011426 (更多任务) accepted at the village head: the button its guide points at (MissionGuideAnchor's
+        // MissionBtn/Button) opens the mission window at its 已接 tab, the tabs in the window's TabPanel/TabBar.
+        [Fact]
+        public void MoreMissionsButtonOfTheMissionGuideOpensTheAcceptedMissions()
+        {
+            string screen = StartSession.World("", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1011426 acceptables.0.status=0 acceptables.0.completions=SubmitConditions" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 20", "reply /mission/accept PlayerMissionDto missionId=1011426 status=1",
+                "click AppManager/UILayer/Camera/NpcDialogue(Clone)/missionCellAnchor/MissionCell(Clone)/Button", "frames 30",
+                "click " + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/MissionGuideAnchor/MissionBtn/Button", "frames 30");
+
+            string panel = "\nAppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/";
+            Assert.Contains(panel + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptedTask/UILabel label=\"已接\"\n", screen);
+            Assert.Contains(panel + "contentPlanel/PlayerMissionWorkInfo(Clone)/taskPanel/PlayerAcceptedItem(Clone)/describeLbl label=\"看看还有哪些任务\"\n", screen);
+        }
     }
 }

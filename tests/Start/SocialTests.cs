@@ -110,7 +110,7 @@ namespace Tests.Start
             string screen = World(new string[] { "reply /mail/mine DataList items.0=MailDto items.0.id=m1 items.0.subject=Hi items.0.body=Greetings items.0.fromName=Bob items.0.type=2" },
                 "click " + MainUI + "SocialBtn",
                 "frames 5",
-                "click " + Social + "tabBar/2TabButton_Tab_Social_MaillAll",
+                "click " + Social + "TabPanel/TabBar/2TabButton_Tab_Social_MaillAll",
                 "frames 5");
 
             string pane = Social + "contentPlanel/MailContentPanePrefab(Clone)/";

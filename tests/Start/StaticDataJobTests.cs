@@ -167,7 +167,7 @@ namespace Tests.Start
                     + " commonNpcStates.0.npcId=100204 commonNpcStates.0.x=6 commonNpcStates.0.y=14 commonNpcStates.1.npcId=100205 commonNpcStates.1.x=12 commonNpcStates.1.y=6",
                 "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=3 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions"
                     + " acceptedmissions.1.missionId=2 acceptedmissions.1.status=1 acceptedmissions.1.completions=SubmitConditions",
-            }, "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/2TabButton_Tab_Daily_AcceptedTask",
+            }, "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/2TabButton_Tab_Daily_AcceptedTask",
                 "frames 10", "show", "click " + Camera + "SingleDailyMissionPanel(Clone)/closeBtn", "frames 10",
                 "tap AppManager/WorldLayer/npc_100204", "frames 150", "tap AppManager/WorldLayer/npc_100205", "frames 150",
                 "tap AppManager/WorldLayer/npc_100206", "frames 150", "quit");

@@ -96,7 +96,7 @@ namespace Tests.Start
                 "click " + Camera + "PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/bgGroup/PositiveSpriteBg", "frames 10",
                 "click " + Camera + "PetChosePanel(Clone)/closeBtn", "frames 10");
             string report = StartSession.World("", new string[0], "click " + MainUI + "OptionsBtn", "frames 10",
-                "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/4TabButton_Tab_Sys_Account", "frames 5",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/4TabButton_Tab_Sys_Account", "frames 5",
                 "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/SystemAccountContentPanePrefab(Clone)/btnGrid/reportBtn", "frames 5");
 
             Assert.DoesNotContain("UnderstandPrefab", pets);
@@ -111,7 +111,7 @@ namespace Tests.Start
         public void TrackingAnAcceptedMissionWalksTheHeroToItsNpc()
         {
             string screen = StartSession.World("", new[] { "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=1 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions" },
-                "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/tabBar/2TabButton_Tab_Daily_AcceptedTask", "frames 10",
+                "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/2TabButton_Tab_Daily_AcceptedTask", "frames 10",
                 "click " + Camera + "SingleDailyMissionPanel(Clone)/contentPlanel/PlayerMissionWorkInfo(Clone)/taskPanel/PlayerAcceptedItem(Clone)/trackBtn", "frames 300");
 
             Assert.DoesNotContain("SingleDailyMissionPanel", screen);

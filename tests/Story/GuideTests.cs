@@ -27,7 +27,7 @@ namespace Tests.Story
         [Fact]
         public void AcceptedMissionGuidePointsAtTheMissionButtonAndClosesAfterTheClick()
         {
-            GameObject missionButton = StoryScene.Child(new GameObject("MissionGuideAnchor").transform, "MissionBtn/Button").gameObject;
+            GameObject missionButton = GameObject.Find("AppManager/UILayer/Camera/MainUIObject/TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/MissionGuideAnchor/MissionBtn/Button");
             GameObject dailyTab = StoryScene.Child(new GameObject("SingleDailyMissionPanel(Clone)").transform, "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask").gameObject;
 
             // Accepting mission 1011426 starts the "read more missions" guide.
@@ -55,6 +55,8 @@ namespace Tests.Story
         [Fact]
         public void AStepWhoseControlIsMissingClosesAtOnce()
         {
+            // Offline, the main screen hides its mission guide and with it the guide's button.
+            GameObject.Find("1_MissionGuideAnchor").SetActive(false);
             GuideManager.Instance.ActiveGuide(GuideManager.ActiveType_AcceptMission, "1011426");
             StoryScene.RunUntil(() => GuideManager.Instance._guideRoot.GetComponent<GuideReadMoreMission>() == null);
             Assert.False(PointToGameObject.Instance.HasPointTo());

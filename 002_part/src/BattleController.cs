@@ -47,6 +47,9 @@ public class BattleController : MonoBehaviour
     private int _commandTime;
     private MonsterController _choosePet;
     private Skill _selectedSkill;
+    // The left panel's skill list: one list, refilled for each pet, since the panel's skill button
+    // keeps the list it read when first shown.
+    private List<Skill> _petSkills = new List<Skill>();
     private Dictionary<string, string> _commands = new Dictionary<string, string>();
 
     private BattleCommand.Command _result;
@@ -475,10 +478,11 @@ public class BattleController : MonoBehaviour
             SendCommands();
             return;
         }
-        List<Skill> skills = _choosePet.GetSkillList();
+        _petSkills.Clear();
+        _petSkills.AddRange(_choosePet.GetSkillList());
         if (_leftButtonPanel != null)
         {
-            _leftButtonPanel.InitPanel(skills, _choosePet.GetPetName(), GetPetAiList(), _choosePet);
+            _leftButtonPanel.InitPanel(_petSkills, _choosePet.GetPetName(), GetPetAiList(), _choosePet);
         }
         if (_skillOperator != null)
         {

@@ -36,6 +36,24 @@ namespace Tests.Start
             Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
         }
 
+        // Once the first pet (大妖, magic) is commanded, the left panel's skill button opens the second pet's (小妖,
+        // physical) skills: its attack 攻击 (skill 1), not the first pet's 法术攻击 (skill 3).
+        [Fact]
+        public void SkillPanelOfTheSecondPetListsItsOwnSkills()
+        {
+            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
+                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
+                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
+            string screen = World(new string[0], "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60",
+                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
+                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
+                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel1", "frames 3");
+
+            string buttons = "\n" + BattleUI + "Anchor-Left_Center/SkillSelection/ContentParent/";
+            Assert.Contains(buttons + "SkillButton_1/skillDescription label=\"攻击\"\n", screen);
+            Assert.DoesNotContain(buttons + "SkillButton_3", screen);
+        }
+
         // The left panel's AI button opens the AI panel with one button per pet AI (GameAi 1 and 2); tapping one
         // asks the server for that AI and clears the panel, so the next pet's AI button builds it anew.
         [Fact]

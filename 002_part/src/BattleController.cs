@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
@@ -525,8 +526,9 @@ public class BattleController : MonoBehaviour
     }
 
     /// <summary>
-    /// The commanded pet will use the skill; a skill without target completes the command, the
-    /// others wait for a target (FinishedSelectTarget, or a click on a fighter).
+    /// The commanded pet will use the skill; a skill without target completes the command on the
+    /// next frame (the skill operator first records the skill for this pet), the others wait for a
+    /// target (FinishedSelectTarget, or a click on a fighter).
     /// </summary>
     public void SelectSkill(Skill skill)
     {
@@ -538,11 +540,20 @@ public class BattleController : MonoBehaviour
         BattleTargetSelector.TargetType targetType = GetSkillTargetType();
         if (targetType == BattleTargetSelector.TargetType.NONE)
         {
-            FinishedSelectTarget(null);
+            StartCoroutine(FinishedSelectTargetLater(skill));
         }
         else
         {
             ShowMonsterSide(targetType == BattleTargetSelector.TargetType.ENEMY ? MonsterController.MonsterSide.Player : MonsterController.MonsterSide.Enemy, false);
+        }
+    }
+
+    private IEnumerator FinishedSelectTargetLater(Skill skill)
+    {
+        yield return null;
+        if (_selectedSkill == skill)
+        {
+            FinishedSelectTarget(null);
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace Tests.Start
@@ -17,20 +18,31 @@ namespace Tests.Start
             return StartSession.World("", beforeEntry, lines);
         }
 
+        // 大妖 s1 (magic) and 小妖 s2 (physical) against m1, in a video whose round 1 plays nothing: after the entry
+        // lines, the command round 2 gets the clicks.
+        static string CommandRound(string[] beforeEntry, params string[] clicks)
+        {
+            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
+                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
+                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
+            List<string> lines = new List<string> { "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60" };
+            lines.AddRange(clicks);
+            return World(beforeEntry, lines.ToArray());
+        }
+
+        // Session lines (one a line) for the first pet's attack on m1 and for opening the left panel's skill panel.
+        const string AttackM1 = "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack\nframes 2\nclick AppManager/BattleLayer/BattleController/Monster_m1\nframes 2";
+        const string SkillPanel = "click " + BattleUI + "Anchor-Left_Center/UIRightPanel1\nframes 3";
+        const string SkillButtons = "\n" + BattleUI + "Anchor-Left_Center/SkillSelection/ContentParent/";
+
         // The battle screen's command round: the first pet attacks the monster m1 (skill operator's attack, then a
         // click on the target), the second defends through the left panel's skill button and the skill panel's
         // defense button; the last command sends the round, and the round the server answers with plays.
         [Fact]
         public void SkillOperatorAndSkillPanelCommandThePetsAndTheRoundIsSent()
         {
-            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
-                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
-                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
             string[] round = { "reply /command/skillTarget GameVideoRound count=2 over=true winId=p1" };
-            string screen = World(round, "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60",
-                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
-                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
-                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel1", "frames 3",
+            string screen = CommandRound(round, AttackM1, SkillPanel,
                 "click " + BattleUI + "Anchor-Left_Center/SkillSelection/SkillBg/DefenseButton", "frames 20");
 
             Assert.Contains("\n" + BattleUI + "Anchor-Top/RoundLabel label=\"第2回合\"\n", screen);
@@ -41,17 +53,21 @@ namespace Tests.Start
         [Fact]
         public void SkillPanelOfTheSecondPetListsItsOwnSkills()
         {
-            const string Pets = "AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150"
-                + " AContingent.first.soldiers.1.id=s2 AContingent.first.soldiers.1.petId=1001 AContingent.first.soldiers.1.hp=90 AContingent.first.soldiers.1.maxHp=90"
-                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120";
-            string screen = World(new string[0], "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1 " + Pets + " proccess.gameVideoRounds.0.count=1", "frames 60",
-                "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnAttack", "frames 2",
-                "click AppManager/BattleLayer/BattleController/Monster_m1", "frames 2",
-                "click " + BattleUI + "Anchor-Left_Center/UIRightPanel1", "frames 3");
+            string screen = CommandRound(new string[0], AttackM1, SkillPanel);
 
-            string buttons = "\n" + BattleUI + "Anchor-Left_Center/SkillSelection/ContentParent/";
-            Assert.Contains(buttons + "SkillButton_1/skillDescription label=\"攻击\"\n", screen);
-            Assert.DoesNotContain(buttons + "SkillButton_3", screen);
+            Assert.Contains(SkillButtons + "SkillButton_1/skillDescription label=\"攻击\"\n", screen);
+            Assert.DoesNotContain(SkillButtons + "SkillButton_3", screen);
+        }
+
+        // The first pet's defense through the skill operator is kept as that pet's skill, so the second pet's panel
+        // of common skills lists only its attack.
+        [Fact]
+        public void SkillOperatorsDefenseIsKeptForTheDefendingPet()
+        {
+            string screen = CommandRound(new string[0], "click " + BattleUI + "Anchor-Bottom/SkillOperator/mBtnDefend", "frames 2", SkillPanel);
+
+            Assert.Contains(SkillButtons + "SkillButton_1/skillDescription label=\"攻击\"\n", screen);
+            Assert.DoesNotContain(SkillButtons + "SkillButton_2", screen);
         }
 
         // The left panel's AI button opens the AI panel with one button per pet AI (GameAi 1 and 2); tapping one

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
@@ -47,6 +48,9 @@ public class BattleController : MonoBehaviour
     private int _commandTime;
     private MonsterController _choosePet;
     private Skill _selectedSkill;
+    // The left panel's skill list: one list, refilled for each pet, since the panel's skill button
+    // keeps the list it read when first shown.
+    private List<Skill> _petSkills = new List<Skill>();
     private Dictionary<string, string> _commands = new Dictionary<string, string>();
 
     private BattleCommand.Command _result;
@@ -475,10 +479,11 @@ public class BattleController : MonoBehaviour
             SendCommands();
             return;
         }
-        List<Skill> skills = _choosePet.GetSkillList();
+        _petSkills.Clear();
+        _petSkills.AddRange(_choosePet.GetSkillList());
         if (_leftButtonPanel != null)
         {
-            _leftButtonPanel.InitPanel(skills, _choosePet.GetPetName(), GetPetAiList(), _choosePet);
+            _leftButtonPanel.InitPanel(_petSkills, _choosePet.GetPetName(), GetPetAiList(), _choosePet);
         }
         if (_skillOperator != null)
         {
@@ -521,8 +526,9 @@ public class BattleController : MonoBehaviour
     }
 
     /// <summary>
-    /// The commanded pet will use the skill; a skill without target completes the command, the
-    /// others wait for a target (FinishedSelectTarget, or a click on a fighter).
+    /// The commanded pet will use the skill; a skill without target completes the command on the
+    /// next frame (the skill operator first records the skill for this pet), the others wait for a
+    /// target (FinishedSelectTarget, or a click on a fighter).
     /// </summary>
     public void SelectSkill(Skill skill)
     {
@@ -534,11 +540,20 @@ public class BattleController : MonoBehaviour
         BattleTargetSelector.TargetType targetType = GetSkillTargetType();
         if (targetType == BattleTargetSelector.TargetType.NONE)
         {
-            FinishedSelectTarget(null);
+            StartCoroutine(FinishedSelectTargetLater(skill));
         }
         else
         {
             ShowMonsterSide(targetType == BattleTargetSelector.TargetType.ENEMY ? MonsterController.MonsterSide.Player : MonsterController.MonsterSide.Enemy, false);
+        }
+    }
+
+    private IEnumerator FinishedSelectTargetLater(Skill skill)
+    {
+        yield return null;
+        if (_selectedSkill == skill)
+        {
+            FinishedSelectTarget(null);
         }
     }
 

@@ -18,6 +18,8 @@ public class GuideAssistantManager
 		get { return instance; }
 	}
 
+	private const string NEXT_TIP_TIMER = "GuideAssistantNextTip";
+
 	private LittleHelper _current;
 	private List<int> _putOff = new List<int>();
 
@@ -49,7 +51,9 @@ public class GuideAssistantManager
 		{
 			_putOff.Add(info.id);
 		}
-		ShowNext();
+		// The answered tip's panel goes now, and the next tip opens in a new one once the caller has closed it.
+		ProxyGuideAssistantModule.Close();
+		CoolDownManager.Instance.SetupCoolDown(NEXT_TIP_TIMER, 0, null, ShowNext);
 	}
 
 	private void ShowNext()

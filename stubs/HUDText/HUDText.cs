@@ -1,5 +1,6 @@
 // Stands in for the floating HUD text bundled with the game (HUDRoot, HUDText). Each added entry is
-// shown as a UILabel child of the HUDText object and removed once its stay time has passed.
+// shown as a UILabel child of the HUDText object for its stay time and the 3 seconds after it in which
+// the library's default curves move it up and fade it out (nothing moves here), then removed.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,7 +23,7 @@ public class HUDText : MonoBehaviour
     private readonly List<float> mExpireTimes = new List<float>();
 
     /// <summary>
-    /// Shows text in colour c for stayDuration seconds.
+    /// Shows text in colour c for stayDuration seconds and the 3 seconds of rising and fading after.
     /// </summary>
     public void Add(object text, Color c, float stayDuration)
     {
@@ -33,7 +34,7 @@ public class HUDText : MonoBehaviour
         label.text = text.ToString();
         label.color = c;
         mLabels.Add(label);
-        mExpireTimes.Add(Time.time + stayDuration);
+        mExpireTimes.Add(Time.time + stayDuration + 3f);
     }
 
     void Update()

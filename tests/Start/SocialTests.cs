@@ -129,8 +129,9 @@ namespace Tests.Start
                 "click AppManager/UILayer/Camera/FriendInfoWinPrefab(Clone)/mailBtn",
                 "frames 2",
                 "click AppManager/UILayer/Camera/FriendInfoWinPrefab(Clone)/sendPanel/sendBtn",
-                "frames 3");
+                "frames 45");
 
+            // 1.5 s on: the tip stood its 1 s and is rising (HUD text stays 3 s more).
             Assert.Contains("label=\"内容不能为空\"", screen);
             Assert.DoesNotContain("发送邮件成功", screen);
         }

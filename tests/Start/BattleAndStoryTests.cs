@@ -130,7 +130,7 @@ namespace Tests.Start
                 "click " + win + "CurrSceneButton", "frames 10",
                 "click " + win + "CurrScenesPanel/npcGrid/NPCButtonCell(Clone)#3", "frames 300",
                 "click " + MainUI + "ScenesName", "frames 10",
-                "click " + win + "AreaMapButton", "frames 10",
+                "click " + win + "TabBtnGroup/2_AreaMapButton", "frames 10",
                 "click " + win + "WorldMapPanel/sceneGrid/SceneButton#0", "frames 10",
                 AreaMap + "true", "click " + win + "closeBtn", "frames 10", "click " + MainUI + "ScenesName", "frames 10",
                 "click " + win + "WorldMapPanel/sceneGrid/SceneButton#0", "frames 10", "show",

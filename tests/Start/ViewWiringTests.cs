@@ -297,5 +297,22 @@ namespace Tests.Start
             Assert.Contains("\nrequest /scene/areaMap\n", teleport);
             Assert.Contains("\n" + MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp/HangUpSprite sprite=guajistop\n", hangUp);
         }
+
+        // The map last left on its scene tab: 1_Teleport opens it there, so the 传送符 guide points at the area-map tab
+        // (TabBtnGroup/2_AreaMapButton, the window's AreaMapButton).
+        [Fact]
+        public void TheTeleportGuideOnTheMapsSceneTabPointsAtItsAreaMapTab()
+        {
+            string win = Camera + "MapAndScenesWin(Clone)/";
+            string screen = StartSession.World("grade=24", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1021322 acceptables.0.status=0",
+                "reply /scene/areaMap AreaMapDto areaMapId=1 sceneId=1001 scenes.0.sceneId=1001 scenes.0.explored=true" },
+                "click " + MainUI + "ScenesName", "frames 10", "click " + win + "CurrSceneButton", "frames 10", "click " + win + "closeBtn", "frames 10",
+                "tap AppManager/WorldLayer/npc_100101", "frames 20", "reply /mission/accept PlayerMissionDto missionId=1021322 status=1",
+                "click " + Camera + "NpcDialogue(Clone)/missionCellAnchor/MissionCell(Clone)/Button", "frames 30",
+                "click " + MainUI + "TopLeftAnchor/TopLeftFunctionGroup/1_Teleport", "frames 60");
+
+            Assert.Contains("\n" + Camera + "GuideAnchor/GuideTipPrefab(Clone)/tipLabelGO/tipLabel label=\"打开区域地图\"\n", screen);
+            Assert.Contains("\n" + win + "TabBtnGroup/2_AreaMapButton/Background sprite=ANNIU3\n", screen);
+        }
     }
 }

@@ -325,7 +325,7 @@ namespace Tests.Start
             }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20");
 
             string list = "\n" + Camera + "DomeWayTaskListPrefab(Clone)/";
-            Assert.Contains(list + "taskListGrid/DomeWayTaskItem_2_1_5001/taskTitle label=\"[ffb90f]穹途初探[-]\"\n", screen);
+            Assert.Contains(list + "TaskListContent/DraggablePanel/UIGrid/DomeWayTaskItem_2_1_5001/taskTitle label=\"[ffb90f]穹途初探[-]\"\n", screen);
             Assert.Contains(list + "rewardExp label=\"200\"\n", screen);
         }
 
@@ -341,9 +341,28 @@ namespace Tests.Start
                 "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20", "show",
                 "click " + board + "Btn_giveUp", "frames 5", "quit");
 
-            Assert.Contains("\n" + board + "taskListGrid/DomeWayTaskItem_1_1_7001/status_mark label=\"[daa520]进行中[-]\"\n", screen);
+            Assert.Contains("\n" + board + "TaskListContent/DraggablePanel/UIGrid/DomeWayTaskItem_1_1_7001/status_mark label=\"[daa520]进行中[-]\"\n", screen);
             Assert.Contains("\n" + board + "Btn_giveUp sprite=\n", screen);
             Assert.DoesNotContain("request /mission/drop", screen);
+        }
+
+        // 5001 ready to hand in and 7001 in progress: once 5001 is handed in, the board finds the next item by its path
+        // (TaskListContent/DraggablePanel/UIGrid) and shows 7001 with its follow button, no longer 5001's receive button.
+        [Fact]
+        public void ScholarsSkyRoadSelectsTheNextMissionOnceOneIsHandedIn()
+        {
+            string board = Camera + "DomeWayTaskListPrefab(Clone)/";
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=5001 acceptedmissions.0.status=2 acceptedmissions.0.completions=SubmitConditions"
+                    + " acceptedmissions.1.missionId=7001 acceptedmissions.1.status=1 acceptedmissions.1.completions=SubmitConditions",
+                "reply /mission/submit SubmitRewards rewardArray.0.itemId=10001 rewardArray.0.itemCount=2",
+            }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20", "click " + board + "btn_receive", "frames 30");
+
+            Assert.Contains("\n" + board + "taskTitle label=\"[ffb90f]穹途一日[-]\"\n", screen);
+            Assert.Contains("\n" + board + "btn_follow\n", screen);
+            Assert.DoesNotContain("\n" + board + "btn_receive\n", screen);
         }
 
         // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree

@@ -298,6 +298,17 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp/HangUpSprite sprite=guajistop\n", hangUp);
         }
 
+        // Achievement points that reach the first reward (10) open the offline guide Prefabs/Guide/GuideOffine, whose
+        // ProxyGuideOffLineModule the listener looks up to hear its closing: it shows the achievement-points title.
+        [Fact]
+        public void AchievementPointsOpenTheOfflineGuideWithItsTitle()
+        {
+            string screen = StartSession.World("", new[] { "reply /achievement/info PlayerAchievementDto points=0" },
+                "send PlayerAchievementDto points=15", "frames 10");
+
+            Assert.Contains("\n" + Camera + "GuideOffine(Clone)/titleLabel label=\"引导：成就点数\"\n", screen);
+        }
+
         // The map last left on its scene tab: 1_Teleport opens it there, so the 传送符 guide points at the area-map tab
         // (TabBtnGroup/2_AreaMapButton, the window's AreaMapButton).
         [Fact]

@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using System.Text.RegularExpressions;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.Start
@@ -109,30 +106,12 @@ namespace Tests.Start
         public void ClosingTheHelperTipShowsTheNextDueTip()
         {
             const string Tip = "AppManager/UILayer/Camera/GuideAssistantGeneric(Clone)/UIFrame/";
-            string folder = Path.Combine(Path.GetTempPath(), "xy-helper-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(EngineHost.DataFolder, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(folder, Path.GetRelativePath(EngineHost.DataFolder, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            string data = Path.Combine(folder, "Data", "StaticData.json");
-            File.WriteAllText(data, File.ReadAllText(data).TrimEnd().TrimEnd('}') + ",\"com.obrevel.xy.modules.player.data.LittleHelper\": ["
+            string screen = StartSession.WithData("Data/StaticData.json", data => data.TrimEnd().TrimEnd('}') + ",\"com.obrevel.xy.modules.player.data.LittleHelper\": ["
                 + "{\"id\": 1, \"subject\": \"挂机\", \"grade\": 1, \"type\": 1, \"times\": 1, \"description\": \"点挂机自动遇敌\", \"tip\": \"\"},"
-                + "{\"id\": 2, \"subject\": \"妖灵\", \"grade\": 1, \"type\": 2, \"times\": 1, \"description\": \"妖灵可以学习技能\", \"tip\": \"\"}]}");
-            string original = Environment.GetEnvironmentVariable("XY_DATA");
-            Environment.SetEnvironmentVariable("XY_DATA", folder);
-            try
-            {
-                string screen = StartSession.World("playerPlots.0=1601015", new string[0], "click " + Tip + "CloseButton", "frames 5");
+                + "{\"id\": 2, \"subject\": \"妖灵\", \"grade\": 1, \"type\": 2, \"times\": 1, \"description\": \"妖灵可以学习技能\", \"tip\": \"\"}]}",
+                () => StartSession.World("playerPlots.0=1601015", new string[0], "click " + Tip + "CloseButton", "frames 5"));
 
-                Assert.Contains("\n" + Tip + "Text/Title label=\"妖灵\"\n", screen);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XY_DATA", original);
-                Directory.Delete(folder, true);
-            }
+            Assert.Contains("\n" + Tip + "Text/Title label=\"妖灵\"\n", screen);
         }
     }
 }

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.Start
@@ -16,30 +13,6 @@ namespace Tests.Start
         static string World(string[] beforeEntry, params string[] lines)
         {
             return StartSession.World("", beforeEntry, lines);
-        }
-
-        // Runs a session on a copy of the shipped data whose ConfigFiles/GameSetting.json is the given one.
-        static string WithSetting(string gameSettingJson, Func<string> run)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "xy-setting-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(EngineHost.DataFolder, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(folder, Path.GetRelativePath(EngineHost.DataFolder, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            File.WriteAllText(Path.Combine(folder, "ConfigFiles", "GameSetting.json"), gameSettingJson);
-            string original = Environment.GetEnvironmentVariable("XY_DATA");
-            Environment.SetEnvironmentVariable("XY_DATA", folder);
-            try
-            {
-                return run();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XY_DATA", original);
-                Directory.Delete(folder, true);
-            }
         }
 
         // The new-guy button of the main screen opens the panel; its tabs are those the main screen set from the
@@ -111,7 +84,7 @@ namespace Tests.Start
         [Fact]
         public void AChannelsSignInEndsInTheLoginButtonInsteadOfWaiting()
         {
-            string screen = WithSetting("{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}",
+            string screen = StartSession.WithData("ConfigFiles/GameSetting.json", setting => "{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}",
                 () => StartSession.Run("frames 60", "show", "click LoginManager/loginBtn/loginBtn_1", "frames 30", "quit"));
 
             Assert.Contains("\nLoginManager/loginBtn\n", screen);

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using UnityEngine;
 
 namespace Tests.Start
 {
@@ -46,6 +49,30 @@ namespace Tests.Start
             session.Add("frames 150");
             session.AddRange(lines);
             return Run(session.ToArray());
+        }
+        // Runs a session on a copy of the shipped data in which the file (a path under the data folder) is changed.
+        public static string WithData(string file, Func<string, string> change, Func<string> run)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "xy-data-" + Guid.NewGuid().ToString("N"));
+            foreach (string copied in Directory.GetFiles(EngineHost.DataFolder, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(folder, Path.GetRelativePath(EngineHost.DataFolder, copied));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(copied, target);
+            }
+            string changed = Path.Combine(folder, file);
+            File.WriteAllText(changed, change(File.ReadAllText(changed)));
+            string original = Environment.GetEnvironmentVariable("XY_DATA");
+            Environment.SetEnvironmentVariable("XY_DATA", folder);
+            try
+            {
+                return run();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XY_DATA", original);
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -3,10 +3,10 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The buttons of the fight screens of the start: the battle screen's skill choices, the cross PvP lobby, the
-    // escort panel, the boss panels and the challenge lobby, each reached from scene 1001 the way the game reaches
-    // it. Static data they rest on: Stair 2, RankAwards 1 (with its ItemConfig and items), an NpcGeneral of
-    // function 7 (the escort's goal), EscortTools 1 and 2, StaticConfig 1064.
+    // The buttons of the fight screens of the start: the battle screen's skill choices and buff icons, the cross PvP
+    // lobby, the escort panel, the boss panels and the challenge lobby, each reached from scene 1001 the way the game
+    // reaches it. Static data they rest on: Stair 2, RankAwards 1 (with its ItemConfig and items), an NpcGeneral of
+    // function 7 (the escort's goal), EscortTools 1 and 2, StaticConfig 1064, Buff 1 and 2.
     public class FightScreenTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -92,6 +92,20 @@ namespace Tests.Start
             Assert.Contains(panel + "UIRightPanel2 label=\"中妖\"\n", screen);
             Assert.Contains(panel + "AIPanel/AIButton(Clone)\n" + BattleUI + "Anchor-Left_Center/AIPanel/AIButton(Clone)/Label label=\"自动攻击\"" + panel
                 + "AIPanel/AIButton(Clone)\n" + BattleUI + "Anchor-Left_Center/AIPanel/AIButton(Clone)/Label label=\"自动防御\"" + panel + "UIRightPanel1\n", screen);
+        }
+
+        // Fighters that start with buffs (own s1 buff 1, enemy m1 buff 2): the battle screen sets up and each shows its
+        // buff's icon, s1 on its blood bar and m1 in the enemy panel.
+        [Fact]
+        public void FightersStartingWithBuffsShowTheirBuffIcons()
+        {
+            string screen = World(new string[0], "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1"
+                + " AContingent.first.soldiers.0.id=s1 AContingent.first.soldiers.0.petId=1003 AContingent.first.soldiers.0.hp=150 AContingent.first.soldiers.0.maxHp=150 AContingent.first.soldiers.0.buffStates.0=RoundBuffState AContingent.first.soldiers.0.buffStates.0.buffId=1"
+                + " BContingent.first.soldiers.0.id=m1 BContingent.first.soldiers.0.petId=1002 BContingent.first.soldiers.0.hp=120 BContingent.first.soldiers.0.maxHp=120 BContingent.first.soldiers.0.buffStates.0=RoundBuffState BContingent.first.soldiers.0.buffStates.0.buffId=2"
+                + " proccess.gameVideoRounds.0.count=1", "frames 60");
+
+            Assert.Contains("\n" + BattleUI + "Anchor-Blood/Blood(Clone)/buffGroup/BattleBuffItem(Clone)/buffSprite sprite=1\n", screen);
+            Assert.Contains("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyBuffGrids0/BattleBuffItem(Clone)/buffSprite sprite=2\n", screen);
         }
 
         [Fact]

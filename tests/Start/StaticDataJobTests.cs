@@ -4,8 +4,8 @@ namespace Tests.Start
 {
     // The jobs that read the shipped static data (002_part/Resources/Data/StaticData.json): grades, missions, guild
     // positions, the shop, month cards and VIP levels, titles, the pet draw, the bounty board, the questions and the NPCs offering
-    // them, the new player's intro on map 800, the escort's rate and items, the exp reward, 穹途, the holy tree and the guild
-    // battle scene. Each a session from start-up into the world on the shipped rows.
+    // them, the new player's intro on map 800, the escort's rate and items, the exp reward, 穹途, the holy tree, the guild
+    // battle scene and the weather. Each a session from start-up into the world on the shipped rows.
     public class StaticDataJobTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
@@ -449,6 +449,18 @@ namespace Tests.Start
             Assert.Contains("\n" + Camera + "ConfirmWindow(Clone)/infoLabel label=\"可花费30元宝增加1次挑战机会\"\n", copy);
             Assert.Contains("\n" + Camera + "BuySilverPrefab(Clone)\n", teleport);
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会总管\"\n", guild);
+        }
+
+        // Weather 2 (雨) and 1 (晴朗): scene 1002 entered in rain draws the rain, and a notice of weather 1 clears it with a tip.
+        [Fact]
+        public void SceneEnteredInRainDrawsRainAndANoticeOfSunshineTipsIt()
+        {
+            string[] rainy = { "reply /scene/enter SceneDto id=1002 weatherId=2 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10" };
+            string rain = StartSession.World("sceneId=1002", rainy);
+            string sunny = StartSession.World("sceneId=1002", rainy, "send SceneWeatherNotify sceneId=1002 weatherId=1", "frames 10");
+
+            Assert.Contains("\nAppManager/Weather/eff_game_Rain(Clone)\n", rain);
+            Assert.Contains(" label=\"天晴了\"\n", sunny);
         }
     }
 }

@@ -101,15 +101,12 @@ namespace Tests.Start
             Assert.DoesNotContain(Icons + "GuideChallengeAwardsButton", screen);
         }
 
-        // Two little-helper tips of grade 1 (rows added to a copy of the shipped data): closing the first shows the second.
+        // The shipped helper tips of grade 1: the login shows the forced 挂机 tip before the earlier row, and closing it shows 妖灵.
         [Fact]
         public void ClosingTheHelperTipShowsTheNextDueTip()
         {
             const string Tip = "AppManager/UILayer/Camera/GuideAssistantGeneric(Clone)/UIFrame/";
-            string screen = StartSession.WithData("Data/StaticData.json", data => data.TrimEnd().TrimEnd('}') + ",\"com.obrevel.xy.modules.player.data.LittleHelper\": ["
-                + "{\"id\": 1, \"subject\": \"挂机\", \"grade\": 1, \"type\": 1, \"times\": 1, \"description\": \"点挂机自动遇敌\", \"tip\": \"\"},"
-                + "{\"id\": 2, \"subject\": \"妖灵\", \"grade\": 1, \"type\": 2, \"times\": 1, \"description\": \"妖灵可以学习技能\", \"tip\": \"\"}]}",
-                () => StartSession.World("playerPlots.0=1601015", new string[0], "click " + Tip + "CloseButton", "frames 5"));
+            string screen = StartSession.World("grade=1 playerPlots.0=1601015", new string[0], "click " + Tip + "CloseButton", "frames 5");
 
             Assert.Contains("\n" + Tip + "Text/Title label=\"妖灵\"\n", screen);
         }

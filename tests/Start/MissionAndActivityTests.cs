@@ -49,6 +49,25 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/StateLabel label=\"(可接)\"\n", screen);
         }
 
+        // The dialogue of mission 1 (MissionDialog 1 of StaticData.json): each click on its cell shows the next line with the
+        // player's reply on the cell, and the click after the last line accepts it; mission 2 under way shows its progress line.
+        [Fact]
+        public void VillageHeadsMissionStepsThroughItsLinesBeforeTheAccept()
+        {
+            string cell = "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button";
+            string accept = World(new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1 acceptables.0.status=0" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100", cell, "frames 5", "show",
+                "reply /mission/accept PlayerMissionDto missionId=1 status=1", cell, "frames 5", cell, "frames 20", "quit");
+            string progress = World(new[] { "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=2 acceptedmissions.0.status=1 acceptedmissions.0.completions=SubmitConditions" },
+                "tap AppManager/WorldLayer/npc_100101", "frames 100", cell, "frames 5");
+
+            Assert.Contains("\n" + Dialogue + "contentLabel label=\"年轻人，这里是桃源村。\"\n", accept);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"村长好，我初到此地。\"\n", accept);
+            Assert.True(accept.IndexOf("\nrequest /mission/accept\n") > accept.LastIndexOf("\n> click "));
+            Assert.Contains("\n" + Dialogue + "contentLabel label=\"山妖就在村口，多加小心。\"\n", progress);
+            Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"任务进行中\"\n", progress);
+        }
+
         // Guild task 3001 (CycleMission of type 2) of the guild-task NPC 200102 (帮会执事, an NpcCycleMission in the territory
         // 2001): there the daily row 帮会任务's go-to walks to him, whose talk lists the guild task the server holds; followed
         // from the mission guide once submittable, it leads outside the territory to the steward (StaticConfig 1293 = 100201)

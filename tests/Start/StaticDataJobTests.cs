@@ -95,18 +95,20 @@ namespace Tests.Start
             Assert.Contains(draw + "advanceItemLabel label=\"高级召唤符 [f23939]0[-]\"\n", screen);
         }
 
-        // Mission 1 (初到桃源) of the village head 100101, with its submit condition.
+        // Mission 1 (初到桃源) of the village head 100101, with its submit condition: two lines of its dialogue
+        // (MissionDialog 1) before the accept and two before the submit.
         [Fact]
         public void MissionOneIsAcceptedAndSubmittedAtTheVillageHead()
         {
+            string cell = "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button";
             string screen = StartSession.World("", new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=1 acceptables.0.status=0" },
                 "tap AppManager/WorldLayer/npc_100101", "frames 100",
                 "reply /mission/accept PlayerMissionDto missionId=1 status=1",
-                "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button", "frames 20",
+                cell, "frames 5", cell, "frames 5", cell, "frames 20",
                 "send PlayerMissionDto missionId=1 status=2", "frames 5",
                 "tap AppManager/WorldLayer/npc_100101", "frames 100",
                 "reply /mission/submit SubmitRewards rewardArray.0.itemId=10001 rewardArray.0.itemCount=2",
-                "click " + Dialogue + "missionCellAnchor/MissionCell(Clone)/Button", "frames 30");
+                cell, "frames 5", cell, "frames 5", cell, "frames 30");
 
             Assert.Contains("\n" + Camera + "MissionTips(Clone)/tipslbl label=\"完成任务 [ffc554]初到桃源[-]\"\n", screen);
         }

@@ -75,6 +75,23 @@ namespace Tests.Start
             Assert.Contains("\nAppManager/SetRolePanel(Clone)/errorLabel label=\"请输入简体中文,字母,数字\"\n", screen);
         }
 
+        // Item 31001 (裙甲, a 时装 for 女, gender 0) in the backpack: the fashion chooser of the player page lists it with its
+        // tip, and 穿戴 uses it.
+        [Fact]
+        public void FashionChooserListsTheSkirtArmourAndWearsIt()
+        {
+            string chooser = "AppManager/UILayer/Camera/ChangeEquipContainer(Clone)/";
+            string screen = StartSession.World("gender=0", new[] { "reply /backpack/getBackpack BackpackDto capability=24 maxCapability=40 dtos.0.uniqueId=u9 dtos.0.itemId=31001 dtos.0.count=1" },
+                "click " + MainUI + "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite", "frames 10",
+                "click AppManager/UILayer/Camera/SingleDailyMissionPanel(Clone)/contentPlanel/PlayerInfoContentPane(Clone)/InfoPanel/ClothsPanel/ClothItem", "frames 10",
+                "show", "click " + chooser + "ChangeEQButton", "frames 10", "quit");
+
+            Assert.Contains("\n" + chooser + "_leftGridObj/0000000001/itemIcon sprite=31001\n", screen);
+            Assert.Contains("\n" + chooser + "_rightEquipDescLabel label=\"裙甲\\n\\n[FFFFFF]类型：[-][FED36A]时装[-]\\n[FFFFFF]部位： [-][FED36A]衣服[-]" +
+                "\\n[FFFFFF]限定性别：[-][FED36A]女[-]\\n[FFFFFF]剩余时间：[-][FED36A]永久[-]\\n", screen);
+            Assert.Contains("\nrequest /backpack/apply\n", screen);
+        }
+
         // Mission 1011426 (更多任务) accepted at the village head: the button its guide points at (MissionGuideAnchor's
         // MissionBtn/Button) opens the mission window at its 已接 tab, the tabs in the window's TabPanel/TabBar.
         [Fact]

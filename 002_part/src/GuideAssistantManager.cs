@@ -20,7 +20,8 @@ public class GuideAssistantManager
 
 	private const string NEXT_TIP_TIMER = "GuideAssistantNextTip";
 
-	private LittleHelper _current;
+	// The shown tip's panel: it reads as null once destroyed, also when UIManager.CloseOtherModule closes every module.
+	private GameObject _current;
 	private List<int> _putOff = new List<int>();
 
 	public void Setup()
@@ -89,7 +90,7 @@ public class GuideAssistantManager
 		{
 			return;
 		}
-		_current = next;
+		_current = module;
 		PlayerPrefs.SetInt(GetKey(next), PlayerPrefs.GetInt(GetKey(next), 0) + 1);
 		module.GetComponentInChildren<BaseGuideAssistant>().Init(next);
 	}

@@ -110,5 +110,20 @@ namespace Tests.Start
 
             Assert.Contains("\n" + Tip + "Text/Title label=\"妖灵\"\n", screen);
         }
+
+        // A battle closes every module, the shown tip's panel with them; an upgrade then shows a due tip again.
+        [Fact]
+        public void UpgradeAfterABattleShowsTheHelperTipAgain()
+        {
+            string screen = StartSession.World("grade=1 playerPlots.0=1601015", new string[0],
+                "send PvpInviteGameVideo id=g9 AContingent.playerId=p19 AContingent.nickname=Qinglan AContingent.grade=14 AContingent.first.soldiers.0.id=q1"
+                + " AContingent.first.soldiers.0.petId=1002 AContingent.first.soldiers.0.hp=200 AContingent.first.soldiers.0.maxHp=200 BContingent.playerId=p1"
+                + " BContingent.first.soldiers.0.id=s1 BContingent.first.soldiers.0.petId=1003 BContingent.first.soldiers.0.hp=150 BContingent.first.soldiers.0.maxHp=150"
+                + " proccess.gameVideoRounds.0.count=1 proccess.gameVideoRounds.0.over=true proccess.gameVideoRounds.0.winId=p19",
+                "frames 100", "click AppManager/UILayer/Camera/PvPGameReport(Clone)/closeBtn", "frames 30",
+                "send PlayerExpNotify playerId=p1 oldGrade=1 grade=2 exp=20", "frames 30");
+
+            Assert.Contains("\nAppManager/UILayer/Camera/GuideAssistantGeneric(Clone)/UIFrame/Text/Title label=\"挂机\"\n", screen);
+        }
     }
 }

@@ -17,6 +17,6 @@ public class PlayerInfoContentPane : BaseTabContentView
 
     void OnClothItem()
     {
-        ProxyChangeEquipModule.Open(PacketModel.Instance.getPacketItemListByItemType(ResourceType.DRESS), PacketModel.Instance.useProp);
+        ProxyChangeEquipModule.Open(PacketModel.Instance.getPacketItemListByItemType(ResourceType.DRESS), PacketModel.Instance.useProp, null, "", I18nMessagesManager.gettext("穿戴"));
     }
 }

@@ -89,6 +89,7 @@ namespace Tests.Start
             Assert.Contains("\n" + chooser + "_leftGridObj/0000000001/itemIcon sprite=31001\n", screen);
             Assert.Contains("\n" + chooser + "_rightEquipDescLabel label=\"裙甲\\n\\n[FFFFFF]类型：[-][FED36A]时装[-]\\n[FFFFFF]部位： [-][FED36A]衣服[-]" +
                 "\\n[FFFFFF]限定性别：[-][FED36A]女[-]\\n[FFFFFF]剩余时间：[-][FED36A]永久[-]\\n", screen);
+            Assert.Contains("\n" + chooser + "_changeButtonLabel label=\"穿戴\"\n", screen);
             Assert.Contains("\nrequest /backpack/apply\n", screen);
         }
 

@@ -84,7 +84,7 @@ namespace Tests.Start
         [Fact]
         public void AChannelsSignInEndsInTheLoginButtonInsteadOfWaiting()
         {
-            string screen = StartSession.WithData("ConfigFiles/GameSetting.json", setting => "{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}",
+            string screen = StartSession.WithData("ConfigFiles/GameSetting.json", "{\"channel\": \"Uucun\", \"clientMode\": 1, \"mobileMode\": true, \"httpPath\": \"\"}",
                 () => StartSession.Run("frames 60", "show", "click LoginManager/loginBtn/loginBtn_1", "frames 30", "quit"));
 
             Assert.Contains("\nLoginManager/loginBtn\n", screen);

@@ -50,8 +50,9 @@ namespace Tests.Start
             session.AddRange(lines);
             return Run(session.ToArray());
         }
-        // Runs a session on a copy of the shipped data in which the file (a path under the data folder) is changed.
-        public static string WithData(string file, Func<string, string> change, Func<string> run)
+
+        // Runs a session on a copy of the shipped data in which the file (a path under the data folder) holds the given text.
+        public static string WithData(string file, string text, Func<string> run)
         {
             string folder = Path.Combine(Path.GetTempPath(), "xy-data-" + Guid.NewGuid().ToString("N"));
             foreach (string copied in Directory.GetFiles(EngineHost.DataFolder, "*", SearchOption.AllDirectories))
@@ -60,8 +61,7 @@ namespace Tests.Start
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(copied, target);
             }
-            string changed = Path.Combine(folder, file);
-            File.WriteAllText(changed, change(File.ReadAllText(changed)));
+            File.WriteAllText(Path.Combine(folder, file), text);
             string original = Environment.GetEnvironmentVariable("XY_DATA");
             Environment.SetEnvironmentVariable("XY_DATA", folder);
             try

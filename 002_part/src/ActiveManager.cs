@@ -72,7 +72,10 @@ public class ActiveManager
         ActiveEventNotifyListener.OnActiveEventChanged += OnActiveEventChanged;
 
         // init tipmark.
-        onShowTipMark(false);
+        if (onShowTipMark != null)
+        {
+            onShowTipMark(false);
+        }
 
         // request active event info
         RequestActiveInfo();
@@ -113,7 +116,7 @@ public class ActiveManager
     {
         bool newTipMark = false;
         int grade = PlayerModel.Instance.GetPlayer().grade;
-        for (int i = 0; i < mPlayerActiveDto.activeEvents.Count; i++)
+        for (int i = 0; mPlayerActiveDto.activeEvents != null && i < mPlayerActiveDto.activeEvents.Count; i++)
         {
             ActiveEventNotify notify = mPlayerActiveDto.activeEvents[i];
             // Grade range is inclusive at both ends: with minGrade 10 and maxGrade 20, grades 10

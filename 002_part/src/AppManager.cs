@@ -566,7 +566,7 @@ public class AppManager : MonoBehaviour
 		int raceId = 1;
 		Hero hero = DataCache.getDtoByCls<Hero>(raceId);
 		PlayerModel.Instance.GetPlayer().heroId = hero.id;
-		PlayerModel.Instance.GetPlayer().gender = hero.id;
+		PlayerModel.Instance.GetPlayer().gender = hero.gender;
 
 		NGUIFadeInOut.FadeOut(afterSetAutoRole);
 	}

@@ -104,6 +104,7 @@ public class BaptizeController : IntensifyBaseController
 	protected override void ViewWillAppear(bool animated_)
 	{
 		base.ViewWillAppear(animated_);
+		clearPropertyCell();
 		SetEquipmentInfo();
 	}
 
@@ -376,12 +377,17 @@ public class BaptizeController : IntensifyBaseController
             Debug.LogError(string.Format("@有一项属性离奇失踪了! now = {0} , old = {1}", newCount, oldCount));
             return;
         }
+        int orderMax = 1;
+        if (!string.IsNullOrEmpty(petId))
+        {
+            orderMax = (extraObject as PetDto).grade;
+        }
         // Only the first oldCount rows hold attributes; trailing blank rows are left untouched.
         for (int i = 0, length = oldCount; i < length; i++)
         {
             TextImageCheckItem item = _propertyList[i];
             ExtraPropertyDto extraProperty = extraProList[i];
-            item.SetData(equipmentDto.equipment, extraProperty, PlayerModel.Instance.GetPlayer().grade);
+            item.SetData(equipmentDto.equipment, extraProperty, orderMax);
         }
 
         UpdateBaptizeInfo();

@@ -30,7 +30,11 @@ public class BattleAIPetCell : MonoBehaviour
 		}
 		set
 		{
-			mValid = value;
+			if (mValid != value)
+			{
+				mValid = value;
+				mChangedLastFrame = true;
+			}
 		}
 	}
 

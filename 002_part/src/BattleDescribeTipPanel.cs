@@ -66,9 +66,8 @@ public class BattleDescribeTipPanel : MonoBehaviour
     /// <param name="text"></param>
     private void JudgeStringLength(string text) {
         if (text.Length > _strLength) {
-            // The first row takes one character fewer than the rest. For example, a 65 character
-            // text gives 3 rows: 0 to 28, 30 to 59 and 60 to 64, so the character at index 29 is
-            // skipped.
+            // Every row takes the same number of characters. For example, a 65 character
+            // text gives 3 rows: 0 to 29, 30 to 59 and 60 to 64.
             _rowCount = Mathf.CeilToInt(text.Length/(float)_strLength);
             for (int i = 0; i < _rowCount ; i++) {
                 int index = i*_strLength + _strLength - 1;
@@ -77,7 +76,7 @@ public class BattleDescribeTipPanel : MonoBehaviour
                     _curDescribeList.Add(s);
                 }
                 else if (i == 0){
-                    _curDescribeList.Add(text.Substring(i*_strLength,_strLength -1)); 
+                    _curDescribeList.Add(text.Substring(i*_strLength,_strLength)); 
                 }
                 else {
                     _curDescribeList.Add(text.Substring(i*_strLength,_strLength));
@@ -189,6 +188,8 @@ public class BattleDescribeTipPanel : MonoBehaviour
     }
 
     public void ClearAllDescribeStr() {
+        CancelInvoke("InvokeJudgeStringLength");
+        CancelInvoke("InvokeSetLbl");
         alphaBool = true;
         _curDescribeIndex = 1;
         _rowCount = 1;

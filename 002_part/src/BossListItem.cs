@@ -191,7 +191,7 @@ public class BossListItem : UnityEngine.MonoBehaviour
     private void WhenFinish()
     {
         _refreshTimeLbl.text = string.Empty;
-        _selectSprite.enabled = true;
+        _stateSprite.enabled = true;
         _stateSprite.spriteName = "unKill";
         SetLblColor();
         if (_callBackTimeUp != null)

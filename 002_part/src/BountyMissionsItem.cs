@@ -248,9 +248,11 @@ public class BountyMissionsItem : MonoBehaviour
         _playerCycleRefreshMissonDto.status = MissionService.COMPLETED;
         SetStartState();
         CallBackOnMissionBtn();
-        // The cast yields null for a mission that is not a CycleMission, and reading
-        // cycleMissionTypeId then throws.
-        MissionManager.Instance.GetMinssionModel().AddCycleProgress((_playerCycleRefreshMissonDto.mission as CycleMission).cycleMissionTypeId);
+        // The cast yields null for a mission that is not a CycleMission, and only cycle missions
+        // add cycle progress.
+        CycleMission cycleMission = _playerCycleRefreshMissonDto.mission as CycleMission;
+        if (cycleMission != null)
+            MissionManager.Instance.GetMinssionModel().AddCycleProgress(cycleMission.cycleMissionTypeId);
 
         //添加宠物经验
         PlayerModel.Instance.AddPetExp(BountyMissionsInfoView.GetExpInMissionForCycle(_playerCycleRefreshMissonDto.rewardLevel));
@@ -322,7 +324,9 @@ public class BountyMissionsItem : MonoBehaviour
         _playerCycleRefreshMissonDto.status = MissionService.COMPLETED;
         SetStartState();
         CallBackOnMissionBtn();
-        MissionManager.Instance.GetMinssionModel().AddCycleProgress((_playerCycleRefreshMissonDto.mission as CycleMission).cycleMissionTypeId);
+        CycleMission cycleMission = _playerCycleRefreshMissonDto.mission as CycleMission;
+        if (cycleMission != null)
+            MissionManager.Instance.GetMinssionModel().AddCycleProgress(cycleMission.cycleMissionTypeId);
         if (rewards == null)
             return;
 

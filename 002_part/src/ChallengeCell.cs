@@ -90,6 +90,7 @@ public class ChallengeCell : MonoBehaviour
 
     public void clear()
     {
+        _dto = null;
         headIcon.gameObject.SetActive(false);
         btnObj.SetActive(false);
         rankingTF.text = string.Empty;

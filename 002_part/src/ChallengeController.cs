@@ -145,11 +145,10 @@ public class ChallengeController : MonoBehaviour, IDtoListenerExcute
                 ChallengePlayerDto first = playerDtos[0];
                 ChallengePlayerDto last = playerDtos[playerDtos.Count - 1];
                 // The opponent list is only reloaded when the rank in the notify falls between the
-                // first and last listed ranks. The check reads playerDtos[0] as the low end and
-                // the last entry as the high end. upDateChallengeList sorts the list by descending
-                // rank, so once that sort has run this range is empty unless all listed ranks are
-                // equal.
-                if (currentRank >= first.rank && currentRank <= last.rank)
+                // first and last listed ranks. The check takes the lower and the higher of those
+                // two ranks, so it holds whether or not upDateChallengeList has sorted the list by
+                // descending rank.
+                if (currentRank >= Math.Min(first.rank, last.rank) && currentRank <= Math.Max(first.rank, last.rank))
                 {
                     refreshChallengeList();
                 }

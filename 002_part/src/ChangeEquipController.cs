@@ -50,7 +50,7 @@ public class ChangeEquipController : MonoBehaviour
         if (mPackItemList != null && mPackItemList != dtos)
             mPackItemList.Clear();
 
-        mPackItemList = dtos;
+        mPackItemList = dtos != null ? new List<PackItemDto>(dtos) : null;
         mSelectDelegate = selectDelegate;
         mCloseViewCallBack = closeViewCallBack;
         mDefaultUniqueId = defaultUniqueId;
@@ -61,7 +61,10 @@ public class ChangeEquipController : MonoBehaviour
         mDefaultUniqueId = null;
 
         if (mCurrentItemCell != null)
+        {
+            SetButtonObject(true);
             _ShowEquipmentDetail(mCurrentItemCell.dto);
+        }
         else
             SetButtonObject(false);
 
@@ -81,11 +84,18 @@ public class ChangeEquipController : MonoBehaviour
     #region Left
     private void _InitLeftItems()
     {
+        for (int i = _leftGridObj.transform.childCount - 1; i >= 0; i--)
+        {
+            Transform child = _leftGridObj.transform.GetChild(i);
+            child.parent = null;
+            Destroy(child.gameObject);
+        }
+        mCurrentItemCell = null;
+
         if (mPackItemList == null)
             return;
 
         int index = 0;
-        mCurrentItemCell = null;
         // If no default id matches, the first non-null item becomes current.
         bool isChosen = !string.IsNullOrEmpty(mDefaultUniqueId);
 

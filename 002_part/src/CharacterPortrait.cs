@@ -64,8 +64,8 @@ public class CharacterPortrait : MonoBehaviour {
                 poolType = ResourcePoolManager.PoolType.DESTROY_CHANGE_SCENE;
 
             // The spawn completes through this callback, so heroAnimation and meshRenderer stay
-            // null until it runs. PlayAnimation returns early when heroAnimation is null, but
-            // PlayDefaultAnimation and CrossFadeDefaultAnimation do not.
+            // null until it runs. PlayAnimation and PlayDefaultAnimation return early when
+            // heroAnimation is null, but CrossFadeDefaultAnimation does not.
             ResourcePoolManager.Instance.Spawn(path, delegate(Object inst)
             {
                 GameObject obj = inst as GameObject;
@@ -192,6 +192,9 @@ public class CharacterPortrait : MonoBehaviour {
 
     public void PlayDefaultAnimation()
     {
+        if (heroAnimation == null)
+            return;
+
         UpdateDefaultAnimation();
 
         // Skipping a clip that is already playing keeps a looping idle from restarting at frame

@@ -226,20 +226,26 @@ class ChatController : MonoBehaviour
         mModel.Clear();
         mModel = null;
 
-        ChannelTalkNotifyListener.onChannelTalkNotifyReceive = null;
+        if (mInstance == this)
+        {
+            ChannelTalkNotifyListener.onChannelTalkNotifyReceive = null;
+        }
         // Removing a freshly built delegate works because delegates compare equal by target and
         // method, so this removes the one added in Awake.
         WorldNotifyListener.onSystemMessageReceive -= new WorldNotifyListener.OnSystemMessageReceive(OnReceiveSystemMessage);
         ChannelMessageListener.onChannelMessageNotifyReceive -= new ChannelMessageListener.OnChannelMessageNotifyReceive(OnReceiveChannelMessage);
 
-        UIChatLabel.onPlayerNameClicked = null;
-        UIChatLabel.onEquipmentClicked = null;
-        UIChatLabel.onSystemEquipmentClicked = null;
+        if (mInstance == this)
+        {
+            UIChatLabel.onPlayerNameClicked = null;
+            UIChatLabel.onEquipmentClicked = null;
+            UIChatLabel.onSystemEquipmentClicked = null;
 
-        UIChatLabel.onSystemPetClicked = null;
-        UIChatLabel.onShowPetClicked = null;
-        UIChatLabel.onShowPropClicked = null;
-        UIChatLabel.onShowEquipmentClicked = null;
+            UIChatLabel.onSystemPetClicked = null;
+            UIChatLabel.onShowPetClicked = null;
+            UIChatLabel.onShowPropClicked = null;
+            UIChatLabel.onShowEquipmentClicked = null;
+        }
 
         openingChatPanelButton = null;
         mChatPanelSprite = null;
@@ -868,7 +874,7 @@ class ChatController : MonoBehaviour
 
         // String.Format ignores arguments beyond the placeholders used, so only the first two
         // arguments appear in the text.
-        strBuilder.AppendFormat(I18nMessagesManager.gettext("凌云之志正逢乘风之时！恭喜玩家{0}气运正熙，成功把{1}升星到15级。"), notify_.playerInfo.nickName, notify_.equipmentDto.equipment, this.name);
+        strBuilder.AppendFormat(I18nMessagesManager.gettext("凌云之志正逢乘风之时！恭喜玩家{0}气运正熙，成功把{1}升星到15级。"), notify_.playerInfo.nickName, notify_.equipmentDto.equipment.name, this.name);
 
         marqueeTextList.AddText(strBuilder.ToString(), UIChatLabel.SystemColor);
 
@@ -1697,7 +1703,7 @@ class ChatController : MonoBehaviour
         }
 
         // A missing prize item is only logged here, not returned from. The marquee line below
-        // still reads its name.
+        // leaves its name empty.
         cn.gecko.player.data.GeneralItem modelGetItem = DataCache.getDtoByCls<cn.gecko.player.data.GeneralItem>(notify_.itemId);
         if (modelGetItem == null)
         {
@@ -1737,7 +1743,7 @@ class ChatController : MonoBehaviour
         chatRecord.AddData(itemData2);
 
         System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
-        strBuilder.AppendFormat(I18nMessagesManager.gettext("人品爆发！玩家{0}打开{1}，获得了一个{2}"), notify_.playerInfo.nickName, modelItem.name, modelGetItem.name);
+        strBuilder.AppendFormat(I18nMessagesManager.gettext("人品爆发！玩家{0}打开{1}，获得了一个{2}"), notify_.playerInfo.nickName, modelItem.name, modelGetItem != null ? modelGetItem.name : string.Empty);
 
         marqueeTextList.AddText(strBuilder.ToString(), UIChatLabel.SystemColor);
 

@@ -83,7 +83,7 @@ public class ChatShowPetTrickContent : BaseTabContentView {
 			{
 				trickItem = TrickItemArray[0];
 				TrickItemArray[0].SetSelect(true);
-				SetTrickExplainLbl(TrickItemArray[0].GetTrick(),petDto.pet.trickGrade[0]);
+				SetTrickExplainLbl(TrickItemArray[0].GetTrick(),petDto.pet.trickGrade.Count > 0 ? petDto.pet.trickGrade[0] : 0);
 			}
 		}
 

@@ -145,6 +145,7 @@ public class ControlLoginAn : MonoBehaviour
 	private void InitInPutPanel()       						//播放动画完毕出现输入界面
 	{
 		InputPanel.SetActive (true);
+		RegisterButtonObj.GetComponent<BoxCollider>().enabled = true;
 		// The login button only gets a collider at this point. The default branch of OnClickBack
 		// destroys it again, so it cannot be clicked on the start screen.
 		LoginButtonObj.AddComponent<BoxCollider>();
@@ -214,6 +215,7 @@ public class ControlLoginAn : MonoBehaviour
 	
 	private void InitServerPanel()							//点击快速登陆按钮时的界面初始化
 	{
+		RegisterButtonObj.GetComponent<BoxCollider>().enabled = true;
 		LoginButtonObj.AddComponent<BoxCollider>();
 		BoxCollider temp = LoginButtonObj.GetComponent<BoxCollider>();
 		temp.center = new Vector3 (220f, 0f, 0f);
@@ -298,6 +300,8 @@ public class ControlLoginAn : MonoBehaviour
 		else
 		{
 			GameDebuger.Log("OnClickBack");
+			CancelInvoke ("InitInPutPanel");
+			CancelInvoke ("InitServerPanel");
 			GetComponent<BoxCollider>().enabled = true;						//返回原来的动画，播放动画
 			quickLoginButton.GetComponent<BoxCollider>().enabled = true;		
 			accountLoginButton.GetComponent<BoxCollider>().enabled = true;
@@ -316,7 +320,7 @@ public class ControlLoginAn : MonoBehaviour
 		    // parked it at.
 		    iTween.MoveTo (backBtnBg, iTween.Hash ("x",BackBtnBGVector3.x-120, "time", 1.0f, "isLocal", true));
 		    Destroy (LoginButtonObj.GetComponent<BoxCollider>());
-		    Destroy (RegisterButtonObj.GetComponent<BoxCollider>());
+		    RegisterButtonObj.GetComponent<BoxCollider>().enabled = false;
 			
 			InputPanel.SetActive (false);								//返回动画之后面板设为不可见
 			RegisterPanel.SetActive (false);

@@ -232,7 +232,7 @@ public class CopyController : MonoBehaviour
                                         }
                                         ChallengeBtn.GetComponent<BoxCollider>().enabled = true;
                                         DailyCopyUIInfoModel.Instance.UpdateCopyContentWhenCopyIsPass(playerCopyDto.copyId, true);
-                                    });
+                                    }, ChalengeFailed);
                                 }, I18nMessagesManager.gettext("取消"),
                                 () =>
                                 {
@@ -339,6 +339,7 @@ public class CopyController : MonoBehaviour
 		void ChalengeFailed(cn.gecko.broadcast.ErrorResponse e)
 		{
 			TipManager.AddRedTip(e.message.ToString());
+			ChallengeBtn.GetComponent<BoxCollider>().enabled = true;
 		}
 
 		private void ClickCloseBtn(){
@@ -356,6 +357,7 @@ public class CopyController : MonoBehaviour
 		private void QuitCopyFail(cn.gecko.broadcast.GeneralResponse e)
 		{
 			GameDebuger.Log(e, true);
+			ChallengeBtn.GetComponent<BoxCollider>().enabled = true;
 		}
 
 		private void UpdateRemainLbl(){

@@ -384,11 +384,15 @@ public class DomeWayTaskController:MonoBehaviour
 				string objName = string.Format("TaskListContent/DraggablePanel/UIGrid/DomeWayTaskItem_{0}_{1}_{2}", 2 - mDto.status, minGrade, mDto.missionId);
 				GameDebuger.Log("find next task object: " + objName,true);
 				GameObject temp = Utility.GetGameObjectWithNameLink("DomeWayTaskListPrefab(Clone)", objName);
-				if(temp != null)
+				if(temp == null)
 				{
-					currSelectedTask = temp.GetComponent<DomeWayTaskItem>();
-					break;
+					temp = NGUITools.AddChild(taskListGrid.transform.gameObject, _taskItem);
+					temp.GetComponent<UIDragPanelContents>().draggablePanel = this.taskListPanel;
+					temp.GetComponent<DomeWayTaskItem>().InitData(mDto, this);
+					temp.name = string.Format("DomeWayTaskItem_{0}_{1}_{2}", 2 - mDto.status, minGrade, mDto.missionId);
 				}
+				currSelectedTask = temp.GetComponent<DomeWayTaskItem>();
+				break;
 			}	
 			//刷新当前行为
 			this.taskListGrid.repositionNow = true;

@@ -126,9 +126,8 @@ public class EffectManager
                     return;
                 }
                 trans.parent = option.parentTransform;
-                // Despite the name, offsetVec is set as a world position after parenting, not as a
-                // local offset.
-                trans.position = option.offsetVec;
+                // offsetVec is applied as a local offset from the parent after parenting.
+                trans.localPosition = option.offsetVec;
             }
             else
             {

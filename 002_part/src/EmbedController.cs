@@ -731,12 +731,14 @@ public class EmbedController:IntensifyBaseController
 	{
 		if(this==null) return;
 		isBusy = false;
+		PacketModel.Instance.onPacketItemUpdateNotify-=OnPacketItemUpdateNotify;
 		TipManager.AddRedTip(errorResponse_.message);
 	}
 	void OnPickRequestTimeoutOrGiveup()
 	{
 		if(this==null) return;
 		isBusy = false;
+		PacketModel.Instance.onPacketItemUpdateNotify-=OnPacketItemUpdateNotify;
 		TipManager.AddRedTip(I18nMessagesManager.gettext("取下宝石失败 请重试"));
 	}
 	void OnPacketItemUpdateNotify(PackItemNotify notify_)

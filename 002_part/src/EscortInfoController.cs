@@ -248,7 +248,7 @@ public class EscortInfoController : MonoBehaviour {
 							delegate() {
 								if (AppUtils.CheckGoldPass(goldItem.buyPrice))
 								{
-									uiCheckbox.checkSprite.alpha = 0;
+									uiCheckbox.checkSprite.alpha = 1;
 									isSecure = true;
 								}
 								else

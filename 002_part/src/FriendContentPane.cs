@@ -30,11 +30,15 @@ public class FriendContentPane : BaseTabContentView, IFriendPane
 	}
 	
 	/// <summary>
-	/// Every call adds a row for each friend in the list without removing the existing rows, so a
-	/// repeated update can leave duplicate rows.
+	/// Every call removes the existing rows and then adds a row for each friend in the list.
 	/// </summary>
 	public void onFriendUpdate()
 	{
+		foreach (FriendCell fcell in _cells)
+		{
+			NGUITools.Destroy(fcell.gameObject);
+		}
+		_cells.Clear();
 		List<FriendRelationDto> l = FriendModel.Instance.getFriendList();
 		foreach (FriendRelationDto dto in l)
 		{

@@ -34,7 +34,7 @@ class FriendModel {
 	/// the first successful load.
 	/// </summary>
 	public List<FriendRelationDto> getFriendList() {
-		return _dtos.friendRelations;
+		return _dtos == null ? null : _dtos.friendRelations;
 	}
 
 	public void SetUp(){

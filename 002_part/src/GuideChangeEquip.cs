@@ -64,8 +64,8 @@ public class GuideChangeEquip : BaseGuideAction
 		UnityEngine.GameObject petList = Utility.GetGameObjectWithNameLink("PetChosePanel(Clone)", "Panel/UIGrid");
 		if(petList != null)
 		{
-			// Points at the first listed pet that is not the current one. If none is found, Finish
-			// is never called.
+			// Points at the first listed pet that is not the current one. If none is found, the
+			// guide finishes right away.
 			for(int i = 0; i < petList.transform.childCount; i++)
 			{
 				PetDto petDto = petList.transform.GetChild(i).GetComponent<PetTextureCell>().getData();
@@ -80,6 +80,7 @@ public class GuideChangeEquip : BaseGuideAction
 				}
 			}
 		}
+		Finish();
 	}
 	
 	private void OnGuidePause(){

@@ -186,7 +186,7 @@ public class GuildBattleRightController : MonoBehaviour
 
 	void OnEnable ()
 	{
-		if ((actionType == 0 && GuildBattleModel.Instance.playerInfo.reliveCd == 0)) {
+		if ((actionType == 0 && (GuildBattleModel.Instance.playerInfo == null || GuildBattleModel.Instance.playerInfo.reliveCd == 0))) {
 			actionBox.SetActive (false);
 		}
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
@@ -76,6 +77,9 @@ public class GuildCellEx : MonoBehaviour {
 			// applied state without refetching.
 			GuildApprovalPlayerDto approvalPlayer = new GuildApprovalPlayerDto();
 			approvalPlayer.playerId = PlayerModel.Instance.GetPlayerId();
+			if (_dto.approvalPlayers == null) {
+				_dto.approvalPlayers = new List<GuildApprovalPlayerDto>();
+			}
 			_dto.approvalPlayers.Add(approvalPlayer);
 			btnlbl.text = I18nMessagesManager.gettext("已申请");
 			btnBg.spriteName = REDBUTTON;

@@ -262,7 +262,7 @@ public class HeadSpritePageController : MonoBehaviour
             // A check left over from the previous page would mark a different pet. optionCanBeNone
             // is lifted briefly because UICheckbox will not uncheck a radio member while it is
             // false.
-            if(hasMet && isChecked.isChecked)
+            if(isChecked.isChecked)
             {
                 isChecked.optionCanBeNone = true;
                 isChecked.isChecked = false;

@@ -493,11 +493,11 @@ public class JournalPrefabController : UIViewController
         
 
         // At most one entry starts checked. A tab with no unlocked entries starts with none.
-        if (enableFirstCheckBox != null)
+        if (!forceUpdate && enableFirstCheckBox != null)
         {
             enableFirstCheckBox.startsChecked = true;
         }
-        else if(firstCheckBox != null)
+        else if(!forceUpdate && firstCheckBox != null)
         {
             firstCheckBox.startsChecked = true;
         }

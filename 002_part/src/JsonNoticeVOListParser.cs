@@ -55,7 +55,7 @@ public class JsonNoticeVOListParser {
 		}
 		Dictionary<string, object> jsonData = new Dictionary<string, object>();
 		
-		// Throws if list is null, because the list serializer reads Count without a check.
+		// A null list yields null from the list serializer, so the key is omitted.
 		object tempListJsonData = SerializeJson_List_NoticeVO(objectData_.list);
 		if( tempListJsonData != null ) {
 			// The key is added even for an empty list, so an empty list round-trips as empty
@@ -67,6 +67,9 @@ public class JsonNoticeVOListParser {
 	
 	/** Parse data[List<NoticeVO>] to Json Object **/
 	private List<object> SerializeJson_List_NoticeVO(List<NoticeVO> list_) {
+		if( list_ == null ) {
+			return null;
+		}
 		List<object> jsonList = new List<object>();
 		for( int i = 0, length = list_.Count; i < length; ++i ) {
 			object jsonData = SerializeJson_NoticeVO(list_[i]);

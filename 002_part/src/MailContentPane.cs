@@ -114,7 +114,6 @@ public class MailContentPane : BaseTabContentView, IMailPane {
 	private void onDelBtn() {
 		if (_currDto != null) {
 			MailDto tmp = _currDto;
-			_currDto = null;
 			MailModel.Instance.delMail(tmp);
 		}
 	}
@@ -126,9 +125,12 @@ public class MailContentPane : BaseTabContentView, IMailPane {
 				list.Add(cell.getData());
 			}
 		}
-		// With nothing checked, the shown mail is deleted instead; if none is shown, null is added
-		// and delMail would fail.
+		// With nothing checked, the shown mail is deleted instead; if none is shown, nothing is
+		// deleted.
 		if (list.Count == 0) {
+			if (_currDto == null) {
+				return;
+			}
 			list.Add (_currDto);
 		}
 		_currDto = null;
@@ -141,6 +143,9 @@ public class MailContentPane : BaseTabContentView, IMailPane {
 	public void onMailDel(string mailIdSet) {
 		foreach (MailCell cell in _cells) {
 			if(cell.getData().id == mailIdSet) {
+				if (_currDto != null && _currDto.id == mailIdSet) {
+					_currDto = null;
+				}
 				NGUITools.Destroy(cell.gameObject);
 				// Changing the list ends the loop at once through the break, which avoids an
 				// invalid enumerator.

@@ -19,6 +19,7 @@ public class MainUIBtnSprite : MonoBehaviour
 
     private Boolean getOnlineReward = new Boolean();
     private CallBackWhenRewardTimeFinish _callBack;
+    private String _setupTimeName;
 
 
     void Awake()
@@ -117,6 +118,7 @@ public class MainUIBtnSprite : MonoBehaviour
             // 90000.
             CoolDownManager.Instance.SetupCoolDown(timeName, remainTime*1000,
             new CoolDownManager.CoolDownTask.OnUpdate(UpdateTime), WhenFinish);
+            _setupTimeName = timeName;
         }
         else
         {
@@ -165,7 +167,10 @@ public class MainUIBtnSprite : MonoBehaviour
         // When the countdown ends the circle effect turns on to draw attention, then the label is
         // cleared.
         SetCircleActive(true);
-        _timeLbl.text = String.Empty;
+        if (_timeLbl != null)
+        {
+            _timeLbl.text = String.Empty;
+        }
         if (_callBack != null)
         {
             _callBack();
@@ -174,8 +179,12 @@ public class MainUIBtnSprite : MonoBehaviour
 
     void OnDestroy()
     {
-        // Only the online reward timer is cancelled; any other timer name used with SetTimeLbl
-        // keeps running after this object is gone.
+        // The online reward timer is cancelled, along with any timer this object set up through
+        // SetTimeLbl.
         CoolDownManager.Instance.CancelCoolDown(onlineRewardTimeStr);
+        if (_setupTimeName != null && _setupTimeName != onlineRewardTimeStr)
+        {
+            CoolDownManager.Instance.CancelCoolDown(_setupTimeName);
+        }
     }
 }

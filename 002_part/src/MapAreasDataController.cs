@@ -436,7 +436,14 @@ public class MapAreasDataController
 			return true;
 		}
 		if(isChecking)
-		{ return true; }
+		{
+			if(null != finishCallBack && null != _com)
+			{
+				_com.AddWaitHandle(finishCallBack);
+				_com.Wait();
+			}
+			return true;
+		}
 		isChecking = true;
 		// On a first check, _allMissingAssets is filled from the manager before the worker starts.
 		// Otherwise it holds nothing for CheckAllAssets to update.
@@ -826,6 +833,8 @@ public class JsonMapAreasDataParser
 
 	private List<System.Object> SerializeJson_List(List<string> list_)
 	{
+		if(null == list_)
+		{ return null; }
 		List<System.Object> value = new List<System.Object>();
 		for(int i = 0, imax = list_.Count; i < imax; ++i)
 		{

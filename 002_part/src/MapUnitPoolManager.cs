@@ -70,8 +70,17 @@ public class MapUnitPoolManager
             {
                 // 加载物体
                 GameObject temp = (GameObject)ResourceLoader.Load(prefabPath, "prefab");
-                // Throws when the load returns null; only the non-pooled branch falls back to the
-                // default prefab.
+                if (temp == null)
+                {
+                    temp = (GameObject)ResourceLoader.Load(Utility.GetDefaultPrefabPath(), "prefab");
+                    Transform defaultPrefab = pool.GetPrefab(temp.name);
+                    if (defaultPrefab != null)
+                    {
+                        return pool.Spawn(defaultPrefab).gameObject;
+                    }
+                }
+                // Falls back to the default prefab when the load returns null, as the non-pooled
+                // branch does.
                 prefab = temp.transform;
 
                 PrefabPool prefabPool = new PrefabPool(prefab);

@@ -9,6 +9,7 @@ public class MelmelinAppstoreServiceProvider : BaseIServiceProvider {
 		config = platformCommonInfo as MelmelinAppstoreConfig;
 
 		facebookGameSdk = new FacebookAppstoreGameSdk();
+		melmelinAndroidGameSdk = new MelmelinAndroidGameSdk();
 
 		// Runs while _loginMode still holds its default 0, so the chosen SDK depends on which
 		// LoginMode equals 0. If none matches, baseIGameSdk stays unchanged.

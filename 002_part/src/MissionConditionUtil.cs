@@ -279,6 +279,8 @@ public class MissionConditionUtil
         if (string.IsNullOrEmpty(desc)) {
             if (map == null) {
                 return I18nMessagesManager.gettext("前往未知区域");
+            } else if (map.provinceMap == null) {
+                return string.Format(I18nMessagesManager.gettext("前往{0}"), map.name);
             } else {
                 return string.Format(I18nMessagesManager.gettext("前往{0}({1})"), map.name, map.provinceMap.name);
             }

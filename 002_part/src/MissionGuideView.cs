@@ -102,6 +102,7 @@ public class MissionGuideView : MonoBehaviour {
 		acceptedDtoList.Clear();
 		ableAcceptDtoList.Clear();
 		_cycleMissionDtoNpc = null;
+		_cycleRefreshNpc = null;
 		List<PlayerMissionDto> listAccepted = MissionManager.Instance.GetMinssionModel().GetAcceptedmissions();//已经完成一部分任务
 		List<PlayerMissionDto> listAcceptable = MissionManager.Instance.GetMinssionModel().GetAcceptables();//可接任务
 		if(listAccepted.Count > 0){
@@ -185,14 +186,17 @@ public class MissionGuideView : MonoBehaviour {
 							PlayerMissionDto missionDtoForForge = MissionManager.Instance.GetMinssionModel().tempMissionDtoForForgeDto;
 							if(missionDtoForForge != null){
 								finalMissionDto = missionDtoForForge;
+								JudgeMissionNpc();
+								return;
 							}
+							mission_npc_name.text = I18nMessagesManager.gettext("暂无任务");
 						}	
 					}
 					else{
 						mission_npc_name.text = _cycleRefreshNpc.name;	
 					}
-					// These fallbacks return before JudgeMissionNpc. The label shows an NPC or
-					// cycle type name, and both icons get fixed sprites.
+					// These NPC fallbacks return before JudgeMissionNpc. The label shows an NPC or
+					// cycle type name, or no mission, and both icons get fixed sprites.
 					mission_acceptable.spriteName = "mission_acceptable";
 					mission_npc.spriteName = "mission_npc";
 					mission_npc.MakePixelPerfect();
@@ -595,7 +599,7 @@ public class MissionGuideView : MonoBehaviour {
 					break;
 				}
 			}
-			// If no interval matches, any NPC found earlier stays set.
+			// If no interval matches, _cycleRefreshNpc stays null.
 			if(npc == null){
 				return;
 			}

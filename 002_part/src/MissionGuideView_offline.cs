@@ -644,7 +644,7 @@ public class MissionGuideView_offline : MonoBehaviour
 
     /// <summary>
     /// The last matching NPC in the data wins. An eligible type id 2 entry while the player has no
-    /// guild ends the search and clears any earlier match.
+    /// guild is skipped.
     /// </summary>
     private void JudgeHasCycleMission()
     {
@@ -672,8 +672,7 @@ public class MissionGuideView_offline : MonoBehaviour
                     {
                         if (!PlayerModel.Instance.hasGuild())
                         {
-                            _cycleMissionDtoNpc = null;
-                            return;
+                            continue;
                         }  
                     }
                     _cycleMissionDtoNpc = temp;

@@ -808,6 +808,12 @@ public class NPCDialogue : MonoBehaviour
         LayerManager.Instance.getCamPrivot().GetComponent<CameraMove>().enabled = true;
         GuideManager.Instance.CheckGuide();
         UIManager.Instance.ShowChatPanelEntrance();
+        UIManager.Instance.ShowMissionMark();
+        UIManager.Instance.ShowNpcName();
+        UIManager.Instance.ShowNpcDialogueBubble();
+        UIManager.Instance.ShowPlayerNameMarksList();
+        MissionGuidePathFinder.Instance.JudgeMissionOrEscort(true);
+        PetRidingModel.Instance.ShowRidingPet();
 
         WorldView.ShowOtherPlayer = true;
         WorldManager.Instance.GetWorldView().CheckPlayerShowOrHide();

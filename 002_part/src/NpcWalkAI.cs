@@ -119,7 +119,7 @@ public class NpcWalkAI : MonoBehaviour
 		}
 		
 		// OnReachDestination fires once per arrival; _stop is cleared when movement resumes.
-		if (agent.remainingDistance == 0)
+		if (!agent.pathPending && agent.remainingDistance == 0)
 		{
 			PlayIdleAnimation();
 			if (!_stop)
@@ -156,6 +156,7 @@ public class NpcWalkAI : MonoBehaviour
 		{
 			if (agent.enabled && agent.gameObject.activeInHierarchy && !agent.isOnOffMeshLink)
 			{
+				agent.Resume();
 				agent.SetDestination(_targetPoint);
 			}
 			_stop = false;

@@ -51,6 +51,8 @@ namespace UnityEngine
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
         public bool isOnOffMeshLink { get { return false; } }
+        // Paths are worked out at once here, never in the background.
+        public bool pathPending { get { return false; } }
         public Vector3 velocity { get; set; }
 
         public Vector3 destination
@@ -68,7 +70,6 @@ namespace UnityEngine
         {
             m_Destination = target;
             m_HasPath = true;
-            m_Stopped = false;
             return true;
         }
 
@@ -83,7 +84,9 @@ namespace UnityEngine
             velocity = Vector3.zero;
         }
 
+        // As in Unity, a stopped agent stays stopped through SetDestination until Resume.
         public void Stop() { m_Stopped = true; velocity = Vector3.zero; }
+        public void Resume() { m_Stopped = false; }
 
         internal static void TickAll(float deltaTime)
         {

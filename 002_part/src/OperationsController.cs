@@ -168,7 +168,9 @@ public class OperationsController : MonoBehaviour {
     }
 
     public void OnClose() {
-        SetActivetyViewState();
+        if (_dtos != null) {
+            SetActivetyViewState();
+        }
         ProxyOperatingActivitiesModule.Close();
     }
 

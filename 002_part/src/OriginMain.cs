@@ -373,6 +373,7 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
 			CloseLoadingTip();
 			UpdateApplicationGroup();
 			loadingBgChang.Begin();
+			_percent = -1;
 			_appPackageLoader = new AppPackageLoader();
 			_appPackageLoader.UpdateNewApp(ver, appPath, type, (int)updateAssetsSize, StartUpdateAsset, LoadingAssets);
 		}
@@ -422,6 +423,7 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
         _beginDownLoadBytes = 0;
         _endDownLoadBytes = 0;
         _downLoadSpeed = 0;
+        _percent = -1;
         // A regular asset update always goes through the network and storage checks. Only the
         // local-package path sets isDownLocalPackage.
         isDownLocalPackage = false;

@@ -302,7 +302,8 @@ public class PacketNavigatorContent : BaseTabContentView {
 	{
 		handlePackItemsData();
 
-		setPage(_currPage);
+		var totalPage = _summary.getTotalPage() == 0 ? 1 : _summary.getTotalPage();
+		setPage(Math.Min(_currPage, totalPage));
 		capabilityLabel.text = PacketModel.Instance.getItemCount().ToString() + "/" + PacketModel.Instance.getCapability();
 	}
 

@@ -258,7 +258,7 @@ public class PayController : MonoBehaviour
 
 
 
-        if (defaultPage > 1)
+        if (defaultPage > 1 && num > cellPerPage)
         {
             // Clamps so the last page is not scrolled past. E.g. num 10 and cellPerPage 4 allow at
             // most position 7, an offset of 6/6 = 1.

@@ -40,7 +40,7 @@ public class PayInfoModel
             for (int i = 0, length = items.Count; i < length; ++i)
             {
                 // On a duplicate commodityId the first entry is kept.
-                if (!payIndexDict.ContainsKey(items[i].commodityId))
+                if (items[i].commodityId != null && !payIndexDict.ContainsKey(items[i].commodityId))
                 {
                     payIndexDict.Add(items[i].commodityId, items[i]);
                 }

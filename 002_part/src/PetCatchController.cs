@@ -37,10 +37,12 @@ public class PetCatchController : MonoBehaviour
     private MonoTimer _monotimer;
     private GameObject m_PetCellPrefab;
     private GameObject m_PetObj;
+    private Vector3 _framePos;
 
     void Awake()
     {
         m_PetCellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabPetContent/PetCage/PetTextureCellPrefab") as GameObject;
+        _framePos = PetGetPictureFrame.transform.localPosition;
     }
 
     public void OpenAndStart(string gameId, Pet pet, OnEffectCompleteDelegate OnEffectComplet)
@@ -58,6 +60,7 @@ public class PetCatchController : MonoBehaviour
             titlelbl.text = I18nMessagesManager.gettext("获得神灵");
         }
 
+        PetGetPictureFrame.transform.localPosition = _framePos;
         _gameId = gameId;
         _OnEffectComplet = OnEffectComplet;
         _pet = pet;

@@ -81,7 +81,7 @@ public class PetDrawEx2Controller : MonoBehaviour, IDtoListenerExcute
 		/// Static, so a "do not remind again" choice lasts across openings of this screen for the
 		/// rest of the session. The confirm dialogs open only while this is true.
 		/// </summary>
-		private static bool isShowLockTip = false;//是否为不再提醒
+		private static bool isShowLockTip = true;//是否为不再提醒
 		
 		private void Awake()
 		{

@@ -340,9 +340,12 @@ public class PlayerInfoDisplay : MonoBehaviour
             return;
         }
 
-        // Config 1367 is the base pact cap, plus the VIP bonus; unlike the point cap above,
-        // GetVip().vip is not null-checked here.
-        int maxPool = AppUtils.GetStaticConfigValue(1367, 0) + PlayerModel.Instance.GetVip().vip.pact;
+        // Config 1367 is the base pact cap, plus the VIP bonus when VIP data is present.
+        int maxPool = AppUtils.GetStaticConfigValue(1367, 0);
+        if (PlayerModel.Instance.GetVip() != null && PlayerModel.Instance.GetVip().vip != null)
+        {
+            maxPool += PlayerModel.Instance.GetVip().vip.pact;
+        }
         PactLabel.text = notify.pact + "/" + maxPool;
         PactSlider.sliderValue = (float)notify.pact / (float)maxPool;
     }
@@ -404,8 +407,12 @@ public class PlayerInfoDisplay : MonoBehaviour
 
     public void OnVip(com.obrevel.xy.modules.player.dto.VipDto dto)
     {
-        // Computes the same caps as OnWealthChanged, but reads the VIP bonus without null checks.
-        int maxPoint = PlayerModel.Instance.GetPlayer().expGrade.maxPoint + PlayerModel.Instance.GetVip().vip.appendPlayerPoint;
+        // Computes the same caps as OnWealthChanged.
+        int maxPoint = PlayerModel.Instance.GetPlayer().expGrade.maxPoint;
+        if (PlayerModel.Instance.GetVip() != null && PlayerModel.Instance.GetVip().vip != null)
+        {
+            maxPoint += PlayerModel.Instance.GetVip().vip.appendPlayerPoint;
+        }
 
         PointLabel.text = PlayerModel.Instance.GetWealth().point.ToString() + "/" + maxPoint.ToString();
         PointSlider.sliderValue = (float)PlayerModel.Instance.GetWealth().point / (float)maxPoint;
@@ -424,9 +431,12 @@ public class PlayerInfoDisplay : MonoBehaviour
         }
         VipSprite.MakePixelPerfect();
 
-        // Reads dto.vip even when dto is null or vipId is 0, although the branch above checks for
-        // that.
-        int maxPool = AppUtils.GetStaticConfigValue(1367, 0) + dto.vip.pact;
+        // The VIP pact bonus is added only when dto and its vip data are present.
+        int maxPool = AppUtils.GetStaticConfigValue(1367, 0);
+        if (dto != null && dto.vip != null)
+        {
+            maxPool += dto.vip.pact;
+        }
 
         PactLabel.text = PlayerModel.Instance.GetWealth().pact + "/" + maxPool;
         PactSlider.sliderValue = (float)PlayerModel.Instance.GetWealth().pact / (float)maxPool;

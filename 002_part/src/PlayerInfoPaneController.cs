@@ -630,7 +630,7 @@ public class PlayerInfoPaneController : MonoBehaviour
 	{			
 		playerInfoDisplay.OnVip(PlayerModel.Instance.GetVip());
 		// The first-pay button appears only online while the first-pay activity is running. The
-		// vip button is hidden only in that case, and the else branch never shows it again.
+		// vip button is hidden only in that case, and the else branch shows it again when online.
 		if(PlayerModel.Instance.IsFistPayActivety() && !StandAloneModel.getCurrMode())
 		{			
 			payBtn.SetCircleActive( true );	
@@ -641,6 +641,10 @@ public class PlayerInfoPaneController : MonoBehaviour
 		{
 			payBtn.SetCircleActive( false );	
 			NGUITools.SetActive(payBtn.gameObject, false);		
+			if(!StandAloneModel.getCurrMode())
+			{
+				NGUITools.SetActive(vipBtn.gameObject, true);
+			}
 		}	
 		ActivityGroup.Reposition();
 	}

@@ -19,7 +19,7 @@ public class PlayerMissionDtoListener : BaseDtoListener {
 	public override void process(object dto)
 	{
 		PlayerMissionDto playerMissionDto = dto as PlayerMissionDto;
-		GameDebuger.Log ("*********************************" + playerMissionDto.mission.name + " id="+playerMissionDto.missionId + " status=" + playerMissionDto.status, true);
+		GameDebuger.Log ("*********************************" + (playerMissionDto.mission != null ? playerMissionDto.mission.name : "") + " id="+playerMissionDto.missionId + " status=" + playerMissionDto.status, true);
 		MissionManager.Instance.GetMinssionModel().JudgeForgeMissionDto(playerMissionDto);
 		// The forge check runs before the mission model is updated with this notice.
 		MissionManager.Instance.GetMinssionModel().UpdateMission(playerMissionDto);

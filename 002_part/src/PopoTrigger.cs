@@ -90,6 +90,12 @@ public class PopoTrigger : MonoBehaviour
         }
     }
 
+    private void OnDisable()
+    {
+        alreadyShowed = false;
+        OnPopExit();
+    }
+
     private void LateUpdate()
     {
         // Layout is deferred to LateUpdate after creation so the label has taken its new text

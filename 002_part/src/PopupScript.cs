@@ -288,7 +288,7 @@ public class PopupScript : MonoBehaviour
             NGUITools.SetActive(WacthEndBtn, !AlwaysHideWacthEndButton);
 
         if(SwitchPetButton != null)
-            NGUITools.SetActive(SwitchPetButton, !AlwaysHideSwitchPetBtn);
+            NGUITools.SetActive(SwitchPetButton, !AlwaysHideSwitchPetBtn && FunctionPermissionConst.petTeam());
         
         // The circle is hidden only when none of the fight, catch, escape or switch buttons can
         // show. Catch counts as hidden in standalone mode.

@@ -273,6 +273,7 @@ public class PvPGameReportController : MonoBehaviour {
 		ProxyBattleReportModule.ClosePvP();
 		if(isopen)
 		{
+			isopen = false;
 			ProxyRankPlayerInfoModule.OpenReward(currRank, topRank, amount);
 		}
 		BattleManager.Instance.BattleDestroy(_battleResult, null);

@@ -595,7 +595,12 @@ public class SceneStoryManager
         if (_plots != null)
         {
             if (!_plots.Contains(plotId))
+            {
+                bool testMode = _testMode;
+                _testMode = false;
                 OnStoryFinishCallBack(plotId);
+                _testMode = testMode;
+            }
         }
     }
 

@@ -314,7 +314,7 @@ public class SceneStoryPlayer {
 		// The UI lock is released before the finish callback, so a following plot can call Play
 		// again from inside it.
 		UIManager.UILOCK = false;
-		NpcView.EnableTrigger = false;
+		NpcView.EnableTrigger = true;
 		
 		ClearNpcList();
 		ClearEffect();

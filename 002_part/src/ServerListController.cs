@@ -128,7 +128,7 @@ _serverListItemDict = new Dictionary<int, ServerListItem>();
 
 void Start()
 {
-currentServer.SetActive(false);
+currentServer.SetActive(_currentServerMessage != null);
 if (loginQueuePanel != null)
 {
 _loginQueuenNum = loginQueuePanel.transform.FindChild("LoginQueue_number").GetComponent<UILabel>();

@@ -281,8 +281,11 @@ public class SingleDailyMissionContent : MonoBehaviour
 
     private void OnCloseView()
     {
-        // currTabView can be null after a failed load, and then this throws before Close runs.
-        currTabView.Destroy();
+        // currTabView can be null after a failed load or when no tab was selected.
+        if (currTabView != null)
+        {
+            currTabView.Destroy();
+        }
         ProxySingleDailyMissionContent.Close();
     }
 

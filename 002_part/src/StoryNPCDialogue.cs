@@ -274,9 +274,10 @@ public class StoryNPCDialogue : MonoBehaviour
 			ModuleManager.Instance.HideModule(NAME);
 		if(_dialogueFinishFunc != null)
 		{
-			// The callback is cleared after its call so a second close cannot fire it twice.
-			_dialogueFinishFunc();
+			// The callback is cleared before its call so a second close cannot fire it twice.
+			DialogueFinishFunc finishFunc = _dialogueFinishFunc;
 			_dialogueFinishFunc = null;
+			finishFunc();
 		}
 	}
 	

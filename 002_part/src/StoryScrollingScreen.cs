@@ -74,6 +74,7 @@ public class StoryScrollingScreen : MonoBehaviour
 	public static void Stop()
 	{
 		if( _currentScreen != null ) {
+			_currentScreen.CancelInvoke("OnScrollingUpdate");
 			ModuleManager.Instance.HideModule(StoryScrollingScreen.NAME);
 			_currentScreen = null;
 		}
@@ -148,6 +149,7 @@ public class StoryScrollingScreen : MonoBehaviour
 
 	private void OnFadeOut()
 	{
+		CancelInvoke("OnScrollingUpdate");
         Destroy(eff_beginning);
         Destroy(eff_keeping);
         if (mCallbackOnFinish != null)

@@ -199,7 +199,7 @@ public class TSStorageSlot : MonoBehaviour
         }
 
         //only one put 
-        if (SendNumberOfPutNotify() == 1)
+        if (SendNumberOfPutNotify() == 1 && this.gameItem == null)
 		{
 			// A new item is built so that the source stack keeps its own object; Data goes through
 			// onCopyData so the two items can hold separate data.
@@ -389,7 +389,7 @@ public class TSStorageSlot : MonoBehaviour
 		{
 			return fromItem_;
 		}
-		else if ( count2 < 0 )
+		else if ( count2 < 0 || count2 > fromItem_.SelfItem.Count )
 		{
 			count2 = fromItem_.SelfItem.Count;
 		}

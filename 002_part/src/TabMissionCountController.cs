@@ -35,11 +35,16 @@ public class TabMissionCountController : MonoBehaviour {
     }
 
     /// <summary>
-    /// Updates only the number. When the count falls to 0 the badge stays visible and shows 0,
-    /// because only Start hides it.
+    /// Updates the number and shows the badge once a mission is accepted. When the count falls to 0
+    /// the badge stays visible and shows 0, because only Start hides it.
     /// </summary>
     private void UpdateMissionCount(PlayerMissionDto playerMissionDto)
     {
+        if (MissionManager.Instance.GetMinssionModel().GetAcceptedmissions().Count > 0)
+        {
+            missionCount.SetActive(true);
+        }
+
         // 多于10个显示10
         if (MissionManager.Instance.GetMinssionModel().GetAcceptedmissions().Count > 10)
         {

@@ -600,7 +600,8 @@ public class TabPetSkillInfoContent : BaseTabContentView
 			TipManager.AddRedTip("每个人最多拥有3个技能系");
 		}else
 		{
-			oldSkillItemInfo.SetSelected(false);
+			if (oldSkillItemInfo != null)
+				oldSkillItemInfo.SetSelected(false);
 			ProxyUnderstandSkillModule.Open(UpdateSkillPanel);
 		}
 		

@@ -32,11 +32,11 @@ public class UISkillOnClick : MonoBehaviour
     public void OnClick()
     {
         GameObject mDetailInfoPanel = GameObject.Find("SkillPanel");
-        // The transform is read before the null check, so a missing "SkillPanel" throws here.
-        Transform mTransform = mDetailInfoPanel.transform;
 
         if (mDetailInfoPanel != null)
         {
+            // The transform is read once the panel is known to exist.
+            Transform mTransform = mDetailInfoPanel.transform;
             // An empty panel has never been filled, so its buttons are created once.
             if (mTransform.childCount == 0)
             {
@@ -45,12 +45,13 @@ public class UISkillOnClick : MonoBehaviour
             }
             else
             {
-                // isShow is never set to false, so after the first fill each click only hides the
+                // After the first fill, each click alternates between hiding and showing the
                 // children.
                 if (isShow)
                 {
                     for (int i = 0; i < mTransform.childCount; i++)
                         mTransform.GetChild(i).gameObject.SetActive(false);
+                    isShow = false;
                 }
                 else
                 {

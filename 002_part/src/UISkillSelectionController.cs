@@ -263,7 +263,7 @@ public class UISkillSelectionController : MonoBehaviour {
             GameObject firstObj = mSkillModel.First.Value;
             UISkillButton bc = firstObj.GetComponent<UISkillButton>();
             if (bc.Angle + angle_ < firstOffset) {
-                angle_ = bc.Angle - firstOffset;
+                angle_ = firstOffset - bc.Angle;
             }
 
         } else {

@@ -100,6 +100,12 @@ public class UITalentController : UIViewController
 
 		_talentNameToTypeMap.Add(talentName_1, 1);
         _popupList.items.Add(talentName_1);
+		_talentNameToTypeMap.Add(talentName_2, 2);
+		_popupList.items.Add(talentName_2);
+		_talentNameToTypeMap.Add(talentName_3, 3);
+		_popupList.items.Add(talentName_3);
+		_talentNameToTypeMap.Add(talentName_4, 4);
+		_popupList.items.Add(talentName_4);
     }
 
 	#region Net Event Callback Methods

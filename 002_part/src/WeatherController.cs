@@ -20,6 +20,7 @@ public class WeatherController : MonoBehaviour
     private GameObject mSnow;
     private GameObject mFog;
     private int mWeatherId;
+    private string mLoadingPath;
     private bool _ignoreWeather = false;//是否忽略地图提供天气信息
 
 	/// <summary>
@@ -55,12 +56,18 @@ public class WeatherController : MonoBehaviour
 	void CreateInstance(string path, Vector3 pos, Quaternion rotation )
 	{
 		// Loading is asynchronous, so the mRain/mSnow/mFog field stays null until the callback
-		// runs; a second switch before then can start a second load of the same effect.
+		// runs; a second switch before then can start a second load of the same effect, but only
+		// the first callback of the latest path adds it.
+		mLoadingPath = path;
 		ResourceLoader.LoadAsync(path, (asset) =>
 		                                    {
                                                 if (asset == null)
                                                 {
 
+                                                    return;
+                                                }
+                                                if (path != mLoadingPath || (path == Rain_Path ? mRain : path == Snow_Path ? mSnow : mFog) != null)
+                                                {
                                                     return;
                                                 }
 												GameObject perfab = asset.assetGameObject;
@@ -258,6 +265,7 @@ public class WeatherController : MonoBehaviour
 
     void SwitchToSunny()
     {
+        mLoadingPath = null;
         DestroyRain();
         DestroySnow();
         DestroyFog();

@@ -103,7 +103,7 @@ public class BattleEnemyPetPanel:MonoBehaviour
 						
 						NGUITools.SetActiveSelf(enemyPetHpBarSptires[i].gameObject, false);
 						
-						for(int j = 0; j < battleBuffItems.Count; j++)					
+						for(int j = 0; battleBuffItems != null && j < battleBuffItems.Count; j++)					
 						{
 							battleBuffItems[j].Hide();
 						}
@@ -126,7 +126,10 @@ public class BattleEnemyPetPanel:MonoBehaviour
 		{
 			for(int i = 0; i < _monsterList.Count; i++)
 			{
-				SetMonsterControllerInfo(i);
+				if (i < enemyPets.Count && i < enemyPetNames.Count)
+				{
+					SetMonsterControllerInfo(i);
+				}
 			}
 		}
 	}
@@ -240,7 +243,7 @@ public class BattleEnemyPetPanel:MonoBehaviour
 
             NGUITools.SetActiveSelf(enemyPetHpBarSptires[index].gameObject, false);
 
-			for(int i = 0; i < battleBuffItems.Count; i++)					
+			for(int i = 0; battleBuffItems != null && i < battleBuffItems.Count; i++)					
 			{
 				battleBuffItems[i].Hide();
 			}

@@ -79,6 +79,45 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "BottomLeftAnchor\n", world);
         }
 
+        // Four enemy pets on the panel's three slots: the first, hit for 30 of its 80 hp, keeps its hp bar.
+        [Fact]
+        public void EnemyPanelWithMorePetsThanSlotsShowsTheHitPetsHpBar()
+        {
+            string video = "send PveGameVideo id=g1 npcMonsterId=100102 AContingent.playerId=p1"
+                + " AContingent.first.soldiers.0.id=a1 AContingent.first.soldiers.0.petId=1001 AContingent.first.soldiers.0.hp=100 AContingent.first.soldiers.0.maxHp=100";
+            for (int i = 0; i < 4; i++)
+            {
+                video += " BContingent.first.soldiers." + i + ".id=b" + i + " BContingent.first.soldiers." + i + ".petId=1002"
+                    + " BContingent.first.soldiers." + i + ".hp=80 BContingent.first.soldiers." + i + ".maxHp=80";
+            }
+            video += " " + Round + "0.count=1 " + Round + "0.actions.0=GameVideoGeneralAction " + Round + "0.actions.0.trigger.id=a1 " + Round + "0.actions.0.skillId=1"
+                + " " + Round + "0.actions.0.originalTargetIdSet=b0 " + Round + "0.actions.0.allTargetState.0=ActionState"
+                + " " + Round + "0.actions.0.allTargetState.0.id=b0 " + Round + "0.actions.0.allTargetState.0.hp=-30";
+            string screen = World(video, "frames 60");
+
+            Assert.Contains("\n" + BattleUI + "Anchor-TopRight/EnemyPanel/enemyPetHpBarSptires0 ", screen);
+        }
+
+        // A challenge that raises the best rank opens the rank reward when its report closes; a later duel's report
+        // closes without it.
+        [Fact]
+        public void RankRewardOpensOnlyAfterTheChallengeThatEarnedIt()
+        {
+            string screen = StartSession.World("", new[]
+            {
+                "reply /challenge/enter ChallengeLobby challengeInfo.rank=22 challengeInfo.topRank=11 challengeInfo.remainCount=2 challengeInfo.maxCount=6",
+                "reply /challenge/refreshMineChallenge ChallengeInfo rank=5 topRank=5 remainCount=1 maxCount=6",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20",
+                "send ChallengeNotify rank=5 amount=30", "frames 5",
+                Duel, "frames 100", "click " + Camera + "PvPGameReport(Clone)/closeBtn", "frames 30",
+                "click " + Camera + "ChallengeRewardPrefab(Clone)/closeBtn", "frames 5",
+                Duel, "frames 100", "click " + Camera + "PvPGameReport(Clone)/closeBtn", "frames 30");
+
+            Assert.DoesNotContain("ChallengeRewardPrefab", screen);
+            Assert.Contains("\nAppManager/WorldLayer/hero\n", screen);
+        }
+
         [Fact]
         public void EscortPanelOpensFromTheEscortNpcsDialogue()
         {

@@ -204,6 +204,18 @@ namespace Tests.Start
             Assert.Contains("/tipslbl label=\"[ffc554][ffffff]成功领悟技能[-][f8c460]【法术】[-][-]\"\n", screen);
         }
 
+        // 小灵 has no skill series, so no skill is selected when its understand button opens the window.
+        [Fact]
+        public void UnderstandWindowOpensForAPetWithoutSkillSeries()
+        {
+            string screen = Pets(
+                "click " + Cage + "paneContainer/PetTextureCellForFollow(Clone)#1/PetTextureCellPrefab(Clone)", "frames 5",
+                "click " + Tabs + "TabBar(Clone)/4TabButton_Tab_Pet_Skill", "frames 5",
+                "click " + Content + "PetSkillInfo(Clone)/understandBtn", "frames 5");
+
+            Assert.Contains("\n" + Camera + "UnderstandPrefab(Clone)/closeBtn\n", screen);
+        }
+
         // 青铜剑 fits 青狐's shape and PetGrade 12 opens its part, so wear-all puts it on.
         [Fact]
         public void WearAllPutsTheBronzeSwordOnThePet()

@@ -573,12 +573,10 @@ public class MissionGuideView : MonoBehaviour {
 						continue;
 					}
 					CycleMissionType parentId = DataCache.getDtoByCls<CycleMissionType>(dto.cycleMissionTypeId);
-					// Cycle type id 2 needs a guild. A player without one gets no cycle NPC at
-					// all, and the loop stops here.
+					// Cycle type id 2 needs a guild. A player without one skips that NPC.
 					if(parentId.id == 2 && !PlayerModel.Instance.hasGuild())
 					{
-						_cycleMissionDtoNpc = null;
-						return;
+						continue;
 					}
 					
 					_cycleMissionDtoNpc = dto;

@@ -155,7 +155,7 @@ public class MissionGuideView : MonoBehaviour {
 					PlayerMissionDto missionDtoForForge = MissionManager.Instance.GetMinssionModel().tempMissionDtoForForgeDto;
 					if(missionDtoForForge != null){
 						foreach (PlayerMissionDto missionDto2 in listAcceptable) {
-							if(missionDto2.missionId == missionDtoForForge.missionId){
+							if(missionDto2.missionId == missionDtoForForge.missionId || missionDto2.mission == null){
 								continue;	
 							}
 							else{
@@ -166,7 +166,7 @@ public class MissionGuideView : MonoBehaviour {
 						
 					}
 					else{
-						finalMissionDto = listAcceptable[0];	
+						finalMissionDto = listAcceptable.Find(missionDto2 => missionDto2.mission != null);
 					}
 					
 				}
@@ -224,7 +224,7 @@ public class MissionGuideView : MonoBehaviour {
 		// The matches are appended to toList. Callers clear it first, otherwise entries from an
 		// earlier call stay in the sort.
 		foreach (PlayerMissionDto playerMission2 in formList) {
-			if(playerMission2.status == _missionDtoStatus){
+			if(playerMission2.status == _missionDtoStatus && playerMission2.mission != null){
 				toList.Add(playerMission2);
 			}
 		}
@@ -239,7 +239,7 @@ public class MissionGuideView : MonoBehaviour {
 	/// </summary>
 	private void AddMissionDtoToListByType(int _missionType,List<PlayerMissionDto> formList, List<PlayerMissionDto> toList){
 		foreach (PlayerMissionDto missionDto in formList) {
-			if(missionDto.mission.type == _missionType){
+			if(missionDto.mission != null && missionDto.mission.type == _missionType){
 				toList.Add(missionDto);
 			}
 		}
@@ -343,7 +343,7 @@ public class MissionGuideView : MonoBehaviour {
 	private int SortAcceptAbleMissionList(PlayerMissionDto arg_1, PlayerMissionDto arg_2){
 		// Only newbie missions are moved. All other pairs compare equal, and List.Sort does not
 		// keep their original order.
-		if(arg_1.mission.type == arg_2.mission.type){
+		if(arg_1.mission == null || arg_2.mission == null || arg_1.mission.type == arg_2.mission.type){
 			return 0;
 		}
 		if(arg_1.mission.type == MissionDto.MissionDto_Type_NEWBIE){

@@ -103,7 +103,7 @@ public class PlayerMissionTaskInfo : BaseTabContentView
         {
             return -dto_1.status.CompareTo(dto_2.status);
         }
-        else
+        else if (dto_1.mission != null && dto_2.mission != null)
         {
             int type_1 = dto_1.mission.type;
             type_1 = type_1 == 6 ? 2 : type_1;

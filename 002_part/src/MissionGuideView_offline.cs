@@ -81,7 +81,7 @@ public class MissionGuideView_offline : MonoBehaviour
             }
         }
 
-        // From here the guide is rebuilt from scratch, so all working lists and the cycle NPC are
+        // From here the guide is rebuilt from scratch, so all working lists and the cycle NPCs are
         // reset first.
         finalMissionDto = null;
 
@@ -89,6 +89,7 @@ public class MissionGuideView_offline : MonoBehaviour
         acceptedDtoList.Clear();
         ableAcceptDtoList.Clear();
         _cycleMissionDtoNpc = null;
+        _cycleRefreshNpc = null;
 
         List<PlayerMissionDto> acceptedMisssions = MissionManager.Instance.GetMinssionModel().GetAcceptedmissions();
         List<PlayerMissionDto> acceptableMissions = MissionManager.Instance.GetMinssionModel().GetAcceptables();
@@ -182,8 +183,6 @@ public class MissionGuideView_offline : MonoBehaviour
                 // With no regular mission, a refresh NPC is preferred, then an NPC offering a
                 // cycle mission, then the forge-held mission.
                 JudgeCanGetCycleRefreshMission();
-                // _cycleRefreshNpc is never reset in this method, so a value found on an earlier
-                // update still applies here.
                 if (_cycleRefreshNpc == null)
                 {
                     JudgeHasCycleMission();
@@ -200,18 +199,19 @@ public class MissionGuideView_offline : MonoBehaviour
                         PlayerMissionDto dtoTemp = MissionManager.Instance.GetMinssionModel().tempMissionDtoForForgeDto;
                         if (dtoTemp != null)
                         {
-                            // Only finalMissionDto is set on this branch; the early return leaves
-                            // the name label as it was and the icon at the default.
                             finalMissionDto = dtoTemp;
+                            JudgeMissionNpc();
+                            return;
                         }
+                        mission_npc_name.text = I18nMessagesManager.gettext("暂无任务");
                     }
                 }
                 else
                 {
                     mission_npc_name.text = _cycleRefreshNpc.name;
                 }
-                // Every fallback returns with the default icon, so JudgeMissionNpc is not called
-                // for them.
+                // The NPC fallbacks and no mission return with the default icon, so JudgeMissionNpc
+                // is not called for them.
                 mission_state.spriteName = "alone_icon_missionState2";
                 return;
             }
@@ -703,7 +703,7 @@ public class MissionGuideView_offline : MonoBehaviour
                 }
             }
 
-            // With no matching interval, any earlier _cycleRefreshNpc is kept.
+            // With no matching interval, _cycleRefreshNpc stays null.
             if (temp == null)
             {
                 return;

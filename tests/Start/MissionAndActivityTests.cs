@@ -35,6 +35,24 @@ namespace Tests.Start
             Assert.Contains("\n" + guide + "mission_acceptable sprite=mission_acceptable\n", screen);
         }
 
+        // The only mission ends: the guide says 暂无任务 and no longer shows the ended mission's name.
+        [Fact]
+        public void MissionGuideShowsNoMissionOnceTheOnlyMissionEnds()
+        {
+            string screen = World("send PlayerMissionDto missionId=1 status=0", "frames 3", "send PlayerMissionDto missionId=1 status=3", "frames 3");
+
+            Assert.Contains("\n" + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/mission_npc_name label=\"暂无任务\"\n", screen);
+        }
+
+        // Closing his dialogue gives back what its opening hid, the hero's name board among them.
+        [Fact]
+        public void ClosingTheVillageHeadsDialogueShowsTheHerosNameBoardAgain()
+        {
+            string screen = World("tap AppManager/WorldLayer/npc_100101", "frames 100", "click " + Dialogue + "closeBtn", "frames 10");
+
+            Assert.Contains("\nAppManager/WorldLayer/hero/PlayerNameMark(Clone)/nameLabel label=\"Hero\"\n", screen);
+        }
+
         // His words (年轻人,你来了) are two pages: a tap on the text turns to the second.
         [Fact]
         public void TappingTheVillageHeadOpensHisDialogueWithHisMissionAndShop()

@@ -367,6 +367,25 @@ namespace Tests.Start
             Assert.DoesNotContain("\n" + board + "btn_receive\n", screen);
         }
 
+        // 5001 ready to hand in is the board's only mission when 7001 comes in progress: once 5001 is handed in, the board
+        // lists 7001 and shows it with its follow button, no longer 5001 with its receive button.
+        [Fact]
+        public void ScholarsSkyRoadListsAMissionThatCameInWhileOpenOnceTheOnlyOneIsHandedIn()
+        {
+            string board = Camera + "DomeWayTaskListPrefab(Clone)/";
+            string screen = StartSession.World("sceneId=1002", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /mission/enter PlayerMissionList acceptedmissions.0.missionId=5001 acceptedmissions.0.status=2 acceptedmissions.0.completions=SubmitConditions",
+                "reply /mission/submit SubmitRewards rewardArray.0.itemId=10001 rewardArray.0.itemCount=2",
+            }, "tap AppManager/WorldLayer/npc_100203", "frames 150", "click " + Functions + "#2", "frames 20",
+                "send PlayerMissionDto missionId=7001 status=1 completions=SubmitConditions", "frames 5", "click " + board + "btn_receive", "frames 30");
+
+            Assert.Contains("\n" + board + "TaskListContent/DraggablePanel/UIGrid/DomeWayTaskItem_1_1_7001\n", screen);
+            Assert.Contains("\n" + board + "taskTitle label=\"[ffb90f]穹途一日[-]\"\n", screen);
+            Assert.DoesNotContain("\n" + board + "btn_receive\n", screen);
+        }
+
         // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree
         // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1, with the waterings of the player's Vip row;
         // a silver watering (GuildHolyTreeGrowth 2) shows its rewards, and picking the fruit is sent and shows its own.

@@ -304,7 +304,7 @@ public class CopyController : MonoBehaviour
 										vipTipLbl.text = string.Empty;
 									}
 									ChallengeBtn.GetComponent<BoxCollider>().enabled = true;
-								});
+								}, ChalengeFailed);
 							}, I18nMessagesManager.gettext("取消"),
 							                                           () =>
 							{

@@ -168,6 +168,19 @@ namespace Tests.Start
             Assert.Contains(" label=\"该副本已通关\"\n", screen);
         }
 
+        // A challenge the server refuses leaves the challenge button usable: the next one enters the copy.
+        [Fact]
+        public void ChallengeRefusedByTheServerCanBeTriedAgain()
+        {
+            string screen = World(new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2", "reply /copy/challenge ErrorResponse errorCode=9" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + CopyView + "ChallengeBtn", "frames 5",
+                "reply /copy/challenge SceneDto id=1101 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1101 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + CopyView + "ChallengeBtn", "frames 100");
+
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy\n", screen);
+        }
+
         // Leaving the copy asks the server to keep its progress first: once it agrees the hero is back in the village,
         // while a refusal keeps him in the copy.
         [Fact]

@@ -483,5 +483,16 @@ namespace Tests.Start
             Assert.Contains("\nAppManager/Weather/eff_game_Rain(Clone)\n", rain);
             Assert.Contains(" label=\"天晴了\"\n", sunny);
         }
+
+        // Two weather notices in a row, rain then snow: only the snow is drawn, though the rain's load ends after the switch.
+        [Fact]
+        public void WeatherChangedAgainWhileLoadingDrawsOnlyTheLastWeather()
+        {
+            string screen = StartSession.World("sceneId=1002", new[] { "reply /scene/enter SceneDto id=1002 weatherId=1 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10" },
+                "send SceneWeatherNotify sceneId=1002 weatherId=2", "send SceneWeatherNotify sceneId=1002 weatherId=3", "frames 10");
+
+            Assert.Contains("\nAppManager/Weather/eff_game_Snow(Clone)\n", screen);
+            Assert.DoesNotContain("\nAppManager/Weather/eff_game_Rain(Clone)\n", screen);
+        }
     }
 }

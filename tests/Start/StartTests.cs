@@ -14,6 +14,15 @@ namespace Tests.Start
             Assert.Contains("\nLoginManager/serverStartPanel/GmAccountInput/nameInput input=\"\"\n", screen);
         }
 
+        // The server the list selects on its first opening shows as the current server.
+        [Fact]
+        public void LoginScreenShowsTheSelectedServerAsCurrent()
+        {
+            string screen = StartSession.Run("frames 60");
+
+            Assert.Contains("\nLoginManager/serverPanel/serverListController/currentServer/CurrentServer label=\"本机服务器\"\n", screen);
+        }
+
         // The scene the server sends holds another player and a monster where the server places it.
         [Fact]
         public void LoginWithAPlayerSentByTheServerEntersTheWorldAndShowsThePlayer()

@@ -40,6 +40,10 @@ public class FriendContentPane : BaseTabContentView, IFriendPane
 		}
 		_cells.Clear();
 		List<FriendRelationDto> l = FriendModel.Instance.getFriendList();
+		if (l == null)
+		{
+			return;
+		}
 		foreach (FriendRelationDto dto in l)
 		{
 			addFriend(dto);

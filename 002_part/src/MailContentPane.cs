@@ -133,7 +133,6 @@ public class MailContentPane : BaseTabContentView, IMailPane {
 			}
 			list.Add (_currDto);
 		}
-		_currDto = null;
 		MailModel.Instance.delMail (list);
 	}
 	
@@ -143,9 +142,7 @@ public class MailContentPane : BaseTabContentView, IMailPane {
 	public void onMailDel(string mailIdSet) {
 		foreach (MailCell cell in _cells) {
 			if(cell.getData().id == mailIdSet) {
-				if (_currDto != null && _currDto.id == mailIdSet) {
-					_currDto = null;
-				}
+				_currDto = null;
 				NGUITools.Destroy(cell.gameObject);
 				// Changing the list ends the loop at once through the break, which avoids an
 				// invalid enumerator.

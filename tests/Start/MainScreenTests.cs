@@ -98,6 +98,20 @@ namespace Tests.Start
             Assert.Contains("\nRequestLoadingTip label=\"请求山河志数据\"\n", screen);
         }
 
+        // The journal entry being read stays shown when its chapter is folded and opened again.
+        [Fact]
+        public void JournalKeepsTheEntryBeingReadWhenItsChapterIsFoldedAndOpened()
+        {
+            string list = Camera + "JournalPrefab(Clone)/_manualListTableParent/";
+            string screen = World(new[] { "reply /journal/getJournals JournalDto journals=1,2,3" },
+                "click " + MainUI + "JournalButton", "frames 10",
+                "click " + list + "chapter_1_0000000002", "frames 5",
+                "click " + list + "chapter_1", "frames 5", "click " + list + "chapter_1", "frames 5");
+
+            Assert.Contains("\n" + list + "chapter_1_0000000002", screen);
+            Assert.Contains("/_manualContentGridParent/0000000001/UILabel label=\"村后的秘境里妖灵出没。\"\n", screen);
+        }
+
         // Settings, its account pane as on a desktop (change account, no sign-in group), bug report: a type picked and a
         // description typed, the report is sent.
         [Fact]

@@ -237,6 +237,19 @@ namespace Tests.Start
             Assert.Contains("\n" + window + "contentLocator/SinglePayPrefab(Clone)/itemGroup/51/topTipsLbl label=\"单充\"\n", screen);
         }
 
+        // The server refuses the activity list when the window opens: the window still closes.
+        [Fact]
+        public void ActivityWindowClosesWhenItsListIsRefused()
+        {
+            string screen = World(new[] { "reply /activity/enter ActivityListDto activities.0.id=51 activities.0.logicId=5" },
+                "reply /activity/enter ErrorResponse errorCode=1 message=busy",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "click " + MainUI + "activityBtn", "frames 10",
+                "click " + Camera + "OperationsPrefab(Clone)/closeBtn", "frames 10");
+
+            Assert.DoesNotContain("OperationsPrefab", screen);
+        }
+
         // The gold of the player info opens the pay screen with the platform's pay settings; a charge goes through no
         // billing here: nothing is paid and the gold stays.
         [Fact]

@@ -74,6 +74,15 @@ namespace Tests.Start
             Assert.Contains("/latestMessageBoard/messageLabels0 label=\"[ffffff]Maintenance[-]\"\n", screen);
         }
 
+        // System notice 17 (a player opens a box) whose prize is not in the client's item data still scrolls on the marquee.
+        [Fact]
+        public void BoxPrizeNoticeScrollsOnTheMarqueeWhenThePrizeIsNotInTheItemData()
+        {
+            string screen = World("send SystemNoticeNotify_17 playerInfo.playerId=p8 playerInfo.nickName=Mei propId=21101 itemId=99999", "frames 3");
+
+            Assert.Contains("\n" + MainUI + "BottomRightAnchor/marqueeTextList/label label=\"人品爆发！玩家Mei打开花名册，获得了一个\"\n", screen);
+        }
+
         [Fact]
         public void DuplicateLoginNoticeThenTheServerClosingTellsThePlayer()
         {
@@ -116,6 +125,25 @@ namespace Tests.Start
             string pane = Social + "contentPlanel/MailContentPanePrefab(Clone)/";
             Assert.Contains("\n" + pane + "mailContent/MailItemPrefab(Clone)/mailNameLabel label=\"[656364]Hi\\nBob[-]\"\n", screen);
             Assert.Contains("\n" + pane + "mailLabel label=\"Greetings\\n", screen);
+        }
+
+        // The delete of the open mail is refused (the request fails): the mail stays open and can still be answered.
+        [Fact]
+        public void TheOpenMailCanStillBeAnsweredAfterItsDeleteIsRefused()
+        {
+            string pane = Social + "contentPlanel/MailContentPanePrefab(Clone)/";
+            string screen = World(new string[] { "reply /mail/mine DataList items.0=MailDto items.0.id=m1 items.0.subject=Hi items.0.body=Greetings items.0.fromName=Bob items.0.type=2",
+                "reply /mail/remove ErrorResponse errorCode=1 message=busy" },
+                "click " + MainUI + "SocialBtn",
+                "frames 5",
+                "click " + Social + "TabPanel/TabBar/2TabButton_Tab_Social_MaillAll",
+                "frames 5",
+                "click " + pane + "delBtn",
+                "frames 5",
+                "click " + pane + "replyBtn",
+                "frames 5");
+
+            Assert.Contains("\n" + pane + "replyPane/sendInput/Label label=\"亲爱的朋友,我在召唤你!\"\n", screen);
         }
 
         [Fact]

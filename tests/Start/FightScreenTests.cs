@@ -190,6 +190,30 @@ namespace Tests.Start
             Assert.Contains(challenge + "leapfrogChallengePanel/leapfrogChallengeEnemyGroup/ChallengeCell_1/nameTF label=\"Elite\"\n", screen);
         }
 
+        // A rank notice (20) within the listed ranks (21 to 19) reloads the opponents; the server now gives two, so the
+        // third row is cleared, and a tap on it challenges nobody (no "no challenges left" tip from the challenge).
+        [Fact]
+        public void ChallengeRankNoticeReloadsTheOpponentsAndAClearedRowChallengesNobody()
+        {
+            string[] replies =
+            {
+                "reply /challenge/enter ChallengeLobby challengeInfo.rank=22 challengeList.playerDtos.0.rank=21 challengeList.playerDtos.0.player.id=p21"
+                    + " challengeList.playerDtos.1.rank=20 challengeList.playerDtos.1.player.id=p20 challengeList.playerDtos.2.rank=19 challengeList.playerDtos.2.player.id=p19",
+                "reply /challenge/refreshChallengeList ChallengeList playerDtos.0.rank=21 playerDtos.0.player.nickname=Mozi playerDtos.1.rank=20 playerDtos.1.player.nickname=Yunhe",
+                "reply /challenge/refreshMineChallenge ChallengeInfo rank=20"
+            };
+            string screen = World(replies,
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5",
+                "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20",
+                "send ChallengeNotify rank=20", "frames 10",
+                "click " + Camera + "ChallengePrefab(Clone)/enemyGroup/ChallengeCell_3", "frames 2");
+
+            string cells = "\n" + Camera + "ChallengePrefab(Clone)/enemyGroup/";
+            Assert.Contains(cells + "ChallengeCell_1/nameTF label=\"Mozi\"\n", screen);
+            Assert.Contains(cells + "ChallengeCell_3/nameTF label=\"\"\n", screen);
+            Assert.DoesNotContain("您的挑战次数已用尽", screen);
+        }
+
         // In the boss scene before the fight (status 1, no time: "准备开始"), the begin notice starts the fight's countdown.
         [Fact]
         public void BossBeginNoticeStartsTheFightsCountdown()

@@ -267,6 +267,16 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
         }
 
+        // A gold package of four fields (no commodity id) in the pay settings: the pay screen opens with it all the same.
+        [Fact]
+        public void PayScreenOpensWithAGoldPackageThatHasNoCommodityId()
+        {
+            string screen = World(new[] { "page payconfig {\"id\":1,\"adContent\":\"首充双倍\",\"body\":\"6:60:1:icon\"}" },
+                "click " + MainUI + "playerInfoDisplay/goldGroup", "frames 10");
+
+            Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/payItemCellGroup/PayItemCell(Clone)/goldlbl label=\"60\"\n", screen);
+        }
+
         // The village head's dialogue points at the cell of 寻路 (1011304, NPCDialogue.AddMissionCell) and lists the
         // mission in progress 延维塔 (1021608) after it.
         [Fact]

@@ -94,7 +94,8 @@ public class PacketNavigatorContent : BaseTabContentView {
     	}
 		handlePackItemsData();
 		showAllPackItems();
-		setPage (_currPage);
+		var totalPage = _summary.getTotalPage() == 0 ? 1 : _summary.getTotalPage();
+		setPage (Math.Min(_currPage, totalPage));
 	}
 	
 	private void showAllPackItems()

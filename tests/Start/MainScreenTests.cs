@@ -147,6 +147,20 @@ namespace Tests.Start
             Assert.Contains("\nRequestLoadingTip label=\"请求购买月卡\"\n", screen);
         }
 
+        // The first-pay activity's pay button stands in for the VIP button; once its reward is taken, the VIP button is back.
+        [Fact]
+        public void VipButtonIsBackOnceTheFirstPayRewardIsTaken()
+        {
+            string screen = World(new[]
+            {
+                "page activitylabels {\"list\":[{\"id\":4,\"activityTypeId\":1,\"lable\":\"首充\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "reply /activity/enter ActivityListDto activities.0.id=15 activities.0.logicId=1 activities.0.remarks=30 activities.0.rewardItemDto.0.itemId=10002 activities.0.rewardItemDto.0.itemCount=4 activities.0.rewardItemDto.0.receiveState=1",
+            }, "click " + MainUI + "payBtn", "frames 10", "reply /activity/reward ActivityListDto",
+                "click " + Camera + "FirstPayModulePrefab(Clone)/cellGroup/FirstPayCellPrefab(Clone)#0/buttonGO", "frames 10");
+
+            Assert.Contains("\n" + MainUI + "vipBtn\n", screen);
+        }
+
         // A limited mall item (202 传送符, 5 a person, 2 bought): one bought, then the 2 left (the window's max): the
         // item is at its limit and its cell hides.
         [Fact]

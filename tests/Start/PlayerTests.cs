@@ -33,6 +33,22 @@ namespace Tests.Start
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/PointLabel label=\"30/100\"\n", screen);
         }
 
+        // A player whose login holds no VIP record: the main screen still starts, with the pact at 0 of its base cap
+        // (config 1367) and the VIP mark off.
+        [Fact]
+        public void PlayerWithoutVipRecordSeesThePactAndTheVipMarkOff()
+        {
+            string screen = StartSession.Run("frames 60", "type LoginManager/serverStartPanel/GmAccountInput/nameInput hero", "frames 5",
+                "reply /player/login XYPlayerDto id=p1 nickname=Hero grade=3 exp=150 type=1 sceneId=1001 wealth.gold=100 wealth.silver=2000",
+                "reply /monthCard/enter PlayerMonthCardDto", "reply /active/info PlayerActiveDto", "reply /talent/enter PlayerTalentDto",
+                "reply /gradeReward/myGradeRewardDto PlayerGradeRewardDto grade=3", "reply /goldWelfare/welfare PlayerGoldWelfareDto",
+                "reply /scene/enter SceneDto id=1001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1001",
+                "click LoginManager/serverPanel/serverListController/startBtn", "frames 150");
+
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/PactLabel label=\"0/100\"\n", screen);
+            Assert.Contains("\n" + MainUI + "playerInfoDisplay/VipSprite sprite=vip_off\n", screen);
+        }
+
         [Fact]
         public void PetButtonOpensTheCageWithThePetsOfTheServer()
         {

@@ -30,12 +30,20 @@ public class FriendContentPane : BaseTabContentView, IFriendPane
 	}
 	
 	/// <summary>
-	/// Every call adds a row for each friend in the list without removing the existing rows, so a
-	/// repeated update can leave duplicate rows.
+	/// Every call removes the existing rows and then adds a row for each friend in the list.
 	/// </summary>
 	public void onFriendUpdate()
 	{
+		foreach (FriendCell fcell in _cells)
+		{
+			NGUITools.Destroy(fcell.gameObject);
+		}
+		_cells.Clear();
 		List<FriendRelationDto> l = FriendModel.Instance.getFriendList();
+		if (l == null)
+		{
+			return;
+		}
 		foreach (FriendRelationDto dto in l)
 		{
 			addFriend(dto);

@@ -102,6 +102,7 @@ public class MissionGuideView : MonoBehaviour {
 		acceptedDtoList.Clear();
 		ableAcceptDtoList.Clear();
 		_cycleMissionDtoNpc = null;
+		_cycleRefreshNpc = null;
 		List<PlayerMissionDto> listAccepted = MissionManager.Instance.GetMinssionModel().GetAcceptedmissions();//已经完成一部分任务
 		List<PlayerMissionDto> listAcceptable = MissionManager.Instance.GetMinssionModel().GetAcceptables();//可接任务
 		if(listAccepted.Count > 0){
@@ -154,7 +155,7 @@ public class MissionGuideView : MonoBehaviour {
 					PlayerMissionDto missionDtoForForge = MissionManager.Instance.GetMinssionModel().tempMissionDtoForForgeDto;
 					if(missionDtoForForge != null){
 						foreach (PlayerMissionDto missionDto2 in listAcceptable) {
-							if(missionDto2.missionId == missionDtoForForge.missionId){
+							if(missionDto2.missionId == missionDtoForForge.missionId || missionDto2.mission == null){
 								continue;	
 							}
 							else{
@@ -165,7 +166,7 @@ public class MissionGuideView : MonoBehaviour {
 						
 					}
 					else{
-						finalMissionDto = listAcceptable[0];	
+						finalMissionDto = listAcceptable.Find(missionDto2 => missionDto2.mission != null);
 					}
 					
 				}
@@ -185,14 +186,17 @@ public class MissionGuideView : MonoBehaviour {
 							PlayerMissionDto missionDtoForForge = MissionManager.Instance.GetMinssionModel().tempMissionDtoForForgeDto;
 							if(missionDtoForForge != null){
 								finalMissionDto = missionDtoForForge;
+								JudgeMissionNpc();
+								return;
 							}
+							mission_npc_name.text = I18nMessagesManager.gettext("暂无任务");
 						}	
 					}
 					else{
 						mission_npc_name.text = _cycleRefreshNpc.name;	
 					}
-					// These fallbacks return before JudgeMissionNpc. The label shows an NPC or
-					// cycle type name, and both icons get fixed sprites.
+					// These NPC fallbacks return before JudgeMissionNpc. The label shows an NPC or
+					// cycle type name, or no mission, and both icons get fixed sprites.
 					mission_acceptable.spriteName = "mission_acceptable";
 					mission_npc.spriteName = "mission_npc";
 					mission_npc.MakePixelPerfect();
@@ -220,7 +224,7 @@ public class MissionGuideView : MonoBehaviour {
 		// The matches are appended to toList. Callers clear it first, otherwise entries from an
 		// earlier call stay in the sort.
 		foreach (PlayerMissionDto playerMission2 in formList) {
-			if(playerMission2.status == _missionDtoStatus){
+			if(playerMission2.status == _missionDtoStatus && playerMission2.mission != null){
 				toList.Add(playerMission2);
 			}
 		}
@@ -235,7 +239,7 @@ public class MissionGuideView : MonoBehaviour {
 	/// </summary>
 	private void AddMissionDtoToListByType(int _missionType,List<PlayerMissionDto> formList, List<PlayerMissionDto> toList){
 		foreach (PlayerMissionDto missionDto in formList) {
-			if(missionDto.mission.type == _missionType){
+			if(missionDto.mission != null && missionDto.mission.type == _missionType){
 				toList.Add(missionDto);
 			}
 		}
@@ -339,7 +343,7 @@ public class MissionGuideView : MonoBehaviour {
 	private int SortAcceptAbleMissionList(PlayerMissionDto arg_1, PlayerMissionDto arg_2){
 		// Only newbie missions are moved. All other pairs compare equal, and List.Sort does not
 		// keep their original order.
-		if(arg_1.mission.type == arg_2.mission.type){
+		if(arg_1.mission == null || arg_2.mission == null || arg_1.mission.type == arg_2.mission.type){
 			return 0;
 		}
 		if(arg_1.mission.type == MissionDto.MissionDto_Type_NEWBIE){
@@ -569,12 +573,10 @@ public class MissionGuideView : MonoBehaviour {
 						continue;
 					}
 					CycleMissionType parentId = DataCache.getDtoByCls<CycleMissionType>(dto.cycleMissionTypeId);
-					// Cycle type id 2 needs a guild. A player without one gets no cycle NPC at
-					// all, and the loop stops here.
+					// Cycle type id 2 needs a guild. A player without one skips that NPC.
 					if(parentId.id == 2 && !PlayerModel.Instance.hasGuild())
 					{
-						_cycleMissionDtoNpc = null;
-						return;
+						continue;
 					}
 					
 					_cycleMissionDtoNpc = dto;
@@ -595,7 +597,7 @@ public class MissionGuideView : MonoBehaviour {
 					break;
 				}
 			}
-			// If no interval matches, any NPC found earlier stays set.
+			// If no interval matches, _cycleRefreshNpc stays null.
 			if(npc == null){
 				return;
 			}

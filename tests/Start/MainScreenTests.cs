@@ -98,6 +98,20 @@ namespace Tests.Start
             Assert.Contains("\nRequestLoadingTip label=\"请求山河志数据\"\n", screen);
         }
 
+        // The journal entry being read stays shown when its chapter is folded and opened again.
+        [Fact]
+        public void JournalKeepsTheEntryBeingReadWhenItsChapterIsFoldedAndOpened()
+        {
+            string list = Camera + "JournalPrefab(Clone)/_manualListTableParent/";
+            string screen = World(new[] { "reply /journal/getJournals JournalDto journals=1,2,3" },
+                "click " + MainUI + "JournalButton", "frames 10",
+                "click " + list + "chapter_1_0000000002", "frames 5",
+                "click " + list + "chapter_1", "frames 5", "click " + list + "chapter_1", "frames 5");
+
+            Assert.Contains("\n" + list + "chapter_1_0000000002", screen);
+            Assert.Contains("/_manualContentGridParent/0000000001/UILabel label=\"村后的秘境里妖灵出没。\"\n", screen);
+        }
+
         // Settings, its account pane as on a desktop (change account, no sign-in group), bug report: a type picked and a
         // description typed, the report is sent.
         [Fact]
@@ -131,6 +145,20 @@ namespace Tests.Start
             Assert.DoesNotContain("VipModulePrefab", screen);
             Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/adContentlbl label=\"充值送好礼\"\n", screen);
             Assert.Contains("\nRequestLoadingTip label=\"请求购买月卡\"\n", screen);
+        }
+
+        // The first-pay activity's pay button stands in for the VIP button; once its reward is taken, the VIP button is back.
+        [Fact]
+        public void VipButtonIsBackOnceTheFirstPayRewardIsTaken()
+        {
+            string screen = World(new[]
+            {
+                "page activitylabels {\"list\":[{\"id\":4,\"activityTypeId\":1,\"lable\":\"首充\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "reply /activity/enter ActivityListDto activities.0.id=15 activities.0.logicId=1 activities.0.remarks=30 activities.0.rewardItemDto.0.itemId=10002 activities.0.rewardItemDto.0.itemCount=4 activities.0.rewardItemDto.0.receiveState=1",
+            }, "click " + MainUI + "payBtn", "frames 10", "reply /activity/reward ActivityListDto",
+                "click " + Camera + "FirstPayModulePrefab(Clone)/cellGroup/FirstPayCellPrefab(Clone)#0/buttonGO", "frames 10");
+
+            Assert.Contains("\n" + MainUI + "vipBtn\n", screen);
         }
 
         // A limited mall item (202 传送符, 5 a person, 2 bought): one bought, then the 2 left (the window's max): the

@@ -35,6 +35,24 @@ namespace Tests.Start
             Assert.Contains("\n" + guide + "mission_acceptable sprite=mission_acceptable\n", screen);
         }
 
+        // The only mission ends: the guide says 暂无任务 and no longer shows the ended mission's name.
+        [Fact]
+        public void MissionGuideShowsNoMissionOnceTheOnlyMissionEnds()
+        {
+            string screen = World("send PlayerMissionDto missionId=1 status=0", "frames 3", "send PlayerMissionDto missionId=1 status=3", "frames 3");
+
+            Assert.Contains("\n" + MainUI + "TopRightAnchor/RightFunctionGroup/1_MissionGuideAnchor/mission_npc_name label=\"暂无任务\"\n", screen);
+        }
+
+        // Closing his dialogue gives back what its opening hid, the hero's name board among them.
+        [Fact]
+        public void ClosingTheVillageHeadsDialogueShowsTheHerosNameBoardAgain()
+        {
+            string screen = World("tap AppManager/WorldLayer/npc_100101", "frames 100", "click " + Dialogue + "closeBtn", "frames 10");
+
+            Assert.Contains("\nAppManager/WorldLayer/hero/PlayerNameMark(Clone)/nameLabel label=\"Hero\"\n", screen);
+        }
+
         // His words (年轻人,你来了) are two pages: a tap on the text turns to the second.
         [Fact]
         public void TappingTheVillageHeadOpensHisDialogueWithHisMissionAndShop()
@@ -150,6 +168,19 @@ namespace Tests.Start
             Assert.Contains(" label=\"该副本已通关\"\n", screen);
         }
 
+        // A challenge the server refuses leaves the challenge button usable: the next one enters the copy.
+        [Fact]
+        public void ChallengeRefusedByTheServerCanBeTriedAgain()
+        {
+            string screen = World(new[] { "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=2", "reply /copy/challenge ErrorResponse errorCode=9" },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click " + CopyView + "ChallengeBtn", "frames 5",
+                "reply /copy/challenge SceneDto id=1101 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1101 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + CopyView + "ChallengeBtn", "frames 100");
+
+            Assert.Contains("\n" + MainUI + "TopRightCopyAnchor/TopRightCopy\n", screen);
+        }
+
         // Leaving the copy asks the server to keep its progress first: once it agrees the hero is back in the village,
         // while a refusal keeps him in the copy.
         [Fact]
@@ -206,6 +237,19 @@ namespace Tests.Start
             Assert.Contains("\n" + window + "contentLocator/SinglePayPrefab(Clone)/itemGroup/51/topTipsLbl label=\"单充\"\n", screen);
         }
 
+        // The server refuses the activity list when the window opens: the window still closes.
+        [Fact]
+        public void ActivityWindowClosesWhenItsListIsRefused()
+        {
+            string screen = World(new[] { "reply /activity/enter ActivityListDto activities.0.id=51 activities.0.logicId=5" },
+                "reply /activity/enter ErrorResponse errorCode=1 message=busy",
+                "page activitylabels {\"list\":[{\"id\":1,\"activityTypeId\":5,\"lable\":\"单笔充值\",\"prefabPath\":\"SinglePayPrefab\"}]}",
+                "click " + MainUI + "activityBtn", "frames 10",
+                "click " + Camera + "OperationsPrefab(Clone)/closeBtn", "frames 10");
+
+            Assert.DoesNotContain("OperationsPrefab", screen);
+        }
+
         // The gold of the player info opens the pay screen with the platform's pay settings; a charge goes through no
         // billing here: nothing is paid and the gold stays.
         [Fact]
@@ -221,6 +265,16 @@ namespace Tests.Start
             Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/goldlbl label=\"300\"\n", screen);
             Assert.Contains("\n" + pay + "payItemCellGroup/PayItemCell(Clone)/giftlbl label=\"30\"\n", screen);
             Assert.Contains("\n" + MainUI + "playerInfoDisplay/GoldLabel label=\"100\"\n", screen);
+        }
+
+        // A gold package of four fields (no commodity id) in the pay settings: the pay screen opens with it all the same.
+        [Fact]
+        public void PayScreenOpensWithAGoldPackageThatHasNoCommodityId()
+        {
+            string screen = World(new[] { "page payconfig {\"id\":1,\"adContent\":\"首充双倍\",\"body\":\"6:60:1:icon\"}" },
+                "click " + MainUI + "playerInfoDisplay/goldGroup", "frames 10");
+
+            Assert.Contains("\n" + Camera + "PayModulePrefab(Clone)/payItemCellGroup/PayItemCell(Clone)/goldlbl label=\"60\"\n", screen);
         }
 
         // The village head's dialogue points at the cell of 寻路 (1011304, NPCDialogue.AddMissionCell) and lists the

@@ -25,17 +25,17 @@ namespace UnityEngine
         static string s_ViewsFile;
         static string s_DataFolder;
 
-        /// <summary>The views file that Resources.Load builds prefabs from: XY_VIEWS, else 002_part/views.txt of the repo.</summary>
+        /// <summary>The views file that Resources.Load builds prefabs from: XY_VIEWS, else Assembly-CSharp/views.txt of the repo.</summary>
         public static string ViewsFile
         {
-            get { return s_ViewsFile ?? (s_ViewsFile = Setting("XY_VIEWS", "002_part/views.txt")); }
+            get { return s_ViewsFile ?? (s_ViewsFile = Setting("XY_VIEWS", "Assembly-CSharp/views.txt")); }
             set { s_ViewsFile = value; Resources.ClearCache(); }
         }
 
-        /// <summary>The folder Resources.Load reads TextAssets from: XY_DATA, else 002_part/Resources of the repo.</summary>
+        /// <summary>The folder Resources.Load reads TextAssets from: XY_DATA, else Assembly-CSharp/Resources of the repo.</summary>
         public static string DataFolder
         {
-            get { return s_DataFolder ?? (s_DataFolder = Setting("XY_DATA", "002_part/Resources")); }
+            get { return s_DataFolder ?? (s_DataFolder = Setting("XY_DATA", "Assembly-CSharp/Resources")); }
             set { s_DataFolder = value; Resources.ClearCache(); }
         }
 

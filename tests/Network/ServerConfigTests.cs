@@ -3,7 +3,7 @@ using Xunit;
 namespace Tests.Network
 {
     /// <summary>
-    /// The server list comes from the setting ConfigFiles/ServerList (002_part/Resources), so the
+    /// The server list comes from the setting ConfigFiles/ServerList (Assembly-CSharp/Resources), so the
     /// login connects where the setting says.
     /// </summary>
     public class ServerConfigTests

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The pet, item, forge and player jobs that read the shipped static data (002_part/Resources/Data/StaticData.json):
+    // The pet, item, forge and player jobs that read the shipped static data (Assembly-CSharp/Resources/Data/StaticData.json):
     // the rename card, the pets' heads and handbook, follow, quality reset, skills, exp items, equipment, baptize and
     // gems. Each a session from start-up into the world on the shipped rows.
     public class PetDataJobTests

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // The jobs that read the shipped static data (002_part/Resources/Data/StaticData.json): grades, missions, guild
+    // The jobs that read the shipped static data (Assembly-CSharp/Resources/Data/StaticData.json): grades, missions, guild
     // positions, the shop, month cards and VIP levels, titles, the pet draw, the bounty board, the questions and the NPCs offering
     // them, the new player's intro on map 800, the escort's rate and items, the exp reward, 穹途, the holy tree, the guild
     // battle scene and the weather. Each a session from start-up into the world on the shipped rows.

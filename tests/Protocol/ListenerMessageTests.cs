@@ -36,7 +36,7 @@ namespace Tests.Protocol
             Assert.Contains(typeof(com.obrevel.xy.modules.player.dto.WealthNotify), wireOf.Keys);
             Assert.Contains(typeof(com.obrevel.xy.modules.mission.data.Mission), wireOf.Keys);
             foreach (Type dataType in wireOf.Keys) {
-                // The first commit's PropsParam_41 pair leaves its PropsParam part out.
+                // The PropsParam_41 converter pair leaves its PropsParam part out.
                 if (dataType.IsAbstract || dataType.GetConstructor(Type.EmptyTypes) == null || dataType.Name == "PropsParam_41") {
                     continue;
                 }

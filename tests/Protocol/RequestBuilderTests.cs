@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Protocol
 {
     /// <summary>
-    /// The request builders of the first commit: action path and parameters in the order the
+    /// The request builders (com.obrevel.xy.services): action path and parameters in the order the
     /// method names them (distinct values, so a swap shows).
     /// </summary>
     public class RequestBuilderTests

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // Jobs that went wrong when run from the start: pet models in a second battle, a login without a lineup, the boss
+    // Jobs run from the start: pet models in a second battle, a login without a lineup, the boss
     // and PvP reports, and the main screen after exp and rename notices.
     public class FaultTests
     {

@@ -20,7 +20,7 @@ namespace Tests.Models.Activity
     [Collection("ActivityModels")]
     public class MissionModelTests
     {
-        static Mission Main(int id, int next, int minGrade)
+        static Mission MainLineMission(int id, int next, int minGrade)
         {
             AcceptConditions accept = new AcceptConditions { acceptConditionArray = new List<AcceptCondition>() };
             if (minGrade > 0)
@@ -36,7 +36,7 @@ namespace Tests.Models.Activity
         {
             DataCache.setup2(new Dictionary<string, byte[]>());
             DataCache.setup(new Dictionary<string, DataList> {
-                { typeof(Mission).FullName, new DataList { items = new List<object> { Main(1, 2, 0), Main(2, 3, 0), Main(3, 0, 30) } } },
+                { typeof(Mission).FullName, new DataList { items = new List<object> { MainLineMission(1, 2, 0), MainLineMission(2, 3, 0), MainLineMission(3, 0, 30) } } },
                 { typeof(CycleMissionType).FullName, new DataList { items = new List<object> { new CycleMissionType { id = 7, maxCount = 10 } } } },
             });
             PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me", grade = 10 });

@@ -2,11 +2,11 @@ using Xunit;
 
 namespace Tests.Start
 {
-    // Jobs that went wrong in added code when run from the start: a new player's way into the world, a title worn
+    // Jobs run from the start: a new player's way into the world, a title worn
     // from the title tab, the forge's chosen equipment across its sub-tabs, the pets the mix window offers, the
     // command buttons of a battle's first round, a battle's draw of premiums, the opening battle's portrait and the
     // copy window's item tip.
-    public class AddedCodeFaultTests
+    public class IntroBattleAndWindowTests
     {
         const string Camera = "AppManager/UILayer/Camera/";
         const string MainUI = Camera + "MainUIObject/";

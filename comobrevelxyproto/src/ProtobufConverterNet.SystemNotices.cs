@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters SystemNoticeNotify_19 to Treasure (see ProtobufConverterNet.11.cs).
+	// Converters SystemNoticeNotify_19 to Treasure (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void SystemNoticeNotify_19Converter_fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_19 target, SystemNoticeNotify_19 source) {
 			if (source == null)

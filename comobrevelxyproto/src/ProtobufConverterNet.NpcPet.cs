@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters MazeDelayResultDto to PetDrawDto (see ProtobufConverterNet.11.cs).
+	// Converters MazeDelayResultDto to PetDrawDto (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void MazeDelayResultDtoConverter_fillFrom(global::com.obrevel.xy.modules.maze.dto.MazeDelayResultDto target, MazeDelayResultDto source) {
 			if (source == null)

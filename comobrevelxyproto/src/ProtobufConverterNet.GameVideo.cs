@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters CrossPlayerScoreRankDto to GameVideoResult (see ProtobufConverterNet.11.cs).
+	// Converters CrossPlayerScoreRankDto to GameVideoResult (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void CrossPlayerScoreRankDtoConverter_fillFrom(global::com.obrevel.xy.modules.cross.dto.CrossPlayerScoreRankDto target, CrossPlayerScoreRankDto source) {
 			if (source == null)

@@ -4,8 +4,9 @@ namespace com.obrevel.xy.proto {
 	/// <summary>
 	/// Converters of the notices that listeners take, the replies that request callbacks read
 	/// and the static rows that DataCache loads by class, with the messages they nest
-	/// (ProtobufConverterNet.11.cs to .17.cs, by wire class name). A typed field or list
-	/// (GameObjectTypedMessage) goes through ProtobufUtilsNet by its own type id.
+	/// (by wire class name: this file, then ProtobufConverterNet.GameVideo.cs, .Guild.cs,
+	/// .NpcPet.cs, .PetPlayer.cs, .SubmitConditions.cs and .SystemNotices.cs). A typed field or
+	/// list (GameObjectTypedMessage) goes through ProtobufUtilsNet by its own type id.
 	/// </summary>
 	public partial class ProtobufConverterNet {
 		public void AcceptCondition_1Converter_fillFrom(global::com.obrevel.xy.modules.mission.data.AcceptCondition_1 target, AcceptCondition_1 source) {

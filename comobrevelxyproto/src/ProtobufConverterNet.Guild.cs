@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters GameVideoRound to MallItemUpdateNotify (see ProtobufConverterNet.11.cs).
+	// Converters GameVideoRound to MallItemUpdateNotify (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void GameVideoRoundConverter_fillFrom(global::com.obrevel.xy.modules.game.dto.GameVideoRound target, GameVideoRound source) {
 			if (source == null)

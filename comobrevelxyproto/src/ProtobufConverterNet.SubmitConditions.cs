@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters SceneBossDto to SystemNoticeNotify_18 (see ProtobufConverterNet.11.cs).
+	// Converters SceneBossDto to SystemNoticeNotify_18 (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void SceneBossDtoConverter_fillFrom(global::com.obrevel.xy.modules.scene.dto.SceneBossDto target, SceneBossDto source) {
 			if (source == null)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace com.obrevel.xy.proto {
-	// Converters PetDrawPrize to RoundSoldierDto (see ProtobufConverterNet.11.cs).
+	// Converters PetDrawPrize to RoundSoldierDto (see ProtobufConverterNet.ActivityChallenge.cs).
 	public partial class ProtobufConverterNet {
 		public void PetDrawPrizeConverter_fillFrom(global::com.obrevel.xy.modules.pet.data.PetDrawPrize target, PetDrawPrize source) {
 			if (source == null)

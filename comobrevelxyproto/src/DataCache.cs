@@ -35,14 +35,14 @@ public class DataCache {
         {
 			// Type names must resolve through Type.GetType; both maps must exist before
 			// InitDataDic calls addToDic.
-			addToDic(Type.GetType((string)item.Key), item.Value);
+			addToDic(Type.GetType(item.Key), item.Value);
 		}
 	}
 
 	private static void addToDic (Type cls, DataList list) {
 		Dictionary<int, object> itemDic = new Dictionary<int, object>();
 
-		string dataKey = null;
+		string dataKey;
 		dataKeyMaps.TryGetValue(cls, out dataKey);
 		if (dataKey == null) {
 			dataKey = "id";	
@@ -112,7 +112,7 @@ public class DataCache {
 		List<T> items = getArrayByClsWithoutSort<T>();
 
 		if (items != null) {
-			string dataKey = null;
+			string dataKey;
 			dataKeyMaps.TryGetValue(typeof(T), out dataKey);
 			if (dataKey == null) {
 				dataKey = "id";	
@@ -154,13 +154,12 @@ public class DataCache {
         // setup2 must run before any lookup, since bytesDic is read unchecked.
         if (bytesDic.ContainsKey(type))
         {
-            byte[] bytes = null;
+            byte[] bytes;
             bytesDic.TryGetValue(type, out bytes);
             // Removed before parsing, so each type is unpacked at most once even if parsing yields
             // no DataList.
             bytesDic.Remove(type);
-            System.Object obj = ProtobufUtilsNet.parseTypedMessageFrom(bytes);
-            DataList list = obj as DataList;
+            DataList list = ProtobufUtilsNet.parseTypedMessageFrom(bytes) as DataList;
             if (list != null)
             {
                 addToDic(type, list);

@@ -113,9 +113,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.itemIds;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    // The cast to int needs every element to be an int. Any other element type
-                    // throws InvalidCastException.
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -337,7 +335,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.skillAiType;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -353,7 +351,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.skillType;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -650,7 +648,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.rewardeds;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -666,7 +664,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.rewardables;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -682,7 +680,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.unreward;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -763,11 +761,9 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.playerAchievements;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    // The cast to PlayerAchievement throws InvalidCastException if an element is
-                    // of another type. A null element passes the cast, but
-                    // PlayerAchievementConverter_fillFrom then rejects it with
+                    // A null element makes PlayerAchievementConverter_fillFrom throw
                     // ArgumentNullException.
-                    var jarrvalue_0 = (PlayerAchievement)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var var_com_obrevel_xy_modules_achievement_model_PlayerAchievement = new com.obrevel.xy.modules.achievement.model.PlayerAchievement();
                     this.PlayerAchievementConverter_fillFrom(var_com_obrevel_xy_modules_achievement_model_PlayerAchievement, jarrvalue_0);
                     var_System_Collections_Generic_List_com_obrevel_xy_modules_achievement_model_PlayerAchievement.Add(var_com_obrevel_xy_modules_achievement_model_PlayerAchievement);
@@ -913,7 +909,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.pondId;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -1051,7 +1047,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.itemId;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -1067,7 +1063,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.itemCount;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -1083,7 +1079,7 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.rate;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    var jarrvalue_0 = (int)jtarr_0[jindex_0];
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var_System_Collections_Generic_List_int.Add(jarrvalue_0);
                 }
             }
@@ -1201,10 +1197,9 @@ namespace com.obrevel.xy.proto
                 var jtarr_0 = source.items;
                 for (int jindex_0 = 0; jindex_0 < jtarr_0.Count; jindex_0 += 1)
                 {
-                    // A null element gets through the cast and then makes
-                    // ItemDtoConverter_fillFrom throw ArgumentNullException, which stops the whole
-                    // conversion partway through.
-                    var jarrvalue_0 = (ItemDto)jtarr_0[jindex_0];
+                    // A null element makes ItemDtoConverter_fillFrom throw ArgumentNullException,
+                    // which stops the whole conversion partway through.
+                    var jarrvalue_0 = jtarr_0[jindex_0];
                     var var_com_obrevel_xy_modules_player_dto_ItemDto = new com.obrevel.xy.modules.player.dto.ItemDto();
                     this.ItemDtoConverter_fillFrom(var_com_obrevel_xy_modules_player_dto_ItemDto, jarrvalue_0);
                     var_System_Collections_Generic_List_com_obrevel_xy_modules_player_dto_ItemDto.Add(var_com_obrevel_xy_modules_player_dto_ItemDto);

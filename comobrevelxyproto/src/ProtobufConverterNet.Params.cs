@@ -400,7 +400,7 @@ namespace com.obrevel.xy.proto {
             // When the field holds no wrapper, target.titleUnlockCondition keeps its previous
             // value rather than being cleared.
             if (source.titleUnlockCondition != null && source.titleUnlockCondition is GameObjectTypedMessage) {
-                GameObjectTypedMessage typedMessage = (GameObjectTypedMessage) source.titleUnlockCondition ;
+                GameObjectTypedMessage typedMessage = source.titleUnlockCondition ;
                 object o = ProtobufUtilsNet.parseFrom( typedMessage.message_type_id, typedMessage.message_data ) ;
                 // A null parse result is turned into an IOException, so bad data stops the copy
                 // instead of leaving a half-set title. The fields before this point are already

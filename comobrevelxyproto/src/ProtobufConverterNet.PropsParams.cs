@@ -347,12 +347,9 @@ namespace com.obrevel.xy.proto {
 			PropsParamConverter_fillInto(source, target.parentPropsParam_20);
 			// When the data object has no gradeMap, nothing is added to the message.
 			if(source.gradeMap != null) {
-				// The cast requires the runtime object to be a Dictionary<int, int>. Any other
-				// implementation throws InvalidCastException here.
-				Dictionary<int, int> keyValueDictionary1 = (Dictionary<int, int>)source.gradeMap;
-				MapObjectMessage el = null;
+				MapObjectMessage el;
 				// Pairs are emitted in the dictionary's enumeration order. No sorting is applied.
-				foreach(KeyValuePair<int, int> keyValuePty in keyValueDictionary1) {
+				foreach(KeyValuePair<int, int> keyValuePty in source.gradeMap) {
 	                el = new MapObjectMessage();
 					GameObjectTypedMessage message1 = ProtobufUtilsNet.packInto(keyValuePty.Key);
 					// A key or value that cannot be packed aborts the call with an IOException.
@@ -431,10 +428,8 @@ namespace com.obrevel.xy.proto {
 			}
 			PropsParamConverter_fillInto(source, target.parentPropsParam_21);
 			if(source.gradeMap != null) {
-				// The runtime type must be Dictionary<int, int>, or the cast throws.
-				Dictionary<int, int> keyValueDictionary1 = (Dictionary<int, int>)source.gradeMap;
-				MapObjectMessage el = null;
-				foreach(KeyValuePair<int, int> keyValuePty in keyValueDictionary1) {
+				MapObjectMessage el;
+				foreach(KeyValuePair<int, int> keyValuePty in source.gradeMap) {
 	                el = new MapObjectMessage();
 					GameObjectTypedMessage message1 = ProtobufUtilsNet.packInto(keyValuePty.Key);
 					// Packing failure throws IOException. Pairs already added are not removed.
@@ -843,7 +838,7 @@ namespace com.obrevel.xy.proto {
 			// must be non-null. A null source list adds nothing.
 			if(source.disableSceneType != null) {
 				foreach(int el in source.disableSceneType) {
-					target.disableSceneType.Add((int)el);
+					target.disableSceneType.Add(el);
 				}
 			}
 		}

@@ -223,7 +223,7 @@ namespace com.obrevel.xy.proto
             // that is not that wrapper, or null, is skipped and leaves target.talentParam as it
             // was.
             if (null != source.talentParam && source.talentParam is GameObjectTypedMessage) {
-                GameObjectTypedMessage typedMessage = (GameObjectTypedMessage) source.talentParam;
+                GameObjectTypedMessage typedMessage = source.talentParam;
                 // The payload is decoded by its type id, so the concrete parameter class follows
                 // from the id. It is not fixed by this field's declared type.
                 object data = ProtobufUtilsNet.parseFrom(typedMessage.message_type_id, typedMessage.message_data);
@@ -461,7 +461,7 @@ namespace com.obrevel.xy.proto
             // A trickParam that is absent or not the typed wrapper is skipped, leaving
             // target.trickParam as it was.
             if (null != source.trickParam && source.trickParam is GameObjectTypedMessage) {
-                GameObjectTypedMessage typedMessage = (GameObjectTypedMessage) source.trickParam;
+                GameObjectTypedMessage typedMessage = source.trickParam;
                 object data = ProtobufUtilsNet.parseFrom(typedMessage.message_type_id, typedMessage.message_data);
                 if (null == data)
                     throw new System.IO.IOException("parse data error");

@@ -25,14 +25,14 @@ namespace com.obrevel.xy.proto
     /// TwosComplement writes plain varints, so a negative value costs ten bytes; 0 matches the
     /// default and may be omitted.
     /// </summary>
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
     public int hp
     {
       get { return _hp; }
       set { _hp = value; }
     }
     private int _mp;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"mp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"mp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
     public int mp
     {
       get { return _mp; }

@@ -20,7 +20,7 @@ namespace com.obrevel.xy.proto
     /// With the zero default, an hp of 0 may be left off the wire and reads back as 0,
     /// indistinguishable from unset.
     /// </summary>
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
     public int hp
     {
       get { return _hp; }
@@ -48,7 +48,7 @@ namespace com.obrevel.xy.proto
     /// <summary>
     /// Field 5 was placed after the flags; keep the number even if the properties are reordered.
     /// </summary>
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"mp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"mp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
     public int mp
     {
       get { return _mp; }

@@ -16,7 +16,7 @@ namespace com.obrevel.xy.proto {
     private int _gemId = default(int);
     private global::ProtoBuf.IExtension extensionObject;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"extraProperty", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute((string)null)]
+    [global::System.ComponentModel.DefaultValueAttribute(null)]
     public global::com.obrevel.xy.proto.ExtraPropertyDto extraProperty {
       get { return _extraProperty; }
       set { _extraProperty = value; }

@@ -26,7 +26,7 @@ namespace com.obrevel.xy.proto {
     /// so no EquipmentDto is nested inside another here.
     /// </summary>
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"parentEquipmentDto", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute((string)null)]
+    [global::System.ComponentModel.DefaultValueAttribute(null)]
     public global::com.obrevel.xy.proto.GeneralResponse parentEquipmentDto {
       get { return _parentEquipmentDto; }
       set { _parentEquipmentDto = value; }
@@ -40,7 +40,7 @@ namespace com.obrevel.xy.proto {
     }
     
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"equipmentExtraDto", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute((string)null)]
+    [global::System.ComponentModel.DefaultValueAttribute(null)]
     public global::com.obrevel.xy.proto.EquipmentExtraDto equipmentExtraDto {
       get { return _equipmentExtraDto; }
       set { _equipmentExtraDto = value; }

@@ -26,7 +26,7 @@ namespace com.obrevel.xy.proto {
     private readonly global::System.Collections.Generic.List<global::com.obrevel.xy.proto.ExtraPropertyDto> _extraPropertyList = new global::System.Collections.Generic.List<global::com.obrevel.xy.proto.ExtraPropertyDto>();
     private readonly global::System.Collections.Generic.List<global::com.obrevel.xy.proto.EmbedGemProertyDto> _embedGemList = new global::System.Collections.Generic.List<global::com.obrevel.xy.proto.EmbedGemProertyDto>();
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"parentEquipmentExtraDto", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute((string)null)]
+    [global::System.ComponentModel.DefaultValueAttribute(null)]
     public global::com.obrevel.xy.proto.GeneralResponse parentEquipmentExtraDto {
       get { return _parentEquipmentExtraDto; }
       set { _parentEquipmentExtraDto = value; }

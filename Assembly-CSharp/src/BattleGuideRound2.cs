@@ -21,13 +21,13 @@ public class BattleGuideRound2 : BaseGuideAction {
         PointToGameObject.Instance.PointTo(gameObject1, OnSkillTypeClick, null,
                 null,
                 I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false,
-                true, GuideTipDirection.RightTop, options: 60);
+                true, GuideTipDirection.RightTop, guideTimeCount: 60);
     }
 
     private void OnSkillTypeClick() {
         UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("000_Skill_3400047");
         PointToGameObject.Instance.PointTo(gameObject2, OnSkillTargetClick, null, null,
-                I18nMessagesManager.gettext("选择恢复技能治疗自己"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("选择恢复技能治疗自己"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
 		
     }
 
@@ -40,7 +40,7 @@ public class BattleGuideRound2 : BaseGuideAction {
                 "BattleHeadUpHudPanel(Clone)");
         // This step alone uses a 64 horizontal offset and false for the fifth argument.
         PointToGameObject.Instance.PointTo(gameObject3, null, null, null,
-                I18nMessagesManager.gettext("选择技能攻击目标"), 64f, 0f, false, false, GuideTipDirection.RightTop, options: 60);
+                I18nMessagesManager.gettext("选择技能攻击目标"), 64f, 0f, false, false, GuideTipDirection.RightTop, guideTimeCount: 60);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ public class BattleGuideRound2 : BaseGuideAction {
         UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
                 "CancelButton");
         PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
-                I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.RightBottom, options: 60);
+                I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.RightBottom, guideTimeCount: 60);
     }
 
     private void OnBattleStart() {

@@ -15,7 +15,7 @@ public class BattleGuideStartBattle : BaseGuideAction
         // If the button is not in the scene, Find returns null and PointTo receives null.
         UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find("BattleButton");
         PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
-                I18nMessagesManager.gettext("点击开战自动下达命令"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("点击开战自动下达命令"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnBattleStart() {

@@ -16,20 +16,20 @@ public class BattleGuideUseSkill : BaseGuideAction {
         UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find(
                    "BattlePortraitButton-741");
         PointToGameObject.Instance.PointTo(gameObject, OnClickPetHead, null, null,
-                I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnClickPetHead() {
         UnityEngine.GameObject gameObject1 = UnityEngine.GameObject.Find("SkillBlock2");
         PointToGameObject.Instance.PointTo(gameObject1, OnSkillTypeClick, null, null,
-                I18nMessagesManager.gettext("选择伤害类技能"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("选择伤害类技能"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnSkillTypeClick() {
         UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("SkillButton_2114041");
         // No callback here, so the guide stays open until KeepGuide points at CancelButton.
         PointToGameObject.Instance.PointTo(gameObject2, null, null, null,
-                I18nMessagesManager.gettext("选择要使用的技能"), 0f, 0f, false, true, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("选择要使用的技能"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ public class BattleGuideUseSkill : BaseGuideAction {
         UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
                 "CancelButton");
         PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
-                I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.Auto, options: 60);
+                I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnBattleStart() {

@@ -30,7 +30,7 @@ public class GuideAutoHandUp : BaseGuideAction
 		// guide never stalls.
 		if (point != null)
         {
-            PointToGameObject.Instance.PointTo(point, null, null, null, tip, 0, 0, false, false, GuideTipDirection.Auto, options: 3);
+            PointToGameObject.Instance.PointTo(point, null, null, null, tip, 0, 0, false, false, GuideTipDirection.Auto, guideTimeCount: 3);
 		}
 		Finish();	
 	}

@@ -20,7 +20,7 @@ public class GuideChangeEquip : BaseGuideAction
         NeedReExcute = true;
 
 		UnityEngine.GameObject headSprite = Utility.GetGameObjectWithNameLink("MainUIObject", "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite");
-        PointToGameObject.Instance.PointTo(headSprite, onHeadClickFinish, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击打开菜单栏"), 20, -20, true, options: 60);
+        PointToGameObject.Instance.PointTo(headSprite, onHeadClickFinish, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击打开菜单栏"), 20, -20, true, guideTimeCount: 60);
 	}
 
 	private void onHeadClickFinish(){
@@ -33,7 +33,7 @@ public class GuideChangeEquip : BaseGuideAction
 			OnPetClicked();
 		}
 		else{
-            PointToGameObject.Instance.PointTo(tabPetButton, OnPetClicked, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击妖灵菜单"), options: 60);
+            PointToGameObject.Instance.PointTo(tabPetButton, OnPetClicked, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击妖灵菜单"), guideTimeCount: 60);
 		}
 	}
 
@@ -44,18 +44,18 @@ public class GuideChangeEquip : BaseGuideAction
 			OnEquipClicked();
 		}
 		else{
-            PointToGameObject.Instance.PointTo(petEquipButton, OnEquipClicked, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击妖灵装备菜单"), options: 60);
+            PointToGameObject.Instance.PointTo(petEquipButton, OnEquipClicked, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击妖灵装备菜单"), guideTimeCount: 60);
 		}
 	}
 	
 	private void OnEquipClicked() {
 		UnityEngine.GameObject petEquipBtOneKey = Utility.GetGameObjectWithNameLink("NewMainModulePrefab(Clone)", "TabViewContainer/ContentLocator/PetEquipmentInfoContent(Clone)/OneKeyChangeBtn");
-        PointToGameObject.Instance.PointTo(petEquipBtOneKey, OnPetFacePefab, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击进行一键换装"), options: 60);
+        PointToGameObject.Instance.PointTo(petEquipBtOneKey, OnPetFacePefab, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击进行一键换装"), guideTimeCount: 60);
 	}
 	
 	private void OnPetFacePefab() {
 		UnityEngine.GameObject petEquipBtOneKey = Utility.GetGameObjectWithNameLink("NewMainModulePrefab(Clone)", "TabViewContainer/ContentLocator/PetEquipmentInfoContent(Clone)/PetTextureCellPrefab(Clone)");
-        PointToGameObject.Instance.PointTo(petEquipBtOneKey, OnChangeOtherPet, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击更换其他妖灵"), options: 60);
+        PointToGameObject.Instance.PointTo(petEquipBtOneKey, OnChangeOtherPet, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击更换其他妖灵"), guideTimeCount: 60);
 	}
 
 	private void OnChangeOtherPet() {
@@ -73,7 +73,7 @@ public class GuideChangeEquip : BaseGuideAction
 				{
 					if(petDto.id != PetCageModel.Instance.CurrPet.id)
 					{
-                        PointToGameObject.Instance.PointTo(petList.transform.GetChild(i).gameObject, null, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击选择其他妖灵"), options: 60);
+                        PointToGameObject.Instance.PointTo(petList.transform.GetChild(i).gameObject, null, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击选择其他妖灵"), guideTimeCount: 60);
 						Finish();
 						return;
 					}

@@ -186,7 +186,7 @@ public class GuideChangeNewEquip : BaseGuideIconTipAction
 
 	private void OnEquipClicked() {
 		UnityEngine.GameObject petEquipBtOneKey = Utility.GetGameObjectWithNameLink("NewMainModulePrefab(Clone)", "TabViewContainer/ContentLocator/PetEquipmentInfoContent(Clone)/OneKeyChangeBtn");
-        PointToGameObject.Instance.PointTo(petEquipBtOneKey, null, null, null, I18nMessagesManager.gettext("点击更换更好的装备"), options: 60);
+        PointToGameObject.Instance.PointTo(petEquipBtOneKey, null, null, null, I18nMessagesManager.gettext("点击更换更好的装备"), guideTimeCount: 60);
 		// Finishes right after pointing, so the one-key click is not awaited.
 		Finish();
 	}

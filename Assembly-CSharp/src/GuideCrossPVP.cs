@@ -40,18 +40,18 @@ public class GuideCrossPVP : BaseGuideAction
 	
 	private void OnClickMainBtn() {
         pointGO = Utility.GetGameObjectWithNameLink("MainUIObject", "BottomLeftAnchor/MainBtn/DongfuBtn");
-        PointToGameObject.Instance.PointTo(pointGO, OnDongfuClick, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("进入洞府"), 0, 0, true, options: 60);
+        PointToGameObject.Instance.PointTo(pointGO, OnDongfuClick, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("进入洞府"), 0, 0, true, guideTimeCount: 60);
 	}
 	
 	private void OnDongfuClick(){
 		pointGO = Utility.GetGameObjectWithNameLink("NDongfuContainer(Clone)", "bxw_button");
-        PointToGameObject.Instance.PointTo(pointGO, OnCrossPVPOpen, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("打开凭虚舞"), options: 60);
+        PointToGameObject.Instance.PointTo(pointGO, OnCrossPVPOpen, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("打开凭虚舞"), guideTimeCount: 60);
 	}
 
 	private void OnCrossPVPOpen(){
 		NeedReExcute = false;
 		pointGO = Utility.GetGameObjectWithNameLink("InterServicePvPPrefab(Clone)", "Panel/rhsGroup/centerGroup");
-        PointToGameObject.Instance.PointTo(pointGO, null, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击参与凭虚舞战斗"), options: 60);
+        PointToGameObject.Instance.PointTo(pointGO, null, new PointToGameObject.GuidePauseDelegate(OnGuidePause), null, I18nMessagesManager.gettext("点击参与凭虚舞战斗"), guideTimeCount: 60);
 		// Finishes straight after pointing at the panel, without waiting for the last click.
 		Finish();
 	}

@@ -17,7 +17,7 @@ public class GuideFindMonsterInCopy : BaseGuideAction
 		NeedReExcute = false;
 		GameObject findObject = GameObject.Find("TopRightCopy/Remainder/RemainPetCountLbl");
         // The click callback finishes the guide even though it is named OnGuidePause.
-        PointToGameObject.Instance.PointTo(findObject, OnGuidePause, null, null, I18nMessagesManager.gettext("点击这里寻找妖灵"), options: 60);
+        PointToGameObject.Instance.PointTo(findObject, OnGuidePause, null, null, I18nMessagesManager.gettext("点击这里寻找妖灵"), guideTimeCount: 60);
 	}
 	
 	private void OnGuidePause()

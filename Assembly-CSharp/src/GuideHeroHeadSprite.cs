@@ -20,7 +20,7 @@ public class GuideHeroHeadSprite : BaseGuideAction
 	{
 		UnityEngine.GameObject headSprite = Utility.GetGameObjectWithNameLink("MainUIObject", "TopLeftAnchor/PlayerInfoPane/PlayerInfoGroup/HeadSprite");
         // Uses the same 20/-20 offset as the other portrait guides.
-        PointToGameObject.Instance.PointTo(headSprite, null, null, null, tip, 20, -20, true, options: 60);
+        PointToGameObject.Instance.PointTo(headSprite, null, null, null, tip, 20, -20, true, guideTimeCount: 60);
 		Finish();
 	}
 

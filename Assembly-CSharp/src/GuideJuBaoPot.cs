@@ -15,8 +15,8 @@ public class GuideJuBaoPot : BaseGuideAction {
 	{
 		GameObject point = Utility.GetGameObjectWithNameLink("MainUIObject", "TopLeftAnchor/ActivityGroup/4_NewBieButton");
 		string tip = I18nMessagesManager.gettext("撒点元宝种子收货大元宝");
-        // Passes options 3 like GuideAutoHandUp, where the other pointers pass 60.
-        PointToGameObject.Instance.PointTo(point, null, null, null, tip, 0, 0, false, false, GuideTipDirection.Auto, options: 3);
+        // Passes guideTimeCount 3 like GuideAutoHandUp, where the other pointers pass 60.
+        PointToGameObject.Instance.PointTo(point, null, null, null, tip, 0, 0, false, false, GuideTipDirection.Auto, guideTimeCount: 3);
 		// There is no null check, unlike GuideAutoHandUp, so a missing button still reaches
 		// PointTo.
 		Finish();	

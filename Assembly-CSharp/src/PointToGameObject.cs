@@ -100,7 +100,7 @@ public class PointToGameObject : MonoBehaviour {
                         bool forceGuide = false , 
                         GuideTipDirection dir = GuideTipDirection.Auto ,
                         float offsetZ = 0,
-                        int options = 60
+                        int guideTimeCount = 60
         )
     {
         // The old timer is always stopped and the count reset. Forced guides get no timer, so they
@@ -114,7 +114,7 @@ public class PointToGameObject : MonoBehaviour {
         
         _needKeepGuide = keepGuide;
         
-        _guideTimeCount = options;
+        _guideTimeCount = guideTimeCount;
         
         _guidePauseDelegate = guidePauseDelegate;
         _clickFinishDelegate = clickFinishDelegate;

@@ -187,10 +187,10 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 10:
-                WorldModel worldModelDto = WorldManager.Instance.getWorldModel();
+                WorldModel worldModel = WorldManager.Instance.getWorldModel();
                 // Scene types 8 and 3 are refused before opening the scene picker.
-                if (worldModelDto.GetSceneDto().sceneMap.sceneType == 8 ||
-                    worldModelDto.GetSceneDto().sceneMap.sceneType == 3) //不能在镐京和副本里面遁地，需要判断
+                if (worldModel.GetSceneDto().sceneMap.sceneType == 8 ||
+                    worldModel.GetSceneDto().sceneMap.sceneType == 3) //不能在镐京和副本里面遁地，需要判断
                 {
                     TipManager.AddGreenTip(I18nMessagesManager.gettext("当前场景无法进行遁地"), -68);
                     return;
@@ -214,8 +214,8 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 12://西山盗途
-                WorldModel wMDD = WorldManager.Instance.getWorldModel();
-                if (wMDD.GetSceneDto().sceneMap.id != 1700) //不是在西山昆仑，需要判断
+                WorldModel xishanWorldModel = WorldManager.Instance.getWorldModel();
+                if (xishanWorldModel.GetSceneDto().sceneMap.id != 1700) //不是在西山昆仑，需要判断
                 {
                     TipManager.AddGreenTip(I18nMessagesManager.gettext("需要在西山昆仑才能进行引导"), -68);
                     return;
@@ -245,8 +245,8 @@ public class DailyMissionItem : MonoBehaviour
                 break;
 
             case 15://帮会
-                WorldModel wdUnion = WorldManager.Instance.getWorldModel();
-                if (wdUnion.GetSceneDto().sceneMap.sceneType == 5)
+                WorldModel guildWorldModel = WorldManager.Instance.getWorldModel();
+                if (guildWorldModel.GetSceneDto().sceneMap.sceneType == 5)
                 {
                     FindNpcByActiveEventByParam(activeEvent);
                 }

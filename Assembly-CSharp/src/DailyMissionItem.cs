@@ -246,7 +246,7 @@ public class DailyMissionItem : MonoBehaviour
 
             case 15://帮会
                 WorldModel guildWorldModel = WorldManager.Instance.getWorldModel();
-                if (guildWorldModel.GetSceneDto().sceneMap.sceneType == 5)
+                if (guildWorldModel.GetSceneDto().sceneMap.sceneType == (int)SceneType.Guild)
                 {
                     FindNpcByActiveEventByParam(activeEvent);
                 }
@@ -318,7 +318,7 @@ public class DailyMissionItem : MonoBehaviour
     private void WaterGuildTrees(ActiveEvent activeEvent)
     {
         int v_npcId = -1;
-        if (WorldManager.Instance.getWorldModel().GetSceneDto().sceneMap.sceneType == 5) //在领地
+        if (WorldManager.Instance.getWorldModel().GetSceneDto().sceneMap.sceneType == (int)SceneType.Guild) //在领地
         {
             FindNpcByActiveEventByParam(activeEvent);
             return;

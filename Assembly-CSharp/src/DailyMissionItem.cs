@@ -4,6 +4,7 @@ using cn.gecko.player.data;
 
 using cn.gecko.player.msg;
 
+using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.active;
 using com.obrevel.xy.modules.scene.dto;
 
@@ -253,7 +254,7 @@ public class DailyMissionItem : MonoBehaviour
                 else
                 {
                     TipManager.AddGreenTip(I18nMessagesManager.gettext("帮会任务在领地内领取"), -68);
-                    MissionGuidePathFinder.Instance.FindNpcWithId(AppUtils.GetStaticConfigValue(1293, 0));
+                    MissionGuidePathFinder.Instance.FindNpcWithId(AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_ADMIN_NPC, 0));
                 }
                 break;
 
@@ -325,7 +326,7 @@ public class DailyMissionItem : MonoBehaviour
         }
         else
         {
-            v_npcId = AppUtils.GetStaticConfigValue(1293, 0);
+            v_npcId = AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_ADMIN_NPC, 0);
         }
 
         if (v_npcId != -1)

@@ -73,8 +73,8 @@ public class UnderstandSkillControl : MonoBehaviour
 		// replaced here rather than reused.
 		this.itemObjDic = new Dictionary<int, GameObject>();
 		List<PackItemDto> data = PacketModel.Instance.getData();
-		bool flag = false;
-		bool flag2 = false;
+		bool selected = false;
+		bool hasSkillBook = false;
 		foreach (PackItemDto item in data)
 		{
 			// A null entry ends the whole scan, so items after it get no cells and the button
@@ -94,20 +94,20 @@ public class UnderstandSkillControl : MonoBehaviour
 			case 2:
 			{
 				GameObject gameObject = NGUITools.AddChild(this.itemTable.gameObject, this.itemPrefab);
-				ItemCell component2 = gameObject.GetComponent<ItemCell>();
+				ItemCell cell = gameObject.GetComponent<ItemCell>();
 				// The first skill book found becomes the default selection and fills the info
 				// label, so the teach button has a target right away.
-				if (!flag)
+				if (!selected)
 				{
-					component2.setData(item, OnClickItem, true);
-					itemCell = component2;
-					flag = true;
+					cell.setData(item, OnClickItem, true);
+					itemCell = cell;
+					selected = true;
 					this.props = props;
 					ItemTipManager.Instance.showItem(item, this.itemInfoLabel, null, true);
 				}
 				else
 				{
-					component2.setData(item, OnClickItem);
+					cell.setData(item, OnClickItem);
 				}
 				// Keyed by bag index; a repeated index keeps the first cell, so later clicks on a
 				// duplicate select that first cell.
@@ -115,12 +115,12 @@ public class UnderstandSkillControl : MonoBehaviour
 				{
 					itemObjDic.Add(item.index, gameObject);
 				}
-				flag2 = true;
+				hasSkillBook = true;
 				break;
 			}
 			}
 		}
-		if (flag2)
+		if (hasSkillBook)
 		{
 			this.underStandBtn.SetActive(true);
 		}
@@ -166,8 +166,8 @@ public class UnderstandSkillControl : MonoBehaviour
 			return;
 		}
 		this.petdto = PetCageModel.Instance.CurrPet;
-		bool flag = false;
-		int result = -1;
+		bool alreadyLearned = false;
+		int skillSeriesId = -1;
 		// Same subItemType 2 filter as the list, checked again because props can come from any
 		// clicked item.
 		if (this.props.subItemType != 2)
@@ -176,9 +176,9 @@ public class UnderstandSkillControl : MonoBehaviour
 		}
 		if (this.props.propsParam is PropsParam_23)
 		{
-			result = (this.props.propsParam as PropsParam_23).skillSeriesId;
+			skillSeriesId = (this.props.propsParam as PropsParam_23).skillSeriesId;
 		}
-		if (result == -1)
+		if (skillSeriesId == -1)
 		{
 			return;
 		}
@@ -186,21 +186,21 @@ public class UnderstandSkillControl : MonoBehaviour
 		// opens.
 		foreach (SkillSeriesDto skillSeriesDto in this.petdto.petSkillDto.skillSeriesDtos)
 		{
-			if (skillSeriesDto.skillSeriesId == result)
+			if (skillSeriesDto.skillSeriesId == skillSeriesId)
 			{
 			    TipManager.AddRedTip(I18nMessagesManager.gettext("该技能已领悟，无需再学"));
-				flag = true;
+				alreadyLearned = true;
 				break;
 			}
 		}
-		if (!flag)
+		if (!alreadyLearned)
 		{
             string tip = string.Format(I18nMessagesManager.gettext("您确定要让[{0}]【{1}】[-] 领悟[{2}][{3}][-]技能么"), AppUtils.GetColorByPetPopulation(this.petdto.pet), this.petdto.name, AppUtils.GetColorByItemQualityToString(this.props.quality), this.props.name);
             int population = this.petdto.pet.population;
-            PetPopulation dtoByCls = DataCache.getDtoByCls<PetPopulation>(population);
+            PetPopulation petPopulation = DataCache.getDtoByCls<PetPopulation>(population);
             // Below the population's skillLimit the book fills a free slot; at or above it the
             // server will randomly overwrite an existing series, so a stronger warning is shown.
-            if (dtoByCls.skillLimit > this.petdto.petSkillDto.skillSeriesDtos.Count)
+            if (petPopulation.skillLimit > this.petdto.petSkillDto.skillSeriesDtos.Count)
             {
                 WindowManager.openConfirmWindowUserDefault(tip, I18nMessagesManager.gettext("领悟"), delegate
                 {
@@ -243,17 +243,17 @@ public class UnderstandSkillControl : MonoBehaviour
 		{
 			foreach (int item in studySkillBackDto.delSkill)
 			{
-				SkillSeries dtoByCls = DataCache.getDtoByCls<SkillSeries>(item);
-				if (dtoByCls != null)
+				SkillSeries skillSeries = DataCache.getDtoByCls<SkillSeries>(item);
+				if (skillSeries != null)
 				{
-					ProxyQuestionModule.MissionCompletesTips(AppUtils.toText(I18nMessagesManager.gettext("【{}】[ffffff]被替换[-]"), dtoByCls.name), true);
+					ProxyQuestionModule.MissionCompletesTips(AppUtils.toText(I18nMessagesManager.gettext("【{}】[ffffff]被替换[-]"), skillSeries.name), true);
 					// Walks backwards so removing an entry does not skip the next one; every entry
 					// with a matching id is removed.
-					for (int num = petdto.petSkillDto.skillSeriesDtos.Count - 1; num >= 0; num--)
+					for (int i = petdto.petSkillDto.skillSeriesDtos.Count - 1; i >= 0; i--)
 					{
-						if (petdto.petSkillDto.skillSeriesDtos[num].skillSeriesId == dtoByCls.id)
+						if (petdto.petSkillDto.skillSeriesDtos[i].skillSeriesId == skillSeries.id)
 						{
-							petdto.petSkillDto.skillSeriesDtos.Remove(petdto.petSkillDto.skillSeriesDtos[num]);
+							petdto.petSkillDto.skillSeriesDtos.Remove(petdto.petSkillDto.skillSeriesDtos[i]);
 						}
 					}
 				}
@@ -265,13 +265,13 @@ public class UnderstandSkillControl : MonoBehaviour
 		List<PackItemDto> data = PacketModel.Instance.getData();
 		// Only the entry for the used book is checked, and it is dropped just when its count has
 		// reached zero.
-		for (int num2 = data.Count - 1; num2 >= 0; num2--)
+		for (int i = data.Count - 1; i >= 0; i--)
 		{
-			if (props.id == data[num2].item.id)
+			if (props.id == data[i].item.id)
 			{
-				if (data[num2].count <= 0)
+				if (data[i].count <= 0)
 				{
-					data.Remove(data[num2]);
+					data.Remove(data[i]);
 				}
 				break;
 			}

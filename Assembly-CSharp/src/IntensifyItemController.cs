@@ -67,9 +67,9 @@ public class IntensifyItemController : UIViewController
 		} else {
 			this.InitPetPackets();
 		}
-		UITable component = this._tableEquipmentsObj.GetComponent<UITable>();
-		component.sorted = true;
-		component.repositionNow = true;
+		UITable table = this._tableEquipmentsObj.GetComponent<UITable>();
+		table.sorted = true;
+		table.repositionNow = true;
 	}
 	private void OnDestroy()
 	{
@@ -113,9 +113,9 @@ public class IntensifyItemController : UIViewController
 				}
 				i++;
 			}
-			UITable component = this._tableEquipmentsObj.GetComponent<UITable>();
-			component.sorted = true;
-			component.repositionNow = true;
+			UITable table = this._tableEquipmentsObj.GetComponent<UITable>();
+			table.sorted = true;
+			table.repositionNow = true;
 		}
 	}
 	private void InitPackets()
@@ -139,9 +139,9 @@ public class IntensifyItemController : UIViewController
 		}
 		// Bag mode shows at most 12 empty slots; e.g. capability 50 with 30 items gives 12, with
 		// 45 items gives 5.
-		int num = capability - itemCount;
-		num = ((num <= 12) ? num : 12);
-		for (int j = 0; j < num; j++) {
+		int emptySlots = capability - itemCount;
+		emptySlots = ((emptySlots <= 12) ? emptySlots : 12);
+		for (int j = 0; j < emptySlots; j++) {
 			string empty = string.Empty;
 			empty = empty.PadLeft(10, '9');
 			this.AddEmptyItem(empty);
@@ -172,8 +172,8 @@ public class IntensifyItemController : UIViewController
 			text = text.PadLeft(10, '0');
 			this.AddPetPacketItem(equipmentDtos[i], text);
 		}
-		int num = capability - count;
-		for (int j = 0; j < num; j++) {
+		int emptySlots = capability - count;
+		for (int j = 0; j < emptySlots; j++) {
 			string empty = string.Empty;
 			empty = empty.PadLeft(10, '9');
 			this.AddEmptyItem(empty);
@@ -203,15 +203,15 @@ public class IntensifyItemController : UIViewController
 		}
 		GameObject gameObject = ResourcePoolManager.Instance.SpawnUIGameObject(this.equipmentItemPrefabAddress, base.name, this._tableEquipmentsObj);
 		gameObject.name = name_;
-		EquipmentItem component = gameObject.GetComponent<EquipmentItem>();
-		component.equipmentDto = equipDto_;
-		component.extraObject = extraObject_;
-		component.onEquipmentItemStateChanged = new EquipmentItem.OnEquipmentItemStateChanged(this.OnEquipmentItemStateChanged);
-		component.UpdateView();
-		UICheckbox component2 = gameObject.GetComponent<UICheckbox>();
-		component2.optionCanBeNone = true;
-		component2.radioButtonRoot = this._checkboxGroupTrans;
-		component2.instantTween = true;
+		EquipmentItem equipmentItem = gameObject.GetComponent<EquipmentItem>();
+		equipmentItem.equipmentDto = equipDto_;
+		equipmentItem.extraObject = extraObject_;
+		equipmentItem.onEquipmentItemStateChanged = new EquipmentItem.OnEquipmentItemStateChanged(this.OnEquipmentItemStateChanged);
+		equipmentItem.UpdateView();
+		UICheckbox checkbox = gameObject.GetComponent<UICheckbox>();
+		checkbox.optionCanBeNone = true;
+		checkbox.radioButtonRoot = this._checkboxGroupTrans;
+		checkbox.instantTween = true;
 		UIDragPanelContents uIDragPanelContents = gameObject.GetComponent<UIDragPanelContents>();
 		if (uIDragPanelContents == null) {
 			uIDragPanelContents = gameObject.AddComponent<UIDragPanelContents>();
@@ -288,9 +288,9 @@ public class IntensifyItemController : UIViewController
 			NGUITools.SetActive(this._equipInfoParentObj, true);
 			this.ResetTableGradePanel();
 			base.GetComponent<UIPanel>().Refresh();
-			UITable component = this._tableEquipmentPropertiesObj.GetComponent<UITable>();
-			component.sorted = true;
-			component.repositionNow = true;
+			UITable table = this._tableEquipmentPropertiesObj.GetComponent<UITable>();
+			table.sorted = true;
+			table.repositionNow = true;
 		} else {
 			NGUITools.SetActive(this._equipInfoParentObj, false);
 		}
@@ -351,7 +351,7 @@ public class IntensifyItemController : UIViewController
 			return;
 		}
 		object extraObject_ = null;
-		object extraObject_2 = null;
+		object extraObjectForEquip_ = null;
 		// Bag mode passes an empty petId and the PackItemDto; pet mode passes the petId and the
 		// PetDto, as the delegate expects.
 		string petId = this.petId;
@@ -360,9 +360,9 @@ public class IntensifyItemController : UIViewController
 		} else {
 			extraObject_ = this.mPackItemDto;
 		}
-		extraObject_2 = this.mEquipmentDtoReference;
+		extraObjectForEquip_ = this.mEquipmentDtoReference;
 		if (this.parentsController.OnIntensifyEquipmentSelect != null) {
-			this.parentsController.OnIntensifyEquipmentSelect(petId, extraObject_, extraObject_2);
+			this.parentsController.OnIntensifyEquipmentSelect(petId, extraObject_, extraObjectForEquip_);
 		}
 		ProxyIntensifyItemSelectModule.Close();
 	}

@@ -323,8 +323,7 @@ public class IntensifyItemController : UIViewController
 	}
 	public static GeneralItem GetGeneralItem(int id_)
 	{
-		GeneralItem dtoByCls = DataCache.getDtoByCls<GeneralItem>(id_);
-		return dtoByCls;
+		return DataCache.getDtoByCls<GeneralItem>(id_);
 	}
 	public static XYItem GetXYItem(int id_)
 	{
@@ -336,13 +335,11 @@ public class IntensifyItemController : UIViewController
 	}
 	public static XYProperty GetProperty(int id_)
 	{
-		XYProperty dtoByCls = DataCache.getDtoByCls<XYProperty>(id_);
-		return dtoByCls;
+		return DataCache.getDtoByCls<XYProperty>(id_);
 	}
 	public static EquipmentStar GetEquipmentStar(int id_)
 	{
-		EquipmentStar dtoByCls = DataCache.getDtoByCls<EquipmentStar>(id_);
-		return dtoByCls;
+		return DataCache.getDtoByCls<EquipmentStar>(id_);
 	}
 	private void OnIntensifyCommitButtonClicked()
 	{

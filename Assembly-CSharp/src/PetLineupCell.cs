@@ -113,7 +113,7 @@ public class PetLineupCell : MonoBehaviour
 			return;
 		}
 		SetEmpty(false);
-		float num = 4f;
+		float margin = 4f;
 		PetFaceIcon1Loader.Instance.LoadPopulationToUITexture(_petHeader, dto_.pet);
 		// Populations 1 to 3 widen the portrait in steps of about 124 units at a fixed height of
 		// 109; any other value uses the texture's own size.
@@ -136,8 +136,8 @@ public class PetLineupCell : MonoBehaviour
 			break;
 		}
 		// Half-extents of the portrait minus a 4-unit margin, used to pin badges to its corners.
-		float num2 = _petHeader.cachedTransform.localScale.x * 0.5f - num;
-		float num3 = _petHeader.cachedTransform.localScale.y * 0.5f - num;
+		float halfWidth = _petHeader.cachedTransform.localScale.x * 0.5f - margin;
+		float halfHeight = _petHeader.cachedTransform.localScale.y * 0.5f - margin;
 		Transform transform = null;
 		if (StandAloneModel.getCurrMode())
 		{
@@ -151,7 +151,7 @@ public class PetLineupCell : MonoBehaviour
 			_levelSprite[1].gameObject.SetActive(false);
 			_levelSprite[0].spriteName = mPetDto.level.ToString();
 			transform = _petLevelObject.transform;
-			transform.localPosition = new Vector3(num2 - 4f, (0f - num3) + 4f, transform.localPosition.z);
+			transform.localPosition = new Vector3(halfWidth - 4f, (0f - halfHeight) + 4f, transform.localPosition.z);
 		}
 		else
 		{
@@ -174,12 +174,12 @@ public class PetLineupCell : MonoBehaviour
 			_startList[2].gameObject.SetActive(true);
 			_startList[2].spriteName = mPetDto.cultivation.icon;
 			transform = _petLevelObject.transform;
-			transform.localPosition = new Vector3(num2 - 4f, (0f - num3) + 4f, transform.localPosition.z);
+			transform.localPosition = new Vector3(halfWidth - 4f, (0f - halfHeight) + 4f, transform.localPosition.z);
 		}
 		_petTypeSprite.spriteName = GetPetType(dto_);
 		transform = _petTypeSprite.cachedTransform;
 		// Type badge sits inside the top-left corner of the portrait.
-		transform.localPosition = new Vector3(0f - num2 + transform.localScale.x * 0.5f, num3 - transform.localScale.y * 0.5f, transform.localPosition.z);
+		transform.localPosition = new Vector3(0f - halfWidth + transform.localScale.x * 0.5f, halfHeight - transform.localScale.y * 0.5f, transform.localPosition.z);
 		string lineupType = GetLineupType(dto_);
 		if (lineupType != null)
 		{
@@ -191,7 +191,7 @@ public class PetLineupCell : MonoBehaviour
 		{
 			_lineupSprite.alpha = 1f;
 			transform = _lineupSprite.cachedTransform;
-			transform.localPosition = new Vector3(0f - num2 - transform.localScale.x * 0.5f, 0f, transform.localPosition.z);
+			transform.localPosition = new Vector3(0f - halfWidth - transform.localScale.x * 0.5f, 0f, transform.localPosition.z);
 		}
 		else
 		{
@@ -200,7 +200,7 @@ public class PetLineupCell : MonoBehaviour
 		_petLoveLabel.text = dto_.intimate.ToString();
 		transform = _petLoveObject.transform;
 		NGUIMath.CalculateRelativeWidgetBounds(transform);
-		transform.localPosition = new Vector3(0f, num3, transform.localPosition.z);
+		transform.localPosition = new Vector3(0f, halfHeight, transform.localPosition.z);
 		bounds = NGUIMath.CalculateRelativeWidgetBounds(cachedTransform);
 		qualitySprite.spriteName = AppUtils.GetPetQualityUIAtlasName(mPetDto);
 	}
@@ -211,18 +211,18 @@ public class PetLineupCell : MonoBehaviour
 	/// </summary>
 	private void SetEmpty(bool empty_)
 	{
-		float num = empty_ ? 1f : 0f;
-		_emptySprite.alpha = num;
-		num = 1f - num;
-		_petHeader.alpha = num;
-		qualitySprite.alpha = num;
-		_levelSprite[0].alpha = num;
-		_levelSprite[1].alpha = num;
-		_petTypeSprite.alpha = num;
-		_lineupSprite.alpha = num;
-		_petLoveLabel.alpha = num;
-		_petLoveSprite.alpha = num;
-		_petLoveBgSprite.alpha = num;
+		float alpha = empty_ ? 1f : 0f;
+		_emptySprite.alpha = alpha;
+		alpha = 1f - alpha;
+		_petHeader.alpha = alpha;
+		qualitySprite.alpha = alpha;
+		_levelSprite[0].alpha = alpha;
+		_levelSprite[1].alpha = alpha;
+		_petTypeSprite.alpha = alpha;
+		_lineupSprite.alpha = alpha;
+		_petLoveLabel.alpha = alpha;
+		_petLoveSprite.alpha = alpha;
+		_petLoveBgSprite.alpha = alpha;
 	}
 
 	private string GetPetType(PetDto _petDto)

@@ -14,19 +14,19 @@ public class BattleGuideRound2 : BaseGuideAction {
     /// invoking the callback when the pointed object is clicked.
     /// </summary>
     protected override void DoExcute() {
-        UnityEngine.GameObject gameObject1 = UnityEngine.GameObject.Find(
+        UnityEngine.GameObject portraitButton = UnityEngine.GameObject.Find(
                 "BattlePortraitButton-441");
         // The portrait is found by its scene name, so renaming that button silently breaks this
         // step.
-        PointToGameObject.Instance.PointTo(gameObject1, OnSkillTypeClick, null,
+        PointToGameObject.Instance.PointTo(portraitButton, OnSkillTypeClick, null,
                 null,
                 I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false,
                 true, GuideTipDirection.RightTop, guideTimeCount: 60);
     }
 
     private void OnSkillTypeClick() {
-        UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("000_Skill_3400047");
-        PointToGameObject.Instance.PointTo(gameObject2, OnSkillTargetClick, null, null,
+        UnityEngine.GameObject skillButton = UnityEngine.GameObject.Find("000_Skill_3400047");
+        PointToGameObject.Instance.PointTo(skillButton, OnSkillTargetClick, null, null,
                 I18nMessagesManager.gettext("选择恢复技能治疗自己"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
 		
     }
@@ -36,10 +36,10 @@ public class BattleGuideRound2 : BaseGuideAction {
     /// from elsewhere.
     /// </summary>
     private void OnSkillTargetClick() {
-        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
+        UnityEngine.GameObject hudPanel = UnityEngine.GameObject.Find(
                 "BattleHeadUpHudPanel(Clone)");
         // This step alone uses a 64 horizontal offset and false for the fifth argument.
-        PointToGameObject.Instance.PointTo(gameObject3, null, null, null,
+        PointToGameObject.Instance.PointTo(hudPanel, null, null, null,
                 I18nMessagesManager.gettext("选择技能攻击目标"), 64f, 0f, false, false, GuideTipDirection.RightTop, guideTimeCount: 60);
     }
 
@@ -48,9 +48,9 @@ public class BattleGuideRound2 : BaseGuideAction {
     /// guide.
     /// </summary>
     public void KeepGuide() {
-        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
+        UnityEngine.GameObject cancelButton = UnityEngine.GameObject.Find(
                 "CancelButton");
-        PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
+        PointToGameObject.Instance.PointTo(cancelButton, OnBattleStart, null, null,
                 I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.RightBottom, guideTimeCount: 60);
     }
 

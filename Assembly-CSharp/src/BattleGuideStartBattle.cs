@@ -13,8 +13,8 @@ public class BattleGuideStartBattle : BaseGuideAction
     protected override void DoExcute()
     {
         // If the button is not in the scene, Find returns null and PointTo receives null.
-        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find("BattleButton");
-        PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
+        UnityEngine.GameObject battleButton = UnityEngine.GameObject.Find("BattleButton");
+        PointToGameObject.Instance.PointTo(battleButton, OnBattleStart, null, null,
                 I18nMessagesManager.gettext("点击开战自动下达命令"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 

@@ -13,22 +13,22 @@ public class BattleGuideUseSkill : BaseGuideAction {
     /// waits on KeepGuide.
     /// </summary>
     protected override void DoExcute() {
-        UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find(
+        UnityEngine.GameObject portraitButton = UnityEngine.GameObject.Find(
                    "BattlePortraitButton-741");
-        PointToGameObject.Instance.PointTo(gameObject, OnClickPetHead, null, null,
+        PointToGameObject.Instance.PointTo(portraitButton, OnClickPetHead, null, null,
                 I18nMessagesManager.gettext("点击头像下达指令"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnClickPetHead() {
-        UnityEngine.GameObject gameObject1 = UnityEngine.GameObject.Find("SkillBlock2");
-        PointToGameObject.Instance.PointTo(gameObject1, OnSkillTypeClick, null, null,
+        UnityEngine.GameObject skillBlock = UnityEngine.GameObject.Find("SkillBlock2");
+        PointToGameObject.Instance.PointTo(skillBlock, OnSkillTypeClick, null, null,
                 I18nMessagesManager.gettext("选择伤害类技能"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
     private void OnSkillTypeClick() {
-        UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("SkillButton_2114041");
+        UnityEngine.GameObject skillButton = UnityEngine.GameObject.Find("SkillButton_2114041");
         // No callback here, so the guide stays open until KeepGuide points at CancelButton.
-        PointToGameObject.Instance.PointTo(gameObject2, null, null, null,
+        PointToGameObject.Instance.PointTo(skillButton, null, null, null,
                 I18nMessagesManager.gettext("选择要使用的技能"), 0f, 0f, false, true, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 
@@ -37,9 +37,9 @@ public class BattleGuideUseSkill : BaseGuideAction {
     /// guide.
     /// </summary>
     public void KeepGuide() {
-        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find(
+        UnityEngine.GameObject cancelButton = UnityEngine.GameObject.Find(
                 "CancelButton");
-        PointToGameObject.Instance.PointTo(gameObject3, OnBattleStart, null, null,
+        PointToGameObject.Instance.PointTo(cancelButton, OnBattleStart, null, null,
                 I18nMessagesManager.gettext("点击开战结束本回合操作"), 0f, 0f, false, false, GuideTipDirection.Auto, guideTimeCount: 60);
     }
 

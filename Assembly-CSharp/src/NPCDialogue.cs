@@ -269,8 +269,8 @@ public class NPCDialogue : MonoBehaviour
                 {
                     if (notify.buffId == (int)AllBuff.ESCORT)
                     {
-                        GameObject obj2 = AddFunCell(fun, m_TotalIndex);
-                        PlayerBuffControl.Instance.SetEscortNpcCell(obj2);
+                        GameObject cell = AddFunCell(fun, m_TotalIndex);
+                        PlayerBuffControl.Instance.SetEscortNpcCell(cell);
                         m_TotalIndex++;
                         break;
                     }
@@ -280,9 +280,9 @@ public class NPCDialogue : MonoBehaviour
             {
                 if (PlayerModel.Instance.hasGuild())
                 {
-                    GameObject obj2 = AddFunCell(fun, m_TotalIndex);
+                    GameObject cell = AddFunCell(fun, m_TotalIndex);
 
-                    obj2.GetComponentInChildren<UILabel>().text = I18nMessagesManager.gettext("帮会领地");
+                    cell.GetComponentInChildren<UILabel>().text = I18nMessagesManager.gettext("帮会领地");
                     m_TotalIndex++;
                 }
                 else
@@ -327,15 +327,15 @@ public class NPCDialogue : MonoBehaviour
         Object prefab = ResourcePoolManager.Instance.SpawnUIPrefab(FUN_CELL_NAME);
         GameObject obj = prefab as GameObject;
 
-        GameObject obj2 = Utility.AddChild(functionCellAnchor, obj, 0, -110 - 65 * funIndex, 0);
-        obj2.GetComponentInChildren<UILabel>().text = GetNpcFunctionName(npcFunction);
+        GameObject cell = Utility.AddChild(functionCellAnchor, obj, 0, -110 - 65 * funIndex, 0);
+        cell.GetComponentInChildren<UILabel>().text = GetNpcFunctionName(npcFunction);
 
-        UIButtonMessageWithParam funcEvent = obj2.GetComponentInChildren<UIButtonMessageWithParam>();
+        UIButtonMessageWithParam funcEvent = cell.GetComponentInChildren<UIButtonMessageWithParam>();
         funcEvent.param = npcFunction;
         funcEvent.target = this.gameObject;
         funcEvent.functionName = "OnFunctionClick";
 
-        return obj2;
+        return cell;
     }
 
     /// <summary>
@@ -473,8 +473,8 @@ public class NPCDialogue : MonoBehaviour
         Object prefab = ResourcePoolManager.Instance.SpawnUIPrefab(MISSION_CELL_NAME);
         GameObject obj = prefab as GameObject;
 
-        GameObject obj2 = Utility.AddChild(missionCellAnchor, obj, 0, -110 - 65 * index, 0);
-        Transform missionPanel = obj2.transform;
+        GameObject cell = Utility.AddChild(missionCellAnchor, obj, 0, -110 - 65 * index, 0);
+        Transform missionPanel = cell.transform;
 
         string stateTip = string.Empty;
         if (mission.status == PlayerMissionStatusConst.ACCEPTABLE)
@@ -516,7 +516,7 @@ public class NPCDialogue : MonoBehaviour
             missionPanel.FindChild("InfoLabel").GetComponent<UILabel>().text = string.Empty;
         }
 
-        UIButtonMessageWithParam funcEvent = obj2.GetComponentInChildren<UIButtonMessageWithParam>();
+        UIButtonMessageWithParam funcEvent = cell.GetComponentInChildren<UIButtonMessageWithParam>();
         funcEvent.param = mission;
         funcEvent.target = this.gameObject;
         funcEvent.functionName = "OnMissionClick";

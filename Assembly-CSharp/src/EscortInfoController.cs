@@ -148,9 +148,9 @@ public class EscortInfoController : MonoBehaviour {
 		
 		StaticConfig tempBuyConfig  = DataCache.getDtoByCls<StaticConfig> (1066);
 		if (tempBuyConfig != null) {
-			GeneralItem item2 = DataCache.getDtoByCls<GeneralItem> (int.Parse (tempBuyConfig.value));
-			if (item2 != null) {
-				buyLbl.text = item2.name;
+			GeneralItem buyItem = DataCache.getDtoByCls<GeneralItem> (int.Parse (tempBuyConfig.value));
+			if (buyItem != null) {
+				buyLbl.text = buyItem.name;
 			}
 		}
 		

@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.escort.dto;
 using com.obrevel.xy.modules.pet.dto;
 using cn.gecko.commons.data;
@@ -108,7 +109,7 @@ public class EscortInfoController : MonoBehaviour {
 		
 		// Config 1064 holds two time windows as "a-b&c-d"; each window prints as a:00 - a:b, for
 		// example "12-30&20-15" gives 12:00 - 12:30 and 20:00 - 20:15.
-		StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig> (1064);
+		StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig> (XYStaticConfigs.ESCORT_START_ADDRATE_TIME);
 		string staticString = staticConfig.value;
 		string[] s = staticString.Split('&');
 		string[] s1 = s[0].Split('-');
@@ -138,7 +139,7 @@ public class EscortInfoController : MonoBehaviour {
 				}
 			}
 		}
-		StaticConfig tempConfig  = DataCache.getDtoByCls<StaticConfig> (1069);
+		StaticConfig tempConfig  = DataCache.getDtoByCls<StaticConfig> (XYStaticConfigs.ESCORT_REFRESH_TOOLS_PROP);
 		if (tempConfig != null) {
 			GeneralItem item = DataCache.getDtoByCls<GeneralItem> (int.Parse (tempConfig.value));
 			if (item != null) {
@@ -146,7 +147,7 @@ public class EscortInfoController : MonoBehaviour {
 			}
 		}
 		
-		StaticConfig tempBuyConfig  = DataCache.getDtoByCls<StaticConfig> (1066);
+		StaticConfig tempBuyConfig  = DataCache.getDtoByCls<StaticConfig> (XYStaticConfigs.ESCORT_SECURE_PROP);
 		if (tempBuyConfig != null) {
 			GeneralItem buyItem = DataCache.getDtoByCls<GeneralItem> (int.Parse (tempBuyConfig.value));
 			if (buyItem != null) {
@@ -162,10 +163,10 @@ public class EscortInfoController : MonoBehaviour {
 	/// </summary>
 	private void ClickRefresh(){
 		if (escortDto.toolIds < 5) {
-			if (IsPlayerHas (1069)) {
+			if (IsPlayerHas (XYStaticConfigs.ESCORT_REFRESH_TOOLS_PROP)) {
 				ServiceRequestAction.requestServer (EscortService.refershTools (), I18nMessagesManager.gettext ("刷新问途数据中"), RefershToolsSuccess, RefershToolsFail);
 			} else {
-				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig> (1069);
+				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig> (XYStaticConfigs.ESCORT_REFRESH_TOOLS_PROP);
 				if (staticConfig != null) {
 					RealItem goldItem = DataCache.getDtoByCls<GeneralItem> (int.Parse (staticConfig.value)) as RealItem;
 					if (IsUseGoldWhenPropsNotEnough) {
@@ -228,13 +229,13 @@ public class EscortInfoController : MonoBehaviour {
 		uiCheckbox.instantTween = true;
 		if (checked_)
 		{
-			if (IsPlayerHas(1066))
+			if (IsPlayerHas(XYStaticConfigs.ESCORT_SECURE_PROP))
 			{
 				isSecure = true;
 			}
 			else
 			{
-				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig>(1066);
+				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig>(XYStaticConfigs.ESCORT_SECURE_PROP);
 				if (staticConfig != null)
 				{
 					RealItem goldItem = DataCache.getDtoByCls<GeneralItem>(int.Parse(staticConfig.value)) as RealItem;
@@ -270,11 +271,11 @@ public class EscortInfoController : MonoBehaviour {
 			
 			// openTheView skips the warning on the first uncheck, which lets the window's own
 			// first call go through silently.
-			if (!IsPlayerHas(1066) && openTheView != 0)
+			if (!IsPlayerHas(XYStaticConfigs.ESCORT_SECURE_PROP) && openTheView != 0)
 			{
 				uiCheckbox.checkSprite.alpha = 0;
 				isSecure = false;
-				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig>(1066);
+				StaticConfig staticConfig = DataCache.getDtoByCls<StaticConfig>(XYStaticConfigs.ESCORT_SECURE_PROP);
 				
 				if (staticConfig != null)
 				{

@@ -514,40 +514,40 @@ public class MissionGuideView : MonoBehaviour {
 			if(showTrunk == false && tempDto.mission.type == MissionDto.MissionDto_Type_MAIN){
 				continue;	
 			}
-			string str1 = string.Empty;
-			str1 = "@任务名称:     " +tempDto.mission.name;
-			string str2 = string.Empty;
+			string text = string.Empty;
+			text = "@任务名称:     " +tempDto.mission.name;
+			string typeText = string.Empty;
 			if(tempDto.mission.type == MissionDto.MissionDto_Type_NEWBIE){
-				str2 = "@     任务type: 新手";
+				typeText = "@     任务type: 新手";
 			}
 			else if(tempDto.mission.type == MissionDto.MissionDto_Type_MAIN){
-				str2 = "@     任务type: 主线";
+				typeText = "@     任务type: 主线";
 			}
 			else if(tempDto.mission.type == MissionDto.MissionDto_Type_BRANCH){
-				str2 = "@     任务type: 支线";
+				typeText = "@     任务type: 支线";
 			}
 			else if(tempDto.mission.type == MissionDto.MissionDto_Type_CYCLE){
-				str2 = "@     任务type: 循环";
+				typeText = "@     任务type: 循环";
 			}
 			else if(tempDto.mission.type == MissionDto.MissionDto_Type_BOUNTY){
-				str2 = "@     任务type: 悬赏";
+				typeText = "@     任务type: 悬赏";
 			}
-			str1 += str2;
-			string str3 = string.Empty;
+			text += typeText;
+			string statusText = string.Empty;
 			if(tempDto.status == PlayerMissionDto.PLAYERMISSION_STATE_AVAILABLE){
-				str3 = "@     任务statue: 可接";
+				statusText = "@     任务statue: 可接";
 			}
 			else if(tempDto.status == PlayerMissionDto.PLAYERMISSION_STATE_DOING){
-				str3 = "@     任务statue: 进行中";
+				statusText = "@     任务statue: 进行中";
 			}
 			else if(tempDto.status == PlayerMissionDto.PLAYERMISSION_STATE_SUBMITABLE){
-				str3 = "@     任务statue: 可提交";
+				statusText = "@     任务statue: 可提交";
 			}
 			else if(tempDto.status == PlayerMissionDto.PLAYERMISSION_STATE_FINISHED){
-				str3 = "@     任务statue: 已结束（基本不会出现）";
+				statusText = "@     任务statue: 已结束（基本不会出现）";
 			}
-			str1 += str3;
-			GameDebuger.Log(str1, true);
+			text += statusText;
+			GameDebuger.Log(text, true);
 		}
 	}
 	/// <summary>

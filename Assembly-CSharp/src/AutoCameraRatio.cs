@@ -19,7 +19,7 @@ public class AutoCameraRatio : MonoBehaviour
 	private void changeAspect()
 	{
 		float targetAspect = 1.77916675f;
-		float screenAspect = (float)Screen.width * 1f / ((float)Screen.height * 1f);
+		float screenAspect = Screen.width * 1f / (Screen.height * 1f);
 		// Ratio of screen aspect to target; for example a 4:3 screen gives 1.333 / 1.779 ≈ 0.75.
 		float ratio = screenAspect / targetAspect;
 		GameDebuger.Log(ratio);

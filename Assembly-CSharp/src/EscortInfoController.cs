@@ -121,7 +121,7 @@ public class EscortInfoController : MonoBehaviour {
 		// 30*100+500 = 3500 silver.
 		int money = grade*dto.tools.sliverFactor1 + dto.tools.sliverFactor2;
 		moneyLbl.text =  money.ToString();
-		int expVal =(int)(grade*dto.tools.expFactor1 + dto.tools.expFactor2);
+		int expVal = grade*dto.tools.expFactor1 + dto.tools.expFactor2;
 		ExpLbl.text = expVal.ToString();
 		
 		// Tool level 5 has no next tier to look up, so no success rate is shown for it.

@@ -299,7 +299,7 @@ public class IntensifyItemController : UIViewController
 	{
 		// starFactor is in units of 1/10000: value 500, factor 12000, fix 10 gives 500*1.2+10 =
 		// 610.
-		effectValue_ = (int)((float)effectValue_ * ((float)starFactor_ / 10000f));
+		effectValue_ = (int)(effectValue_ * (starFactor_ / 10000f));
 		effectValue_ += fixValue_;
 		return effectValue_.ToString();
 	}

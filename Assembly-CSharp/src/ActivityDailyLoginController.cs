@@ -24,7 +24,7 @@ public class ActivityDailyLoginController : BaseActivitesTabContentView
             return;
         }
         _activityDto = activities[0];
-        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(CellPath) as GameObject;
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(CellPath);
         if (prefab == null)
         {
             GameDebuger.Log("Can't find " + CellPath, true);

@@ -98,14 +98,14 @@ public class BattleManager
 
         GameObject prefab = ResourceLoader.Load(BATTLE_CONTROLLER_PATH) as GameObject;
         GameObject battleLayer = LayerManager.Instance.getBattleLayer();
-        GameObject go = battleLayer != null ? NGUITools.AddChild(battleLayer, prefab) : (GameObject)Object.Instantiate(prefab);
+        GameObject go = battleLayer != null ? NGUITools.AddChild(battleLayer, prefab) : Object.Instantiate(prefab);
         go.name = "BattleController";
         _battleController = go.GetComponent<BattleController>();
 
         // The battle screen is a root object: the fighters find its anchors by the path
         // "BattleSceneUIPrefab(Clone)/...".
         GameObject uiPrefab = ResourceLoader.Load(BATTLE_UI_PATH) as GameObject;
-        _battleUI = (GameObject)Object.Instantiate(uiPrefab);
+        _battleUI = Object.Instantiate(uiPrefab);
         _battleUI.name = uiPrefab.name + "(Clone)";
 
         if (PlayerModel.Instance.GetPlayer() != null)

@@ -60,7 +60,7 @@ public class GuildApprovalContent : BaseTabContentView
 		}
 		if (cellPrefab == null)
 		{
-			cellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabGuildContent/Cell/GuildMemberApprovalCell") as GameObject;
+			cellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabGuildContent/Cell/GuildMemberApprovalCell");
 			if (cellPrefab == null)
 			{
 				GameDebuger.Log("prefab == null");

@@ -48,7 +48,7 @@ public class GuildBattleGuildRankController : MonoBehaviour
 		}
 		if (cellPrefab == null)
 		{
-			cellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/GuildModulePrefab/GuildBattleRankCell") as GameObject;
+			cellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/GuildModulePrefab/GuildBattleRankCell");
 			if (cellPrefab == null)
 			{
 				GameDebuger.Log("prefab == null", true);

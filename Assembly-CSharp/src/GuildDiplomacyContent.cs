@@ -73,7 +73,7 @@ public class GuildDiplomacyContent : BaseTabContentView
 	{
 		if (allyCellPrefab == null)
 		{
-			allyCellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabGuildContent/Cell/AllyGuildCell") as GameObject;
+			allyCellPrefab = ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/MainView/TabView/TabGuildContent/Cell/AllyGuildCell");
 			if (allyCellPrefab == null)
 			{
 				GameDebuger.Log("prefab == null");

@@ -36,7 +36,7 @@ public class ModuleManager
         GameObject module = GetModule(name);
         if (module == null)
         {
-            GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(name) as GameObject;
+            GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(name);
             if (prefab == null)
             {
                 Debug.LogError("ModuleManager can not find module : " + name);

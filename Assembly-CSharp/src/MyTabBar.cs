@@ -38,7 +38,7 @@ public class MyTabBar : MonoBehaviour
 
     public void AddItem(string type, string prefabPath)
     {
-        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(prefabPath) as GameObject;
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(prefabPath);
         if (prefab == null)
         {
             Debug.LogError("MyTabBar can not find item : " + prefabPath);

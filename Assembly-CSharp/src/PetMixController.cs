@@ -53,7 +53,7 @@ public class PetMixController : MonoBehaviour
         }
         if (cell == null)
         {
-            GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(RESULT_CELL_PATH) as GameObject;
+            GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(RESULT_CELL_PATH);
             if (prefab == null)
             {
                 return null;

@@ -18,7 +18,7 @@ public class PlayerAcceptAboutMissionInfo : BaseTabContentView
 
     void Awake()
     {
-        _itemPrefab = ResourcePoolManager.Instance.SpawnUIPrefab(ItemPath) as GameObject;
+        _itemPrefab = ResourcePoolManager.Instance.SpawnUIPrefab(ItemPath);
         if (_itemPrefab == null)
         {
             GameDebuger.Log("Can't find " + ItemPath, true);

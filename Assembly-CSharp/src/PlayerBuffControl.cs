@@ -74,7 +74,7 @@ public class PlayerBuffControl
             return;
         }
         GameObject parent = UIManager.Instance.GetMainUIHideAnchor();
-        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(BUFF_MARK_PATH) as GameObject;
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(BUFF_MARK_PATH);
         if (parent == null || prefab == null)
         {
             return;

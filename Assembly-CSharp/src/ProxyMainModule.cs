@@ -366,7 +366,7 @@ public class ProxyMainModule
 	/// </summary>
 	public static void OpenDailySignIn(){
 		// Sign-in only opens in normal play mode; in any other mode the call is ignored.
-		if ((int)UIManager.Instance.UIMode != (int)UIManager.UI_MODES.WORLD)
+		if (UIManager.Instance.UIMode != UIManager.UI_MODES.WORLD)
 			return;
 		ProxySingleDailyMissionContent.OpenDailyContent(ProxySingleDailyMissionContent.type_sign);
 	}

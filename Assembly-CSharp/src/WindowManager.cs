@@ -166,7 +166,7 @@ public class WindowManager
     private static GameObject CreateWindow(string path, WINDOW_LEVEL level, out int id)
     {
         id = 0;
-        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(path) as GameObject;
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(path);
         if (prefab == null)
         {
             Debug.LogError("WindowManager can not find window : " + path);

@@ -19,7 +19,7 @@ public static class NGUITools
 	/// </summary>
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
-		GameObject go = Object.Instantiate(prefab) as GameObject;
+		GameObject go = Object.Instantiate(prefab);
 		Attach(parent, go);
 		return go;
 	}

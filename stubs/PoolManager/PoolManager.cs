@@ -162,7 +162,7 @@ public class PrefabPool
 
     internal Transform Make()
     {
-        Transform inst = ((GameObject)Object.Instantiate(prefab.gameObject)).transform;
+        Transform inst = Object.Instantiate(prefab.gameObject).transform;
         inst.parent = spawnPool.group;
         if (spawnPool.matchPoolLayer)
         {

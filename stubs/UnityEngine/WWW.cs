@@ -46,7 +46,7 @@ namespace UnityEngine
 
         readonly Task<byte[]> m_Task;
 
-        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {

@@ -649,7 +649,7 @@ public static class AppUtils
 	/// </summary>
 	public static string GetHeroPrefabPath(int gender)
 	{
-		return Utility.GetCharacterPrefabPath(gender == 1 ? "boy" : "girl");
+		return Utility.GetCharacterPrefabPath(gender == Gender.MALE ? "boy" : "girl");
 	}
 
 	/// <summary>

@@ -144,7 +144,7 @@ public class BattleController : MonoBehaviour
         CharacterPortrait portrait = _battleUI.GetComponentInChildren<CharacterPortrait>();
         if (portrait != null && PlayerModel.Instance.GetPlayer() != null)
         {
-            portrait.InitHero(_plotBattle ? "plot" : PlayerModel.Instance.GetPlayer().gender == 1 ? "boy" : "girl", _battleUI, this);
+            portrait.InitHero(_plotBattle ? "plot" : PlayerModel.Instance.GetPlayer().gender == Gender.MALE ? "boy" : "girl", _battleUI, this);
             battlePortraitManager.heroPortrait = portrait;
         }
         PetHealthControl.InitHealthBar();

@@ -77,7 +77,7 @@ public class ChangeHeadSprite : MonoBehaviour
 		NGUITools.SetActiveSelf (_petBigFaceSprite.gameObject ,false);
 		NGUITools.SetActiveSelf (_petQualitySprite.gameObject ,false);
 		NGUITools.SetActiveSelf (_faceSprite.gameObject ,true);
-        if (PlayerModel.Instance.GetPlayer().gender == 1) //male
+        if (PlayerModel.Instance.GetPlayer().gender == Gender.MALE) //male
         {
             _faceSprite.spriteName = "head_boy";
         }

@@ -49,7 +49,7 @@ public class CharacterPortrait : MonoBehaviour {
             {
                 isHero = true;
                 // Any model name other than "boy" or "plot" gets gender value 0.
-                int heroGender = "boy" == modelName ? 1 : 0;
+                int heroGender = "boy" == modelName ? Gender.MALE : Gender.FEMALE;
                 path = AppUtils.GetHeroPrefabPath(heroGender);
             }
          

@@ -173,7 +173,7 @@ public class CrossPvpController : MonoBehaviour , IDtoListenerExcute
 		if(iconId == 0)
 		{
 			string faceImage = "ArtResources/Images/PlayerFace/";
-			if(gender == 1)
+			if(gender == Gender.MALE)
 			{
 				faceImage = faceImage + "BOY_01";
 			}

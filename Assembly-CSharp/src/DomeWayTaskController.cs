@@ -215,7 +215,7 @@ public class DomeWayTaskController:MonoBehaviour
 		//初始化奖励数据列表
 		List<ItemDto> reward = new List<ItemDto>();
 		// Gender 0 takes rewardArray and any other value takes maleRewardArray.
-		if(PlayerModel.Instance.GetPlayer().gender == 0)
+		if(PlayerModel.Instance.GetPlayer().gender == Gender.FEMALE)
 		{
 			reward = missionDto.mission.submitRewards.rewardArray;
 		}

@@ -44,7 +44,7 @@ public class FriendCell : MonoBehaviour
 		lvLabel.text = "Lv " + _dto.player.grade;
 		
 		// Gender 0 uses the "nv" sprite, and any other value uses "nan".
-		if (_dto.player.gender == 0)
+		if (_dto.player.gender == Gender.FEMALE)
 		{
 			genderSprite.spriteName = "nv";
 		}

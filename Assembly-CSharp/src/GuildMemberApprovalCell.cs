@@ -26,7 +26,7 @@ public class GuildMemberApprovalCell : MonoBehaviour
         namelbl.text = playerDto.nickName;
         lvlbl.text =  playerDto.grade.ToString();
         // Gender 1 maps to the male sprite; any other value maps to the female sprite.
-        if (_playerDto.gender == 1)
+        if (_playerDto.gender == Gender.MALE)
         {
             genderSprite.spriteName = MALE;
         }

@@ -414,7 +414,7 @@ public class MissionManager
         ProxyQuestionModule.MissionCompletesTips(mission.mission.name);
 
         // Gender 1 receives maleRewardArray, all others receive rewardArray.
-        if (PlayerModel.Instance.GetPlayer().gender == 1)
+        if (PlayerModel.Instance.GetPlayer().gender == Gender.MALE)
         {
             AppUtils.GetItemDtos(dto.maleRewardArray);
         }

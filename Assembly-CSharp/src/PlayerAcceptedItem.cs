@@ -336,7 +336,7 @@ public class PlayerAcceptedItem : MonoBehaviour
         //物品/金币/经验
         List<ItemDto> list = new List<ItemDto>();
         // Gender 0 reads rewardArray. Any other value reads maleRewardArray.
-        if (PlayerModel.Instance.GetPlayer().gender == 0)
+        if (PlayerModel.Instance.GetPlayer().gender == Gender.FEMALE)
             list = playerMissionDto.mission.submitRewards.rewardArray;
         else
             list = playerMissionDto.mission.submitRewards.maleRewardArray;

@@ -190,15 +190,15 @@ public class PlayerInfoDisplay : MonoBehaviour
         if (iconId == 0)
         {
             string resName = "ArtResources/Images/PlayerFace/";
-            if (gender == 1 && !StandAloneModel.getCurrMode())
+            if (gender == Gender.MALE && !StandAloneModel.getCurrMode())
             {
                 resName += "BOY_01";
             }
-            else if (gender == 1)
+            else if (gender == Gender.MALE)
             {
                 resName += "jiboyi";
             }
-            else if (gender == 0 && !StandAloneModel.getCurrMode())
+            else if (gender == Gender.FEMALE && !StandAloneModel.getCurrMode())
             {
                 resName += "GIRL_01";
             }

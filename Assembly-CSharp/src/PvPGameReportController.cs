@@ -121,7 +121,7 @@ public class PvPGameReportController : MonoBehaviour {
 		Texture2D texture = null;
 		if (iconId == 0) {
 			string url = "ArtResources/Images/PlayerFace/";
-			if (gender == 1) {
+			if (gender == Gender.MALE) {
 				url += "BOY_01";
 			} else {
 				url += "GIRL_01";
@@ -219,7 +219,7 @@ public class PvPGameReportController : MonoBehaviour {
 		Texture2D texture = null;
 		if (iconId == 0) {
 			string url = "ArtResources/Images/PlayerFace/";
-			if (gender == 1) {
+			if (gender == Gender.MALE) {
 				url += "BOY_01";
 			} else {
 				url += "GIRL_01";

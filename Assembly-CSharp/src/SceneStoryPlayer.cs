@@ -147,7 +147,7 @@ public class SceneStoryPlayer {
 				var id = ((inst as NpcAppearInst) as NpcStoryInst).npcId;
 				var prefabPath = string.Empty;
 				if(id == 1) {
-					prefabPath = Utility.GetCharacterPrefabPath(PlayerModel.Instance.GetPlayer().gender == 1 ? "boy" : "girl") ;
+					prefabPath = Utility.GetCharacterPrefabPath(PlayerModel.Instance.GetPlayer().gender == Gender.MALE ? "boy" : "girl") ;
 				}
 				else {
 					var npc = DataCache.getDtoByCls<Npc>(id);

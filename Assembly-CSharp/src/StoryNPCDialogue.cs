@@ -181,7 +181,7 @@ public class StoryNPCDialogue : MonoBehaviour
 			if(PlayerModel.Instance.GetPlayer() != null)
 			{
 				int gender = PlayerModel.Instance.GetPlayer().gender;
-				npcSkin = (gender == 1) ? "boy" : "girl";
+				npcSkin = (gender == Gender.MALE) ? "boy" : "girl";
 			}
 			else
 			{

@@ -140,7 +140,7 @@ public class StoryNPCInstance {
 
 		// Id 1 is the player, whose model is chosen by gender, with 1 meaning "boy".
 		if (id == 1) {
-			path = Utility.GetCharacterPrefabPath(PlayerModel.Instance.GetPlayer().gender == 1 ? "boy" : "girl");
+			path = Utility.GetCharacterPrefabPath(PlayerModel.Instance.GetPlayer().gender == Gender.MALE ? "boy" : "girl");
 		} else {
 			Npc npc = DataCache.getDtoByCls<Npc>(id);
 

@@ -75,7 +75,7 @@ public class ExpandCapabilityController : MonoBehaviour
             cage.capability = (e as PetCageDto).capability;
             cage.maxCapability = (e as PetCageDto).maxCapability;
         }
-        TipManager.AddGreenTip(I18nMessagesManager.gettext("扩充成功"), -68);
+        TipManager.AddGreenTip(I18nMessagesManager.gettext("扩充成功"), LayerManager.Layer_MissonTips);
         Action callBack = _expandCallBack;
         ProxyShopModule.CloseExpand();
         if (callBack != null)

@@ -386,7 +386,7 @@ public class MissionModel
     /// </summary>
     public int GetCycleProgress(int cycleMissionTypeId)
     {
-        int count = 0;
+        int count;
         _cycleProgress.TryGetValue(cycleMissionTypeId, out count);
         return count;
     }
@@ -396,7 +396,7 @@ public class MissionModel
     /// </summary>
     public int GetCycleSubmitCount(int cycleMissionTypeId)
     {
-        int count = 0;
+        int count;
         _cycleSubmitCount.TryGetValue(cycleMissionTypeId, out count);
         return count;
     }

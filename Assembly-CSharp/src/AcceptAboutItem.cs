@@ -266,7 +266,7 @@ public class AcceptAboutItem : MonoBehaviour {
         {
             if (missionDto.mission.sceneId != 0)
             {
-                SceneMap sceneMap = DataCache.getDtoByCls<SceneMap>((int)missionDto.mission.sceneId);
+                SceneMap sceneMap = DataCache.getDtoByCls<SceneMap>(missionDto.mission.sceneId);
                 sceneNameLbl.text = sceneMap.name;
             }
 
@@ -275,7 +275,7 @@ public class AcceptAboutItem : MonoBehaviour {
                 SubmitCondition_26 submitCondition_26 = missionDto.mission.submitConditions.submitConditionArray[index] as SubmitCondition_26;
                 if (submitCondition_26 != null)
                 {
-                    Npc npc1 = DataCache.getDtoByCls<Npc>((int)submitCondition_26.npcId);
+                    Npc npc1 = DataCache.getDtoByCls<Npc>(submitCondition_26.npcId);
                     if (npc1 != null)
                     {
 						SetNpcNameLabel(npc1.name);
@@ -463,7 +463,7 @@ public class AcceptAboutItem : MonoBehaviour {
     {
         List<ItemDto> itemDtoArray = new List<ItemDto>();
 		// Male players read rewardArray; everyone else reads maleRewardArray.
-		if(PlayerModel.Instance.GetPlayer().gender == (int)Gender.MALE)
+		if(PlayerModel.Instance.GetPlayer().gender == Gender.MALE)
 		{
 			itemDtoArray = playerMissionDto.mission.submitRewards.rewardArray;
 		}

@@ -255,7 +255,7 @@ public class AppManager : MonoBehaviour
 	private void StartPlot()
 	{
 		
-		WorldMapLoader wml = (LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>() as WorldMapLoader);
+		WorldMapLoader wml = LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>();
 		wml.loadMapFinish = OnLoadMapFinish;		
 		wml.LoadMap(800);
 	}
@@ -273,7 +273,7 @@ public class AppManager : MonoBehaviour
 			
 			AppUtils.SetMapFog("800",mapD);
 			
-			WorldMapLoader wml = (LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>() as WorldMapLoader);
+			WorldMapLoader wml = LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>();
 			wml.loadMapFinish = null;
 			
 			LayerManager.Instance.getWorldCameraObj().SetActive(true);
@@ -385,7 +385,7 @@ public class AppManager : MonoBehaviour
 		}
 		else
 		{
-			WorldMapLoader wml = (LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>() as WorldMapLoader);
+			WorldMapLoader wml = LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>();
 			wml.loadMapFinish = OnLoadMapFinish2;		
 			wml.LoadMap(800);
 			return;
@@ -405,7 +405,7 @@ public class AppManager : MonoBehaviour
 			
 			AppUtils.SetMapFog("800",mapD);
 			
-			WorldMapLoader wml = (LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>() as WorldMapLoader);
+			WorldMapLoader wml = LayerManager.Instance.getWorldLayer().GetComponent<WorldMapLoader>();
 			wml.loadMapFinish = null;
 			
 			SceneStoryManager.Instance.PlayStory(1601014,true);

@@ -88,7 +88,7 @@ public class ApprovalAlliancesContent : MonoBehaviour {
     }
     private void AddGuildItem()
     {
-        GameObject prefab = cellPrefab as GameObject;
+        GameObject prefab = cellPrefab;
         if (prefab == null)
         {
             GameDebuger.Log("prefab == null");
@@ -120,8 +120,8 @@ public class ApprovalAlliancesContent : MonoBehaviour {
             pagelbl.text = _summary.getCurrentPage() + "/" + _summary.getTotalPage();
             Range range = _summary.getRange();
 
-            int startIndex = (int)range.start;
-            int endIndex = (int)range.end;
+            int startIndex = range.start;
+            int endIndex = range.end;
 
             int itemIndex = 0;
             // The range end is treated as inclusive; rows beyond the 20 cells are dropped.

@@ -136,8 +136,8 @@ public class CrossPvpRankingController : MonoBehaviour
 			this.pageLbl.text = _summary.getCurrentPage() + "/" + _summary.getTotalPage();
 
 			Range range = _summary.getRange();
-			int start = (int)range.start;
-			int end = (int)range.end;
+			int start = range.start;
+			int end = range.end;
 			int count = 0;
 			// The range ends are used inclusively as indexes into _rankList.
 			for(int i=start; i<=end; i++)

@@ -569,7 +569,7 @@ public class EmbedController:IntensifyBaseController
 	}
 	Gem GetGem(int id_)
 	{
-		GeneralItem item=DataCache.getDtoByCls<GeneralItem>(id_) as GeneralItem;
+		GeneralItem item=DataCache.getDtoByCls<GeneralItem>(id_);
 		if(item!=null && item is Gem)
 		{
 			return item as Gem;

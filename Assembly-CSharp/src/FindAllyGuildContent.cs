@@ -81,7 +81,7 @@ public class FindAllyGuildContent : MonoBehaviour {
     }
     private void AddGuildItem()
     {
-        GameObject prefab = guildDiplomacyCellPrefab as GameObject;
+        GameObject prefab = guildDiplomacyCellPrefab;
         if (prefab == null)
         {
             GameDebuger.Log("prefab == null");

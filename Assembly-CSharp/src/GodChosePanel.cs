@@ -158,8 +158,8 @@ public class GodChosePanel : MonoBehaviour {
 
             Range range = _summary.getRange();
 
-            int begin = (int)range.start;
-            int end = (int)range.end;
+            int begin = range.start;
+            int end = range.end;
             int begin2 = 0;
             // The range end is inclusive; pets beyond the eight cells are ignored, and leftover
             // cells are cleared.

@@ -79,7 +79,7 @@ public class GuildBattlePlayerRankController : MonoBehaviour {
 				GameDebuger.Log ("prefab == null", true);
 				return;
 			}
-			GameObject gb = NGUITools.AddChild (rankGroup.gameObject, cellPrefab) as GameObject;
+			GameObject gb = NGUITools.AddChild (rankGroup.gameObject, cellPrefab);
 			
 			GuildBattlePlayerRankCell cell = gb.GetComponent<GuildBattlePlayerRankCell> ();
 			cell.SetData( dto);

@@ -260,7 +260,7 @@ public class InnerBuyController : MonoBehaviour
     {
         // An item missing from the cache shows a localised unknown name together with the count.
         string name = I18nMessagesManager.gettext("未知");
-        GeneralItem dto = (GeneralItem)DataCache.getDtoByCls<GeneralItem>(_notify.itemId);
+        GeneralItem dto = DataCache.getDtoByCls<GeneralItem>(_notify.itemId);
         if (dto != null) 
         {
             name = dto.name;

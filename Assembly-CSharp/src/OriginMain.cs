@@ -508,7 +508,7 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
             // The free memory reading is divided by 1024 and only passed through to the dialog.
             // Whether to warn depends only on SystemSetting.LowMemory, which CheckMemoryMode in
             // Awake sets up.
-            long curPhoneMemory = (long)(ObrevelSdk.getFreeMemory() / 1024);
+            long curPhoneMemory = ObrevelSdk.getFreeMemory() / 1024;
             GameDebuger.Log("Free Memory : " + curPhoneMemory);
             if (SystemSetting.LowMemory)
             {

@@ -201,8 +201,8 @@ public class PacketNavigatorContent : BaseTabContentView {
 				pagelbl.text = _summary.getCurrentPage()+"/"+_summary.getTotalPage();	
 			}
 			var range = _summary.getRange();
-			var start = (int)range.start;
-			var end = (int)range.end;
+			var start = range.start;
+			var end = range.end;
 			var j = 0;
 			for(var i = start; i <= end; i++)
 			{

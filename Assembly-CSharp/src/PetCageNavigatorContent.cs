@@ -213,8 +213,8 @@ public class PetCageNavigatorContent : BaseTabContentView {
             // The range end is treated as inclusive. The offset check stops the loop once all six
             // cells are filled.
             var range = _summary.getRange();
-            int start = (int)range.start;
-            int end = (int)range.end;
+            int start = range.start;
+            int end = range.end;
 
             // Clears every cell's data before refilling, so cells past the last pet keep no old
             // companion.

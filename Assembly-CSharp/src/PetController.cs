@@ -86,7 +86,7 @@ public class PetController : MonoBehaviour
         originalShader = new Shader[meshRenderers.Length];
         for (int i = 0; i < meshRenderers.Length; i++)
         {
-            SkinnedMeshRenderer renderer = (SkinnedMeshRenderer)meshRenderers[i];
+            SkinnedMeshRenderer renderer = meshRenderers[i];
             // Reassigning the shader looked up by its own name makes the shader resolve through
             // Shader.Find. The instanced material from renderer.material is what every later
             // shader swap and the fade work on.
@@ -1225,7 +1225,7 @@ public class PetController : MonoBehaviour
             // Only the two "_1" die effects are kept in dieEffect, and only once the async spawn
             // returns. Until then dieEffect stays null, so a repeat die call in that window spawns
             // the effect again.
-            GameObject obj = Utility.AddPoolChild((target as Transform).gameObject, effectObject, x, y, z);
+            GameObject obj = Utility.AddPoolChild(target.gameObject, effectObject, x, y, z);
             if (effectName == DieEffect_Player_1 || effectName == DieEffect_Enemy_1)
             {
                 dieEffect = obj;

@@ -81,7 +81,7 @@ public class PetPageController : MonoBehaviour
 		
 		for(int i = 0,imax= MaxItemsPerPage; i < imax; ++i)
 		{
-			GameObject go = Utility.AddChild(_Container,mItemPrefab) as GameObject;
+			GameObject go = Utility.AddChild(_Container,mItemPrefab);
 			UICheckbox comp = go.AddComponent<UICheckbox>();
 			comp.startsChecked = false;
 			comp.optionCanBeNone = false;

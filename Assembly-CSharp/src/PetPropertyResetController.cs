@@ -85,7 +85,7 @@ public class PetPropertyResetController : MonoBehaviour {
 			//圣兽
 			if(_curPetDto.variety == 0)
 			{
-				PetLevel petLevel = DataCache.getDtoByCls<PetLevel>(curPet.level) as PetLevel;
+				PetLevel petLevel = DataCache.getDtoByCls<PetLevel>(curPet.level);
 				if(petLevel != null) _essentialCount = petLevel.propsCount;
 				tipInfoList[0].text = curPet.maxPower.ToString();
 				tipInfoList[1].text = curPet.maxEndurance.ToString();

@@ -115,7 +115,7 @@ public class PetTrickContent : BaseTabContentView {
         {
             for (int i = 0,count = petDto.pet.trickId.Count; i < count; i++)
             {
-                Trick trick = DataCache.getDtoByCls<Trick>(petDto.pet.trickId[i]) as Trick;
+                Trick trick = DataCache.getDtoByCls<Trick>(petDto.pet.trickId[i]);
                 int trickGrade = 0;
                 // Traits with no matching grade entry show level 0, and gear bonuses do not apply
                 // to them.

@@ -81,11 +81,11 @@ public class PlayerExpNotifyListener : BaseDtoListener
                 {
                     // Pets with unlockGrade 0 or less are never marked. All pets at or below the
                     // current grade get status 2, including ones unlocked at earlier grades.
-                    if (((Pet)_petArr[i]).unlockGrade <= PlayerModel.Instance.GetPlayer().grade && ((Pet)_petArr[i]).unlockGrade > 0)
+                    if (_petArr[i].unlockGrade <= PlayerModel.Instance.GetPlayer().grade && _petArr[i].unlockGrade > 0)
                     {
                         PetIllustrationNotify _notify2 = new PetIllustrationNotify();
-                        _notify2.id = ((Pet)_petArr[i]).id;
-                        _notify2.pet = (Pet)_petArr[i];
+                        _notify2.id = _petArr[i].id;
+                        _notify2.pet = _petArr[i];
                         _notify2.status = 2;
                         IllustrationManager.Instance.GetIllustrationModel().UpDatePetIllustration(_notify2, true);
                     }
@@ -121,7 +121,7 @@ public class PlayerExpNotifyListener : BaseDtoListener
             long sum_exp = 0;
             for (int i = _notify.oldGrade; i < _notify.grade; i++)
             {
-                ExpGrade _expGrade = DataCache.getDtoByCls<ExpGrade>(i) as ExpGrade;
+                ExpGrade _expGrade = DataCache.getDtoByCls<ExpGrade>(i);
                 if (_expGrade != null)
                 {
                     sum_exp += _expGrade.needExp;

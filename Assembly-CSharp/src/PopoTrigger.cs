@@ -117,7 +117,7 @@ public class PopoTrigger : MonoBehaviour
 		PopoObject po = _popoObject.GetComponent<PopoObject>();
 		
         Vector3 _scale = po._paopaoLabel.cachedTransform.localScale;
-        Vector2 _relativePadding = (Vector2)po._paopaoLabel.relativeSize;
+        Vector2 _relativePadding = po._paopaoLabel.relativeSize;
 
         int length = po._paopaoLabel.text != null ? po._paopaoLabel.text.Length : 0;
         if (length == 0)
@@ -145,7 +145,7 @@ public class PopoTrigger : MonoBehaviour
         Vector3 _ppos = labelTrans.localPosition;
         _ppos.x += 5;
 
-        _ppos.y = ((float)_relativePadding.y * labelTrans.localScale.y) / 2;
+        _ppos.y = (_relativePadding.y * labelTrans.localScale.y) / 2;
         labelTrans.localPosition = _ppos;
 
         Transform poTrans = _popoObject.transform;

@@ -297,7 +297,7 @@ public class SceneStoryPlayer {
 				// A black screen that starts within the last 3 ticks is shortened to last until
 				// totalTime, e.g. totalTime 20 at tick 18 gives stayTime 2.
 				if(inst is BlackScreenInst && _currentTime >= _sceneStoryInfo.totalTime - 3) {
-					((inst as BlackScreenInst) as BlackScreenInst).stayTime = _sceneStoryInfo.totalTime - _currentTime;
+					(inst as BlackScreenInst).stayTime = _sceneStoryInfo.totalTime - _currentTime;
 				}
 				
 				PlayInst(inst);

@@ -215,7 +215,7 @@ public class StoryNPCInstance {
 						_animationManager = AppUtils.GetComponent<AnimationManager>(npcObj);
 					}
 
-					_npcInstPlayer = AppUtils.GetComponent<NpcInstPlayer>(npcObj) as NpcInstPlayer;
+					_npcInstPlayer = AppUtils.GetComponent<NpcInstPlayer>(npcObj);
 					
 					
 						

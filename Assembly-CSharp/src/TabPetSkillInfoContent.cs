@@ -816,7 +816,7 @@ public class TabPetSkillInfoContent : BaseTabContentView
 			}
 
 		} else if (props is RealItem) {
-			RealItem i = (RealItem)props;
+			RealItem i = props;
 
 			if (StandAloneModel.getCurrMode()) {
 				TipManager.AddRedTip(string.Format("{0} 数量不足",i.name));

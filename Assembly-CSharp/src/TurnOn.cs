@@ -6,7 +6,7 @@ public class TurnOn : MonoBehaviour {
 	
 	void Start () 
 	{
-		m_Children =(Transform[]) gameObject.transform.GetComponentsInChildren<Transform>();
+		m_Children = gameObject.transform.GetComponentsInChildren<Transform>();
 		if (m_Children != null)
 		{
 			for(int i = 0 ; i < m_Children.Length ; ++ i)

@@ -465,7 +465,7 @@ public class UITalentController : UIViewController
 	{
 		// 获取最大点值
 		int maxPints = PlayerModel.Instance.GetPlayer().expGrade.talentPoint;
-		int usedPoints = (int)mTalentManager.UsedTalentPoints;
+		int usedPoints = mTalentManager.UsedTalentPoints;
 		// Rest is the level-based maximum minus points used. For example, 12 max with 5 used shows
 		// "7/12". The result is cached for the upgrade and reset checks.
 		int restPoints = maxPints - usedPoints;

@@ -25,7 +25,7 @@ public class MultipleNotifyListener : IDtoListenerExcute
         _excuter = excuter;
         foreach (Type tmpClass in _notifyClass)
         {
-            _listener.Add((MessageProcessor) ListenerRegister.regDtoExcuter(tmpClass, this));
+            _listener.Add(ListenerRegister.regDtoExcuter(tmpClass, this));
         }
         _notifyClass.Clear();
     }

@@ -295,7 +295,7 @@ public class PetEquipmentItem
         target.SetActive(true);
         PackItemDto itemDto = new PackItemDto();
         itemDto.extra = equipmentDto;
-        itemDto.item = equipmentDto.equipment as XYItem;
+        itemDto.item = equipmentDto.equipment;
         // The cell is a copy of the bag item prefab, so ItemCell comes from it. The wrapper lets
         // worn equipment reuse the bag item display.
         ItemCell itemCell = target.GetComponent<ItemCell>();
@@ -645,7 +645,7 @@ public class PetEquipmentItem
         PackItemDto oldEquip = new PackItemDto();
         oldEquip.itemId = oldEuipt.equipmentId;
         oldEquip.count = 1;
-        oldEquip.item = oldEuipt.equipment as XYItem;
+        oldEquip.item = oldEuipt.equipment;
         oldEquip.extra = oldEuipt;
         return equipCompareEx(newEquip, oldEquip);
     }
@@ -728,7 +728,7 @@ public class PetEquipmentItem
     /// <param name="equipmentDto_">装备信息预制实例</param>
     private void InitEQPrefab(EquipmentDto equipmentDto_)
     {
-        ProxyEquipmentExpainPanel.OpenExplainPanel(new PackItemDto {extra = equipmentDto_ ,item = equipmentDto_.equipment as XYItem},TakeOffEQCallBack,ChangeCallBack,ProxyEquipmentExpainPanel.defaultLayerDepath, IntensifyCallBack, null, I18nMessagesManager.gettext("脱掉"), I18nMessagesManager.gettext("更换"),_petDto);
+        ProxyEquipmentExpainPanel.OpenExplainPanel(new PackItemDto {extra = equipmentDto_ ,item = equipmentDto_.equipment},TakeOffEQCallBack,ChangeCallBack,ProxyEquipmentExpainPanel.defaultLayerDepath, IntensifyCallBack, null, I18nMessagesManager.gettext("脱掉"), I18nMessagesManager.gettext("更换"),_petDto);
     }
 
 	private void IntensifyCallBack(PackItemDto packItemDto_)

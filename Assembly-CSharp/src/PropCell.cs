@@ -30,9 +30,9 @@ public class PropCell : MonoBehaviour
         this._itemDto = dto_;
         this._onCellClicked = onCellClicked_;
 
-        iconAtlasSprite.UpdateIcon(((cn.gecko.player.data.GeneralItem)_itemDto.item).icon);
+        iconAtlasSprite.UpdateIcon(_itemDto.item.icon);
 
-        itemName.text = ((cn.gecko.player.data.GeneralItem)dto_.item).name;
+        itemName.text = dto_.item.name;
         itemName.color = AppUtils.GetColorByItemQuality(dto_.item.quality);
         itemQualitySprite.spriteName = "ItemQuality_" + dto_.item.quality;
 

@@ -144,7 +144,7 @@ public class SceneStoryPlayer {
 		for(int i = 0; i < _sceneStoryInfo.insts.Count; i++) {
 			var inst = _sceneStoryInfo.insts[i];
 			if(inst is NpcAppearInst) {
-				var id = ((inst as NpcAppearInst) as NpcStoryInst).npcId;
+				var id = (inst as NpcAppearInst).npcId;
 				var prefabPath = string.Empty;
 				if(id == 1) {
 					prefabPath = Utility.GetCharacterPrefabPath(PlayerModel.Instance.GetPlayer().gender == Gender.MALE ? "boy" : "girl") ;
@@ -355,7 +355,7 @@ public class SceneStoryPlayer {
 
 		// Registered before loading finishes, so GetNpc and RemoveNpc can find the NPC while its
 		// model is still loading.
-		var npcInstance = new StoryNPCInstance((inst as NpcStoryInst).npcId, (inst as NpcStoryInst).npcExtendID);
+		var npcInstance = new StoryNPCInstance(inst.npcId, inst.npcExtendID);
 		_previewNpcList.Add(npcInstance);
 		npcInstance.Load(inst, () =>{
 			if(!string.IsNullOrEmpty(npcInstance.preloadAniamtion)) {

@@ -7,6 +7,7 @@ using com.obrevel.xy.services;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules;
 /// <summary>
 /// 赏金任务的任务显示界面
 /// </summary>
@@ -468,9 +469,9 @@ public class BountyMissionsInfoView : MonoBehaviour
         {
             // The refresh costs the static config value 1388 in gold. If gold falls short, the
             // player is offered the pay window instead, and that path closes this module first.
-            if (PlayerModel.Instance.GetPlayer().wealth.gold < AppUtils.GetStaticConfigValue(1388, 0))
+            if (PlayerModel.Instance.GetPlayer().wealth.gold < AppUtils.GetStaticConfigValue(XYStaticConfigs.CYCLEREFRESHMISS_REFRESH_GOLD, 0))
             {
-                string message = I18nMessagesManager.gettext("需要") + AppUtils.GetStaticConfigValue(1388, 0) + I18nMessagesManager.gettext("元宝,您的元宝数量不足，是否立即进行充值？");
+                string message = I18nMessagesManager.gettext("需要") + AppUtils.GetStaticConfigValue(XYStaticConfigs.CYCLEREFRESHMISS_REFRESH_GOLD, 0) + I18nMessagesManager.gettext("元宝,您的元宝数量不足，是否立即进行充值？");
                 ProxyMainPremiusView.premiumsWindowId = WindowManager.openConfirmWindowUserDefault(message, I18nMessagesManager.gettext("充值"), delegate
                 {
                     OnCloseBtn();
@@ -487,7 +488,7 @@ public class BountyMissionsInfoView : MonoBehaviour
             }
             else
             {
-                 WindowManager.openConfirmCheckBoxWindowUserDefault(I18nMessagesManager.gettext("刷新任务需要消耗") + AppUtils.GetStaticConfigValue(1388, 0) + I18nMessagesManager.gettext("元宝"),
+                 WindowManager.openConfirmCheckBoxWindowUserDefault(I18nMessagesManager.gettext("刷新任务需要消耗") + AppUtils.GetStaticConfigValue(XYStaticConfigs.CYCLEREFRESHMISS_REFRESH_GOLD, 0) + I18nMessagesManager.gettext("元宝"),
               I18nMessagesManager.gettext("确定"), delegate()
               {
                   GeneralRequest missionMethod = MissionService.cycleRefresh();

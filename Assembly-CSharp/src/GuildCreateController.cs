@@ -21,7 +21,7 @@ public class GuildCreateController : MonoBehaviour {
 
 		// Config 1026 holds the silver cost, with 0 as the fallback when it is missing. The cost
 		// turns red when the player cannot afford it.
-		int silver = AppUtils.GetStaticConfigValue (1026, 0);
+		int silver = AppUtils.GetStaticConfigValue (XYStaticConfigs.GUILD_CREATE_CONSUME_SLIVER, 0);
 		
 		string colorText = string.Empty;
 		
@@ -46,7 +46,7 @@ public class GuildCreateController : MonoBehaviour {
 		
 		// The cost is reread at submit time, and the request is not sent if the silver check
 		// fails.
-		int silver = AppUtils.GetStaticConfigValue (1026, 0);
+		int silver = AppUtils.GetStaticConfigValue (XYStaticConfigs.GUILD_CREATE_CONSUME_SLIVER, 0);
 
 		if (AppUtils.CheckSilverPass (silver, null) == false) {
 			return;

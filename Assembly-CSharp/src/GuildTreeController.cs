@@ -6,6 +6,7 @@ using System;
 using com.obrevel.xy.modules.guild.data;
 using cn.gecko.player;
 using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// Guild holy tree screen. It shows maturity, fruit and the water cost and reward for gold or
@@ -278,7 +279,7 @@ public class GuildTreeController : MonoBehaviour, IDtoListenerExcute
             _treeDto.waterCount = 0;
         }
         timeslbl.text = AppUtils.toText(I18nMessagesManager.gettext("次数：[1eff38]{}/{}[-]"),
-            _treeDto.waterCount.ToString(), AppUtils.GetStaticConfigValue(1307).ToString());
+            _treeDto.waterCount.ToString(), AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_WATER_TOTAL).ToString());
         const float max = 246f;
         float cur = max * _treeDto.currMaturity / _treeDto.treeId.maturity;
 
@@ -356,22 +357,22 @@ public class GuildTreeController : MonoBehaviour, IDtoListenerExcute
             string str = I18nMessagesManager.gettext("本次采摘将获得");
             // Rewards per fruit come from static configs 1309 to 1312. For example, 3 fruit at 100
             // each shows 300.
-            int playerExp = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(1309);
+            int playerExp = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_FRUIT_PLAYER_EXP);
             if (playerExp > 0)
             {
                 str += AppUtils.toText(I18nMessagesManager.gettext("{}人物经验,"), playerExp.ToString());
             }
-            int petExp = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(1310);
+            int petExp = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_FRUIT_PET_EXP);
             if (petExp > 0)
             {
                 str += AppUtils.toText(I18nMessagesManager.gettext("{}妖灵经验,"), petExp.ToString());
             }
-            int assets = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(1311);
+            int assets = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_FRUIT_GUILD_ASSETS);
             if (assets > 0)
             {
                 str += AppUtils.toText(I18nMessagesManager.gettext("{}帮会资金,"), assets.ToString());
             }
-            int contrubution = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(1312);
+            int contrubution = _treeDto.fruitCount * AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_FRUIT_GUILD_CONTRUBUTION);
             if (contrubution > 0)
             {
                 str += AppUtils.toText(I18nMessagesManager.gettext("{}帮会贡献,"), contrubution.ToString());

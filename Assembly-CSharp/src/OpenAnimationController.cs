@@ -1,6 +1,7 @@
 using System;
 
 using UnityEngine;
+using com.obrevel.xy.modules;
 
 public class OpenAnimationController : MonoBehaviour {
 
@@ -17,7 +18,7 @@ NGUIFadeInOut.RemoveLogo();
 AudioManager.Instance.StopMusic();
 
 string isPlotStarPass = "0";
-cn.gecko.commons.data.StaticConfig isPlotStarPassItem = DataCache.getDtoByCls<cn.gecko.commons.data.StaticConfig>(1244);
+cn.gecko.commons.data.StaticConfig isPlotStarPassItem = DataCache.getDtoByCls<cn.gecko.commons.data.StaticConfig>(XYStaticConfigs.TITLES_SKIP);
 if(isPlotStarPassItem != null){
 isPlotStarPass = isPlotStarPassItem.value;
 }

@@ -2,6 +2,7 @@ using com.obrevel.xy.modules.pet.data;
 using UnityEngine;
 using com.obrevel.xy.modules.player.data;
 using cn.gecko.broadcast;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// Capture dialog: a flip animation reveals the pet, then a countdown picks keep or release by the
@@ -235,7 +236,7 @@ public class PetCatchController : MonoBehaviour
         // changed.
         CatchCheckbox.isChecked = PlayerModel.Instance.GetPlayer().configDto.surrenderMonster;
         // Countdown seconds come from static config 1368, default 5, rounded up.
-        _leftTime = Mathf.CeilToInt(AppUtils.GetStaticConfigValue(1368, 5));
+        _leftTime = Mathf.CeilToInt(AppUtils.GetStaticConfigValue(XYStaticConfigs.FALL_PET_SURRENDER_PER_TIME, 5));
         // Called once at once so the label shows the full count before the first tick a second
         // later.
         UpdateCatchTime();

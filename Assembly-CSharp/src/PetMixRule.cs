@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// Computes fusion results from static state: mix() fills positiveExp and negativeExp, which
@@ -39,7 +40,7 @@ public class PetMixRule
     public static List<PetDto> mix(PetDto positiveDto, PetDto negativeDto)
     {
         //服务器运营配置项
-        degreeChange = AppUtils.GetStaticConfigValue(1016, degreeChange);
+        degreeChange = AppUtils.GetStaticConfigValue(XYStaticConfigs.PET_COMPASE_DEGREE_FACTOR_X, degreeChange);
 
         //计算宠物的等级积累的经验值
         List<PetGrade> petGradeList = DataCache.getArrayByClsWithoutSort<PetGrade>();

@@ -8,6 +8,7 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using cn.gecko.player.msg;
 using cn.gecko.player.data;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// One row in the accepted-quest list. It fills its labels from a PlayerMissionDto, lays out its
@@ -184,7 +185,7 @@ public class PlayerAcceptedItem : MonoBehaviour
             {
                 if (map.sceneType != 5)
                 {
-                    MissionGuidePathFinder.Instance.FindNpcWithId(AppUtils.GetStaticConfigValue(1293, 0));
+                    MissionGuidePathFinder.Instance.FindNpcWithId(AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_ADMIN_NPC, 0));
                 }
                 else
                 {

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// Shows the player's level, experience, currencies, points, pact and VIP on the main HUD, with a
@@ -341,7 +342,7 @@ public class PlayerInfoDisplay : MonoBehaviour
         }
 
         // Config 1367 is the base pact cap, plus the VIP bonus when VIP data is present.
-        int maxPool = AppUtils.GetStaticConfigValue(1367, 0);
+        int maxPool = AppUtils.GetStaticConfigValue(XYStaticConfigs.PLAYER_MAX_PACT, 0);
         if (PlayerModel.Instance.GetVip() != null && PlayerModel.Instance.GetVip().vip != null)
         {
             maxPool += PlayerModel.Instance.GetVip().vip.pact;
@@ -432,7 +433,7 @@ public class PlayerInfoDisplay : MonoBehaviour
         VipSprite.MakePixelPerfect();
 
         // The VIP pact bonus is added only when dto and its vip data are present.
-        int maxPool = AppUtils.GetStaticConfigValue(1367, 0);
+        int maxPool = AppUtils.GetStaticConfigValue(XYStaticConfigs.PLAYER_MAX_PACT, 0);
         if (dto != null && dto.vip != null)
         {
             maxPool += dto.vip.pact;

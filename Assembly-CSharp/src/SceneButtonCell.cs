@@ -3,6 +3,7 @@ using com.obrevel.xy.modules.scene.data;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.services;
+using com.obrevel.xy.modules;
 
 /// <summary>
 /// Scene on the area map that can be clicked to teleport; hidden under fog until explored, and
@@ -80,7 +81,7 @@ public class SceneButtonCell : MonoBehaviour
                         int surplusCount = PlayerModel.Instance.GetVip().vip.freeTransmitTimes - _areaMapDtoDto.transimitTimes;
                         if (surplusCount <= 0)
                         {
-                            if (!AppUtils.CheckSilverPass(AppUtils.GetStaticConfigValue(1434), null))
+                            if (!AppUtils.CheckSilverPass(AppUtils.GetStaticConfigValue(XYStaticConfigs.TRANSMIT_FEE), null))
                                 return;
                         }
                     }

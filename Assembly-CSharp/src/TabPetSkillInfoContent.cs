@@ -8,6 +8,7 @@ using com.obrevel.xy.modules.player.data;
 using cn.gecko.commons.data;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
+using com.obrevel.xy.modules;
 
 public class TabPetSkillInfoContent : BaseTabContentView
 {
@@ -795,7 +796,7 @@ public class TabPetSkillInfoContent : BaseTabContentView
 		
 		// Config entry 1247 holds the reset item id as text. int.Parse throws if that value is not
 		// numeric.
-		StaticConfig staConfig = DataCache.getDtoByCls<StaticConfig>(1247);
+		StaticConfig staConfig = DataCache.getDtoByCls<StaticConfig>(XYStaticConfigs.PET_SKILL_POINT_RESET_PROPS);
 		
 		RealItem props = DataCache.getDtoByCls<GeneralItem>(int.Parse(staConfig.value)) as RealItem;
 		
@@ -855,7 +856,7 @@ public class TabPetSkillInfoContent : BaseTabContentView
 	
 	bool JudgePlayerHasProp()
 	{
-		StaticConfig staConfig = DataCache.getDtoByCls<StaticConfig>(1247);
+		StaticConfig staConfig = DataCache.getDtoByCls<StaticConfig>(XYStaticConfigs.PET_SKILL_POINT_RESET_PROPS);
 		
 		List<PackItemDto> itemDataConfigList = PacketModel.Instance.getData();
 		

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using com.obrevel.xy.modules;
 
 public class TimingNoticeManager {
 	
@@ -36,7 +37,7 @@ public class TimingNoticeManager {
 		
 		// Config 1284 holds the interval in minutes, defaulting to 15; 15 minutes gives 900000 ms.
 		// Both values are cast to long before multiplying so the result cannot overflow int.
-		int minuteInterval = AppUtils.GetStaticConfigValue(1284, 15);
+		int minuteInterval = AppUtils.GetStaticConfigValue(XYStaticConfigs.TIMING_SYSTEMINFO_TIME, 15);
 		_intervalInMilliseconds = (long)minuteInterval * (long)60000;
 		CoolDownManager.Instance.SetupCoolDown(TimingNoticeCoolDownName, IntervalInMilliseconds, null, OnCoolDownFinished);
 	}

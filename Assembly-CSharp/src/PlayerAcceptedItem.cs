@@ -183,7 +183,7 @@ public class PlayerAcceptedItem : MonoBehaviour
             // static config 1293 (default 0). Inside that scene, the normal path search is used.
             if (_dto.status == 2) //总门口的大使
             {
-                if (map.sceneType != 5)
+                if (map.sceneType != (int)SceneType.Guild)
                 {
                     MissionGuidePathFinder.Instance.FindNpcWithId(AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_ADMIN_NPC, 0));
                 }

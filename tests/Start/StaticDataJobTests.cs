@@ -39,6 +39,25 @@ namespace Tests.Start
             Assert.Contains("\nrequest /friend/donate\n", screen);
         }
 
+        // The same present window opened from the hero rank of the challenge lobby, on a ranked friend: the roses go to him
+        // (the answered gift names him).
+        [Fact]
+        public void RosesGivenFromTheHeroRankGoToTheRankedPlayer()
+        {
+            string screen = StartSession.World("", new[]
+            {
+                "reply /friend/enter PlayerFriendDto friendRelations.0.player.id=p9 friendRelations.0.player.nickname=Top friendRelations.0.shortLineupDto.first=",
+                "reply /challenge/enter ChallengeLobby challengeInfo.rank=22",
+                "reply /challenge/refreshHeroRank ChallengeHeroRank heroRanks.0.rank=1 heroRanks.0.player.id=p9 heroRanks.0.player.nickname=Top heroRanks.0.shortLineupDto.first=",
+                "reply /friend/donate GeneralResponse",
+                "reply /backpack/getBackpack BackpackDto capability=36 maxCapability=36 dtos.0.uniqueId=u7 dtos.0.index=0 dtos.0.itemId=21301 dtos.0.count=120",
+            }, "click " + MainUI + "BottomLeftAnchor/MainBtn/DongfuBtn", "frames 5", "click " + Camera + "NewDongfuContainer/Qkdz_button", "frames 20",
+                "click " + Camera + "ChallengePrefab(Clone)/rankingBtn", "frames 10", "click " + Camera + "RankPanel(Clone)/Table/InfoPrefab(Clone)", "frames 5",
+                "click " + Camera + "RankPlayerInfoPrefab(Clone)/presentBtn", "frames 5", "click " + Camera + "PresentModulePrefab(Clone)/donateBtn", "frames 5");
+
+            Assert.Contains("/tipslbl label=\"[ffc554]送给Top9朵玫瑰，你们的友谊天长地久[-]\"\n", screen);
+        }
+
         // StaticConfig 1026 (a guild costs 10000 silver) and 1435 (one ally at most): the guild-create window of the steward
         // 100201 shows the cost and refuses a player with 2000; a guild with no ally finds Tigers and asks it for an alliance.
         [Fact]

@@ -136,9 +136,9 @@ public class MallNavigatorContent : BaseTabContentView
 	
 	public void ResetMallItemAndLabel ()
 	{
-		for(int i=0;i<mallItemsContainer.transform.childCount;i++)
+		for(int i=mallItemsContainer.transform.childCount-1;i>=0;i--)
 		{
-			NGUITools.Destroy(mallItemsContainer.transform.GetChild(i));
+			NGUITools.Destroy(mallItemsContainer.transform.GetChild(i).gameObject);
 		}
 	}
 	

@@ -100,6 +100,7 @@ public class UISelectSkillPanel : MonoBehaviour
             }
             else
             {
+                script.SetupSkill(skill, skillButtonList.Count, GameObject.Find("Anchor-Left_Center").GetComponent<UILeftButtonPanel>()._mc);
                 skillButtonList.Add(script);
             }
         }

@@ -486,7 +486,7 @@ public class TSStorageSlot : MonoBehaviour
 			item_.IconAltas = iconSprite.atlas;
 		}
 		// Equip clears the slot first so the item replaces it; EquipOverlay instead merges it or
-		// swaps it with the current item.
+		// swaps it with the current item, which it returns.
 		this.gameItem = null;
 		
 		TSInvSlotItem tempItem = new TSInvSlotItem();
@@ -494,7 +494,7 @@ public class TSStorageSlot : MonoBehaviour
 		this.Replace(tempItem);
     }
 	
-	public void EquipOverlay(TSInvGameItem item_)
+	public TSInvSlotItem EquipOverlay(TSInvGameItem item_)
 	{
         item_.ItemType = -1;
 		
@@ -505,7 +505,7 @@ public class TSStorageSlot : MonoBehaviour
 		
 		TSInvSlotItem tempItem = new TSInvSlotItem();
 		tempItem.SelfItem = item_;
-		tempItem = this.Replace(tempItem);
+		return this.Replace(tempItem);
 	}
 
 

@@ -27,7 +27,6 @@ public class GmAccountInputController : MonoBehaviour
 		else if(Version.ClientMode==10)
 		{
 			nameInput.text = PlayerPrefs.GetString("gm_name");
-			passwordInput.text = PlayerPrefs.GetString("gm_password");
 			uidInput.text = PlayerPrefs.GetString("gm_uid");
 		}else{
 			this.gameObject.SetActive(false);

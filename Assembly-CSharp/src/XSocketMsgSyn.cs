@@ -132,7 +132,6 @@ public class XSocketMsgSyn : MonoBehaviour
                 if (Version.ClientMode == 10)
                 {
                     PlayerPrefs.SetString("gm_name", GmAccountInputController.name);
-                    PlayerPrefs.SetString("gm_password", GmAccountInputController.password);
                     ServerManager.Instance.RequestGmToken(LoginManager.Instance.OnRequestTokenCallback, GmAccountInputController.name, MD5.Md5_str(GmAccountInputController.password));
                 }
                 else

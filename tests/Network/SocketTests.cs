@@ -63,6 +63,31 @@ namespace Tests.Network
             Assert.False(XSocket.IsOnLink);
         }
 
+        // ClientMode 10: the GM account's name is kept for the next login, its password is not.
+        [Fact]
+        public void GmLoginKeepsTheNameButNotThePassword()
+        {
+            string message = null;
+            Version.ClientMode = 10;
+            GmAccountInputController.name = "admin";
+            GmAccountInputController.password = "secret";
+            LoginManager.Instance.loginMessage = delegate(string m) { message = m; };
+            try
+            {
+                LoginManager.Instance.start(null, "127.0.0.1", _server.Port, 3, string.Empty);
+                FramesUntil(() => message != null);
+            }
+            finally
+            {
+                Version.ClientMode = 0;
+                LoginManager.Instance.loginMessage = null;
+            }
+
+            Assert.Equal("GM账号服务不可用", message);
+            Assert.Equal("admin", PlayerPrefs.GetString("gm_name"));
+            Assert.False(PlayerPrefs.HasKey("gm_password"));
+        }
+
         [Fact]
         public void ReplyReachesTheCallbackOfItsRequest()
         {

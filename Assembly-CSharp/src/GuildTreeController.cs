@@ -279,7 +279,7 @@ public class GuildTreeController : MonoBehaviour, IDtoListenerExcute
             _treeDto.waterCount = 0;
         }
         timeslbl.text = AppUtils.toText(I18nMessagesManager.gettext("次数：[1eff38]{}/{}[-]"),
-            _treeDto.waterCount.ToString(), AppUtils.GetStaticConfigValue(XYStaticConfigs.GUILD_HOLY_TREE_WATER_TOTAL).ToString());
+            _treeDto.waterCount.ToString(), PlayerModel.Instance.GetVip().vip.maxWaterCount.ToString());
         const float max = 246f;
         float cur = max * _treeDto.currMaturity / _treeDto.treeId.maturity;
 

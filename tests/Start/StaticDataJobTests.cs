@@ -411,6 +411,24 @@ namespace Tests.Start
             Assert.Contains("/tipslbl label=\"[ffc554]获得帮会资金:20[-]\"\n", screen);
         }
 
+        // A VIP1 player's waterings (Vip 1: 4 a day) stay counted out of 4 once one is done.
+        [Fact]
+        public void HolyTreeWateringsStayCountedOutOfTheVipsDailyWaterings()
+        {
+            string tree = Camera + "GuildTreeModulePrefab(Clone)/";
+            string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons vip.vipId=1", new[]
+            {
+                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
+                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons guildSceneId=2001 players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
+                "reply /guild/holyTreeDto GuildHolyTreeDto guildId=g1 playerId=p1 treeGrade=1 currMaturity=30 waterCount=2",
+            }, "tap AppManager/WorldLayer/npc_100201", "frames 100",
+                "reply /scene/enter SceneDto id=2001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2001 playerDtos.0.x=10 playerDtos.0.y=10",
+                "click " + Functions + "#0", "frames 150", "tap AppManager/WorldLayer/npc_200101", "frames 150",
+                "click " + tree + "waterBtn", "frames 40");
+
+            Assert.Contains("\n" + tree + "timeslbl label=\"次数：[1eff38]1/4[-]\"\n", screen);
+        }
+
         // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel. Its gate 210102
         // (NpcGate) opens the gate's menu with its name, whose guarding sends the queue request; its resource point 210104
         // (NpcResourceCollect) opens the seats' menu.

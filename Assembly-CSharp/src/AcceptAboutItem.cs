@@ -462,8 +462,8 @@ public class AcceptAboutItem : MonoBehaviour {
     private void InitDorwOutPanel(PlayerMissionDto playerMissionDto)
     {
         List<ItemDto> itemDtoArray = new List<ItemDto>();
-		// Male players read rewardArray; everyone else reads maleRewardArray.
-		if(PlayerModel.Instance.GetPlayer().gender == Gender.MALE)
+		// Female players read rewardArray; everyone else reads maleRewardArray.
+		if(PlayerModel.Instance.GetPlayer().gender == Gender.FEMALE)
 		{
 			itemDtoArray = playerMissionDto.mission.submitRewards.rewardArray;
 		}

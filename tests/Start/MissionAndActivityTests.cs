@@ -86,6 +86,20 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"任务进行中\"\n", progress);
         }
 
+        // Mission 5001 (穹途初探) with 200 exp in its rewards (rewardArray) and 250 in the men's (maleRewardArray): a woman
+        // sees 200 on its row of the mission window's 可接 tab.
+        [Fact]
+        public void AcceptableMissionShowsAWomanTheRewardsThatAreNotTheMens()
+        {
+            string data = System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.EngineHost.DataFolder, "Data", "StaticData.json"))
+                .Replace("\"maleRewardArray\": [{ \"itemId\": 4, \"itemCount\": 200 }", "\"maleRewardArray\": [{ \"itemId\": 4, \"itemCount\": 250 }");
+            string screen = StartSession.WithData("Data/StaticData.json", data, () => StartSession.World("gender=0",
+                new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=5001 acceptables.0.status=0 acceptables.0.completions=SubmitConditions" },
+                "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/3TabButton_Tab_Daily_AcceptAboutTask", "frames 10"));
+
+            Assert.Contains("/AcceptAboutItem(Clone)/ExpLbl label=\"200\"\n", screen);
+        }
+
         // Guild task 3001 (CycleMission of type 2) of the guild-task NPC 200102 (帮会执事, an NpcCycleMission in the territory
         // 2001): there the daily row 帮会任务's go-to walks to him, whose talk lists the guild task the server holds; followed
         // from the mission guide once submittable, it leads outside the territory to the steward (StaticConfig 1293 = 100201)

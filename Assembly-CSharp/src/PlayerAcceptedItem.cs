@@ -343,8 +343,8 @@ public class PlayerAcceptedItem : MonoBehaviour
             list = playerMissionDto.mission.submitRewards.maleRewardArray;
 
         // Item ids 1 to 5 are currencies or values shown in labels, and 3 and 5 are skipped. For
-        // type 3 quests, ids 2 and 4 are left alone because SetCycleMissioDescribe fills those
-        // labels. Any other id becomes a cell in dropOutTable.
+        // type 3 quests and bounty rows from a refresh dto, ids 2 and 4 are left alone because
+        // SetCycleMissioDescribe fills those labels. Any other id becomes a cell in dropOutTable.
         foreach (ItemDto dto in list)
         {
             if (dto.itemId == 1)
@@ -353,7 +353,7 @@ public class PlayerAcceptedItem : MonoBehaviour
             }
             else if (dto.itemId == 2)
             {
-                if (playerMissionDto.mission.type != 3)
+                if (playerMissionDto.mission.type != 3 && !(playerMissionDto is PlayerCycleRefreshMissonDto))
                 {
                     moneyLabel.text = "" + dto.itemCount;
                 }
@@ -363,7 +363,7 @@ public class PlayerAcceptedItem : MonoBehaviour
             }
             else if (dto.itemId == 4)
             {
-                if (playerMissionDto.mission.type != 3)
+                if (playerMissionDto.mission.type != 3 && !(playerMissionDto is PlayerCycleRefreshMissonDto))
                 {
                     eXPLbl.text = "" + dto.itemCount;
                 }

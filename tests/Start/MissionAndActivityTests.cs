@@ -131,6 +131,28 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"帮会斗阵\"\n", inside);
         }
 
+        // Bounty 4001 of reward level 1 (CycleRefreshRewardLevel 1) with a fixed 50 exp added to its rewards, accepted on the
+        // escort master's board: its row in the mission window's 已接 tab shows the exp of its reward level, as the board
+        // does (grade 3 * 5 + 100 = 115).
+        [Fact]
+        public void AcceptedBountyShowsTheExpOfItsRewardLevel()
+        {
+            string data = System.Text.RegularExpressions.Regex.Replace(System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.EngineHost.DataFolder, "Data", "StaticData.json")),
+                "(\"id\": 4001, .*?\"rewardArray\": \\[)", "$1{ \"itemId\": 4, \"itemCount\": 50 }, ");
+            string screen = StartSession.WithData("Data/StaticData.json", data, () => StartSession.World("", new[]
+                {
+                    "reply /mission/enter PlayerMissionList cycleRefreshMissions.overCount=2 cycleRefreshMissions.missions.0.missionId=4001",
+                    "reply /mission/openCycleRefresh CycleRefreshMissonDto overCount=2 missions.0.missionId=4001 missions.0.rewardLevel=1 missions.0.orderId=1",
+                    "reply /mission/accept PlayerMissionDto missionId=4001 status=1 completions=SubmitConditions",
+                },
+                "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Dialogue + "functionCellAnchor/FunctionCell(Clone)#1", "frames 20",
+                "click " + Camera + "BountyMissionsPrefab(Clone)/missionItemTable/1/immedFinishBtn", "frames 20",
+                "click " + Camera + "BountyMissionsPrefab(Clone)/closeBtn", "frames 20", "click " + MainUI + "renwu", "frames 10",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/2TabButton_Tab_Daily_AcceptedTask", "frames 10"));
+
+            Assert.Contains("/PlayerAcceptedItem(Clone)/eXPLbl label=\"115\"\n", screen);
+        }
+
         [Fact]
         public void TowerNoticeOfChallengesLeftMarksTheDongfuButton()
         {

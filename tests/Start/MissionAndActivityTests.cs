@@ -86,6 +86,20 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/InfoLabel label=\"任务进行中\"\n", progress);
         }
 
+        // Mission 5001 (穹途初探) with 200 exp in its rewards (rewardArray) and 250 in the men's (maleRewardArray): a woman
+        // sees 200 on its row of the mission window's 可接 tab.
+        [Fact]
+        public void AcceptableMissionShowsAWomanTheRewardsThatAreNotTheMens()
+        {
+            string data = System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.EngineHost.DataFolder, "Data", "StaticData.json"))
+                .Replace("\"maleRewardArray\": [{ \"itemId\": 4, \"itemCount\": 200 }", "\"maleRewardArray\": [{ \"itemId\": 4, \"itemCount\": 250 }");
+            string screen = StartSession.WithData("Data/StaticData.json", data, () => StartSession.World("gender=0",
+                new[] { "reply /mission/enter PlayerMissionList acceptables.0.missionId=5001 acceptables.0.status=0 acceptables.0.completions=SubmitConditions" },
+                "click " + MainUI + "renwu", "frames 10", "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/3TabButton_Tab_Daily_AcceptAboutTask", "frames 10"));
+
+            Assert.Contains("/AcceptAboutItem(Clone)/ExpLbl label=\"200\"\n", screen);
+        }
+
         // Guild task 3001 (CycleMission of type 2) of the guild-task NPC 200102 (帮会执事, an NpcCycleMission in the territory
         // 2001): there the daily row 帮会任务's go-to walks to him, whose talk lists the guild task the server holds; followed
         // from the mission guide once submittable, it leads outside the territory to the steward (StaticConfig 1293 = 100201)
@@ -115,6 +129,28 @@ namespace Tests.Start
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会总管\"\n", outside);
             Assert.Contains("\n" + Dialogue + "npcNameLabel label=\"帮会执事\"\n", inside);
             Assert.Contains("\n" + Dialogue + "missionCellAnchor/MissionCell(Clone)/NameLabel label=\"帮会斗阵\"\n", inside);
+        }
+
+        // Bounty 4001 of reward level 1 (CycleRefreshRewardLevel 1) with a fixed 50 exp added to its rewards, accepted on the
+        // escort master's board: its row in the mission window's 已接 tab shows the exp of its reward level, as the board
+        // does (grade 3 * 5 + 100 = 115).
+        [Fact]
+        public void AcceptedBountyShowsTheExpOfItsRewardLevel()
+        {
+            string data = System.Text.RegularExpressions.Regex.Replace(System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.EngineHost.DataFolder, "Data", "StaticData.json")),
+                "(\"id\": 4001, .*?\"rewardArray\": \\[)", "$1{ \"itemId\": 4, \"itemCount\": 50 }, ");
+            string screen = StartSession.WithData("Data/StaticData.json", data, () => StartSession.World("", new[]
+                {
+                    "reply /mission/enter PlayerMissionList cycleRefreshMissions.overCount=2 cycleRefreshMissions.missions.0.missionId=4001",
+                    "reply /mission/openCycleRefresh CycleRefreshMissonDto overCount=2 missions.0.missionId=4001 missions.0.rewardLevel=1 missions.0.orderId=1",
+                    "reply /mission/accept PlayerMissionDto missionId=4001 status=1 completions=SubmitConditions",
+                },
+                "tap AppManager/WorldLayer/npc_100103", "frames 150", "click " + Dialogue + "functionCellAnchor/FunctionCell(Clone)#1", "frames 20",
+                "click " + Camera + "BountyMissionsPrefab(Clone)/missionItemTable/1/immedFinishBtn", "frames 20",
+                "click " + Camera + "BountyMissionsPrefab(Clone)/closeBtn", "frames 20", "click " + MainUI + "renwu", "frames 10",
+                "click " + Camera + "SingleDailyMissionPanel(Clone)/TabPanel/TabBar/2TabButton_Tab_Daily_AcceptedTask", "frames 10"));
+
+            Assert.Contains("/PlayerAcceptedItem(Clone)/eXPLbl label=\"115\"\n", screen);
         }
 
         [Fact]

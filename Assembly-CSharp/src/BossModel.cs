@@ -100,11 +100,9 @@ public class BossModel : IDtoListenerExcute
 				_sceneId = enterNotify.sceneId;
 			}
 
+            _isInActivity = e is BossActivityEnterNotify;
             if (null != OnBossActivityEnter)
             {
-                // isInActivity is set only when OnBossActivityEnter has a subscriber. Without one
-                // the flag keeps its previous value.
-                _isInActivity = e is BossActivityEnterNotify;
                 OnBossActivityEnter(e is BossActivityEnterNotify);
             }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.activitys.boss.dto;
 using com.obrevel.xy.modules.copy.dto;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.mission.dto;
@@ -186,6 +187,23 @@ namespace Tests.Models.Activity
             model.MyCopyDto = new PlayerCopyDto { copyId = 2 };
             Assert.False(model.isCopyPassed);
             model.UpdateCopyContent = null;
+        }
+
+        // The server answers the boss activity query with the enter notice before any screen listens: the player is in it.
+        [Fact]
+        public void BossActivityQueryAnsweredWithTheEnterNoticeMarksThePlayerInTheActivity()
+        {
+            UnityEngine.EngineHost.Reset();
+            using (Tests.Models.Social.ServerLink link = new Tests.Models.Social.ServerLink())
+            {
+                link.Server.SetReply("/bossActivity/hasActivity", new BossActivityEnterNotify { sceneId = 1901 });
+                BossModel.Instance.OnBossActivityEnter = null;
+                BossModel.Instance.isInActivity = false;
+
+                BossModel.Instance.Setup();
+                link.FramesUntil(() => BossModel.Instance.sceneId == 1901);
+                Assert.True(BossModel.Instance.isInActivity);
+            }
         }
 
         [Fact]

@@ -15,14 +15,14 @@ public class ProxyPetDrawModule
         // The callback is stored even if the checks below stop the open, so a later Close still
         // calls it.
         callback = _callback;
-        //进入两仪门抓宠的时候隐藏聊天界面
-        UIManager.Instance.HideChatView();
 
 		if( PlayerModel.Instance.CheckAutoHangUp() ){
 			return;
 		}
 		if (FunctionPermissionConst.liangYiMen(true))
 		{
+	        //进入两仪门抓宠的时候隐藏聊天界面
+	        UIManager.Instance.HideChatView();
 	        GameObject obj = ModuleManager.Instance.OpenFunModule(NAME, -4);
 	        obj.GetComponentInChildren<PetDrawEx2Controller>().Enter();
 		}

@@ -45,6 +45,25 @@ namespace Tests.Start
             Assert.DoesNotContain("latestMessageBoard/messageLabels0", screen);
         }
 
+        // The pet draw button, tapped while auto hang-up runs in a copy, is refused and leaves the chat entrance shown.
+        [Fact]
+        public void PetDrawRefusedDuringHangUpLeavesTheChatShown()
+        {
+            string screen = StartSession.World("vip.vipId=1", new[]
+                {
+                    "reply /copy/openCopy PlayerCopyDto copyId=1 lastTimes=3",
+                    "reply /copy/challenge SceneDto id=1101 personalNpcStates.0.npcId=110101 personalNpcStates.0.x=19 personalNpcStates.0.y=16"
+                        + " playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1101 playerDtos.0.x=8 playerDtos.0.y=8",
+                },
+                "tap AppManager/WorldLayer/npc_100104", "frames 100",
+                "click AppManager/UILayer/Camera/PlayerCopyContent(Clone)/ChallengeBtn", "frames 30",
+                "click " + MainUI + "TopRightAutoHangUpAnchor/PlayAutoHangUp", "frames 3",
+                "click " + MainUI + "BottomLeftAnchor/MainBtn/PetDrawBtn", "frames 5");
+
+            Assert.Contains(" label=\"挂机中，请先停止挂机\"\n", screen);
+            Assert.Contains("\n" + MainUI + "BottomRightAnchor/openingChatPanelButton", screen);
+        }
+
         [Fact]
         public void ChatPanelListsTheTalkHeardBeforeItOpensAndDropsTheOldestPastForty()
         {

@@ -2485,10 +2485,7 @@ class ChatController : MonoBehaviour
         var nameData = new ChatPlayerData();
         nameData.messageFromMe = messageFromMe;
         nameData.playerName = notify_.playerInfoNotify.nickName;
-        if (modelProp != null)
-        {
-            nameData.playerId = modelProp.id + "";
-        }
+        nameData.playerId = notify_.playerInfoNotify.playerId;
         var generalData1 = new ChatGeneralData();
         generalData1.messageFromMe = messageFromMe;
         generalData1.Content = I18nMessagesManager.gettext("在洞天福地获得了");

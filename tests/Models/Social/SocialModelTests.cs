@@ -77,6 +77,33 @@ namespace Tests.Models.Social
 
             Object.DestroyImmediate(go);
         }
+
+        // System notice 31 (a player's find in the cave): the name in its system record names that player.
+        [Fact]
+        public void CaveFindNoticeNamesThePlayerWhoFoundIt()
+        {
+            EngineHost.Reset();
+            DataCache.setup2(new Dictionary<string, byte[]>());
+            DataCache.setup(new Dictionary<string, com.obrevel.xy.modules.DataList> { { typeof(cn.gecko.player.data.GeneralItem).FullName,
+                new com.obrevel.xy.modules.DataList { items = new List<object> { new cn.gecko.player.data.GeneralItem { id = 21064, name = "召唤符" } } } } });
+            PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me" });
+            GameObject go = new GameObject("ChatController");
+            go.SetActive(false);
+            ChatController chat = go.AddComponent<ChatController>();
+            chat.marqueeTextList = new GameObject("marqueeTextList").AddComponent<UIMarqueeTextList>();
+            chat.marqueeTextList.label = new GameObject("label").AddComponent<UILabel>();
+            go.SetActive(true);
+
+            WorldNotifyListener.onSystemMessageReceive(new com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_31
+            {
+                playerInfoNotify = new com.obrevel.xy.modules.notice.dto.PlayerInfoNotify { playerId = "p8", nickName = "Mei" },
+                itemId = 21064,
+                count = 500,
+            });
+
+            Assert.Equal("p8", (chat.model.SystemMessages[0].AllData[0] as ChatPlayerData).playerId);
+            Object.DestroyImmediate(go);
+        }
     }
 
     [Collection("SocialModels")]

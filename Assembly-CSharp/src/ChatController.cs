@@ -2489,9 +2489,9 @@ class ChatController : MonoBehaviour
         var generalData1 = new ChatGeneralData();
         generalData1.messageFromMe = messageFromMe;
         generalData1.Content = I18nMessagesManager.gettext("在洞天福地获得了");
-        var amountData = new ChatShowPropData();
+        var amountData = new ChatGeneralData();
         amountData.messageFromMe = messageFromMe;
-        amountData.propId = notify_.count;
+        amountData.Content = notify_.count + "";
         var generalData2 = new ChatGeneralData();
         generalData2.messageFromMe = messageFromMe;
         generalData2.Content = I18nMessagesManager.gettext("元宝,");

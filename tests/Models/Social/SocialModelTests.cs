@@ -78,7 +78,7 @@ namespace Tests.Models.Social
             Object.DestroyImmediate(go);
         }
 
-        // System notice 31 (a player's find in the cave): the name in its system record names that player.
+        // System notice 31 (a player's find in the cave): its system record names that player and the gold found.
         [Fact]
         public void CaveFindNoticeNamesThePlayerWhoFoundIt()
         {
@@ -102,6 +102,7 @@ namespace Tests.Models.Social
             });
 
             Assert.Equal("p8", (chat.model.SystemMessages[0].AllData[0] as ChatPlayerData).playerId);
+            Assert.Equal("500", (chat.model.SystemMessages[0].AllData[2] as ChatGeneralData).Content);
             Object.DestroyImmediate(go);
         }
     }

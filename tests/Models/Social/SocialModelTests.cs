@@ -22,10 +22,9 @@ namespace Tests.Models.Social
             };
         }
 
-        [Fact]
-        public void ChatListsAreTrimmedToTheirCapsOldestFirst()
+        // The chat controller as the main screen holds it, for the player "me".
+        static GameObject NewChat()
         {
-            EngineHost.Reset();
             PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me" });
             GameObject go = new GameObject("ChatController");
             go.SetActive(false);
@@ -37,6 +36,15 @@ namespace Tests.Models.Social
             chat.marqueeTextList = new GameObject("marqueeTextList").AddComponent<UIMarqueeTextList>();
             chat.marqueeTextList.label = new GameObject("label").AddComponent<UILabel>();
             go.SetActive(true);
+            return go;
+        }
+
+        [Fact]
+        public void ChatListsAreTrimmedToTheirCapsOldestFirst()
+        {
+            EngineHost.Reset();
+            GameObject go = NewChat();
+            ChatController chat = go.GetComponent<ChatController>();
 
             List<ChatRecord> shown = new List<ChatRecord>();
             int removed = 0;
@@ -86,13 +94,8 @@ namespace Tests.Models.Social
             DataCache.setup2(new Dictionary<string, byte[]>());
             DataCache.setup(new Dictionary<string, com.obrevel.xy.modules.DataList> { { typeof(cn.gecko.player.data.GeneralItem).FullName,
                 new com.obrevel.xy.modules.DataList { items = new List<object> { new cn.gecko.player.data.GeneralItem { id = 21064, name = "召唤符" } } } } });
-            PlayerModel.Instance.UpdateDto(new XYPlayerDto { id = "me" });
-            GameObject go = new GameObject("ChatController");
-            go.SetActive(false);
-            ChatController chat = go.AddComponent<ChatController>();
-            chat.marqueeTextList = new GameObject("marqueeTextList").AddComponent<UIMarqueeTextList>();
-            chat.marqueeTextList.label = new GameObject("label").AddComponent<UILabel>();
-            go.SetActive(true);
+            GameObject go = NewChat();
+            ChatController chat = go.GetComponent<ChatController>();
 
             WorldNotifyListener.onSystemMessageReceive(new com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_31
             {

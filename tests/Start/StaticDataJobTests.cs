@@ -406,13 +406,14 @@ namespace Tests.Start
         }
 
         // The guild steward 100201's 帮会领地 enters the guild's territory (SceneMap 2001, sceneType 5), whose holy tree
-        // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1, with the waterings of the player's Vip row;
-        // a silver watering (GuildHolyTreeGrowth 2) shows its rewards, and picking the fruit is sent and shows its own.
+        // 200101 (function type 8) opens the guild's tree, GuildHolyTree 1, with the waterings of the player's Vip row
+        // (Vip 1: 4 a day), counted out of it after a silver watering (GuildHolyTreeGrowth 2), which shows its rewards;
+        // picking the fruit is sent and shows its own.
         [Fact]
         public void GuildStewardLeadsIntoTheTerritoryWhoseHolyTreeOpensTheGuildsTree()
         {
             string tree = Camera + "GuildTreeModulePrefab(Clone)/";
-            string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons", new[]
+            string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons vip.vipId=1", new[]
             {
                 "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
                 "reply /guild/enter GuildDto guildId=g1 guildName=Dragons guildSceneId=2001 players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
@@ -425,27 +426,9 @@ namespace Tests.Start
 
             Assert.Contains("\nSceneLayer/map_2001\n", screen);
             Assert.Contains("\n" + tree + "ExpLal label=\"30/100\"\n", screen);
-            Assert.Contains("\n" + tree + "timeslbl label=\"次数：[1eff38]0/3[-]\"\n", screen);
+            Assert.Contains("\n" + tree + "timeslbl label=\"次数：[1eff38]0/4[-]\"\n", screen);
             Assert.Contains("/tipslbl label=\"[ffc554]获得成熟度:5[-]\"\n", screen);
             Assert.Contains("/tipslbl label=\"[ffc554]获得帮会资金:20[-]\"\n", screen);
-        }
-
-        // A VIP1 player's waterings (Vip 1: 4 a day) stay counted out of 4 once one is done.
-        [Fact]
-        public void HolyTreeWateringsStayCountedOutOfTheVipsDailyWaterings()
-        {
-            string tree = Camera + "GuildTreeModulePrefab(Clone)/";
-            string screen = StartSession.World("sceneId=1002 guildId=g1 guildName=Dragons vip.vipId=1", new[]
-            {
-                "reply /scene/enter SceneDto id=1002 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=1002 playerDtos.0.x=10 playerDtos.0.y=10",
-                "reply /guild/enter GuildDto guildId=g1 guildName=Dragons guildSceneId=2001 players.0.playerId=p1 players.0.nickName=Hero players.0.position=1",
-                "reply /guild/holyTreeDto GuildHolyTreeDto guildId=g1 playerId=p1 treeGrade=1 currMaturity=30 waterCount=2",
-            }, "tap AppManager/WorldLayer/npc_100201", "frames 100",
-                "reply /scene/enter SceneDto id=2001 playerDtos.0.id=p1 playerDtos.0.nickname=Hero playerDtos.0.sceneId=2001 playerDtos.0.x=10 playerDtos.0.y=10",
-                "click " + Functions + "#0", "frames 150", "tap AppManager/WorldLayer/npc_200101", "frames 150",
-                "click " + tree + "waterBtn", "frames 40");
-
-            Assert.Contains("\n" + tree + "timeslbl label=\"次数：[1eff38]1/4[-]\"\n", screen);
         }
 
         // SceneMap 2101 (sceneType 10) and its map data: the guild battle scene shows the battle panel. Its gate 210102
